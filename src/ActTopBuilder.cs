@@ -1,0 +1,81 @@
+using UnityEngine;
+using game;
+using game.GActivity;
+using ProtoBuf;
+
+public class ActTopBuilder : MonoBehaviour {
+	public TextureObj name;
+	public Transform tranMyRank;
+	public Transform tranList;
+	public GameObject obj_awrad;
+	int actId;
+	public void init(MActTop msg){
+		actId = msg.actId;
+		int i = 0;
+		obj_awrad.SetActive(msg.hasAwrad == 1);
+		if(obj_awrad.activeSelf&&msg.tops.Count>0&&msg.tops[0].goods.Count>0){
+			obj_awrad.GetComponent<TextureObj>().setTextrueName("topaward");
+		}
+		// Rank type 3 reads its rows from qsTops and the viewer's row from myQsTop. Type 2 uses
+		// the family layout, and every other type uses the role layout.
+		if(msg.rankType==3){
+			foreach(MQianShouTopObj tempObj in msg.qsTops){
+				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
+				objClone.transform.parent = tranList;
+				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
+				obj.initByQSRank(tempObj);
+				// Only the first row shows the record option.
+				if(msg.hasJilv==1&&i==0){
+					obj.setShowJilu();
+				}
+				obj.setActId(actId);
+				// Reparenting keeps the world transform, so scale and position are reset here.
+				objClone.transform.localScale = new Vector3(1f,1f,1f);
+				objClone.transform.localPosition = new Vector3(0f, 0f, 0f);
+				i++;
+			}
+		}else{
+			foreach(MTopObj tempObj in msg.tops){
+				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
+				objClone.transform.parent = tranList;
+				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
+				if(msg.rankType==2){
+					obj.initByFamilyRank(tempObj);
+				}else{
+					obj.initByRoleRank(tempObj);
+				}
+				if(msg.hasJilv==1&&i==0){
+					obj.setShowJilu();
+				}
+				if(i==37 && msg.actId==3001){
+					obj.setShowShouWei();
+				}
+				obj.setActId(actId);
+				objClone.transform.localScale = new Vector3(1f,1f,1f);
+				objClone.transform.localPosition = new Vector3(0f, 0f, 0f);
+				i++;
+			}
+		}
+		
+		// The rows were all placed at the origin, so the grid must lay them out again.
+		tranList.GetComponent<UIGrid>().repositionNow = true;
+		
+		GameObject objClone2 = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
+		objClone2.transform.parent = tranMyRank;
+		// The title image name is built from the rank type, so rankType 2 loads "topname2".
+		name.setTextrueName("topname"+msg.rankType);
+		if(msg.rankType==2){
+			objClone2.GetComponent<ActivityRankObj>().initByFamilyRank(msg.myTop);
+		}else if(msg.rankType==3){
+			objClone2.GetComponent<ActivityRankObj>().initByQSRank(msg.myQsTop);
+		}else{
+			objClone2.GetComponent<ActivityRankObj>().initByRoleRank(msg.myTop);
+		}
+		
+		objClone2.transform.localScale = new Vector3(1f,1f,1f);
+		objClone2.transform.localPosition = new Vector3(0f, 0f, 0f);
+	}
+	public void ClickOnDesc(){
+		HandleMessage.SendDoActRankThing(DontDestroy.game,actId,2);
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class LoginAwradObj : MonoBehaviour
+{
+    public UISprite spx_bg;
+    public UILabel lab_day;
+    public UILabel lab_num;
+    public GameObject obj_gou;
+    public void init(int has, int day, int num , bool showGou)
+    {
+
+        // day is zero-based: day 0 shows as day 1.
+        lab_day.text = "第" + (day+1) + "天";
+
+        lab_num.text = "+" + num;
+        spx_bg.spriteName = "icon_login" + has;
+        if(has == 1)
+        {
+            lab_num.color = new Color(156f / 255f, 95f / 255f, 82f / 255f);
+        }
+
+        // The check mark is only ever switched on here, never off.
+        if (showGou)
+            obj_gou.SetActive(true);
+    }
+}

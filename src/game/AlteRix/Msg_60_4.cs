@@ -1,0 +1,26 @@
+using System;
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace game.AlteRix
+{
+  /// <summary>
+  /// Card list only. An empty list writes nothing and decodes back to an empty list.
+  /// </summary>
+  [Serializable, ProtoContract(Name = @"Msg_60_4")]
+  public class Msg_60_4 : IExtensible
+  {
+    public Msg_60_4() {}
+    
+    private readonly List<int> _cards = new List<int>();
+    [ProtoMember(1, Name = @"cards", DataFormat = DataFormat.TwosComplement)]
+    public List<int> cards
+    {
+      get { return _cards; }
+    }
+    private IExtension extensionObject;
+
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+  }
+}
