@@ -1,6 +1,3 @@
-using GCGame;
-using GCGame.Table;
-using GCGame.UI;
 using System.Collections.Generic;
 
 namespace game.GActivity
