@@ -1,5 +1,4 @@
 using game.GFamily;
-using game.GRank;
 using UnityEngine;
 
 /// <summary>

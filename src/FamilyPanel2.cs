@@ -1,5 +1,4 @@
 using game.GFamily;
-using game.GLegion;
 using UnityEngine;
 
 public class FamilyPanel2 : MonoBehaviour

@@ -1,5 +1,4 @@
 using game.GFamily;
-using game.GRank;
 using System.Collections.Generic;
 using UnityEngine;
 

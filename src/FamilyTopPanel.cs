@@ -1,6 +1,5 @@
 using game;
 using game.GFamily;
-using game.GRank;
 using UnityEngine;
 
 /// <summary>

@@ -3,6 +3,9 @@ using System.Timers;
 using System;
 using System.Collections.Generic;
 using game;
+using GUser = game.GUser;
+using GFamily = game.GFamily;
+using GFriend = game.GFriend;
 
 public class GData : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using game;
 using game.GFriend;
 using game.AlteRix;
 using game.GFamily;
-using game.GShop;
 
 public class GameBiaoQingObj : MonoBehaviour
 {

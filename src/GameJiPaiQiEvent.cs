@@ -3,7 +3,6 @@ using game;
 using game.GFriend;
 using game.AlteRix;
 using game.GFamily;
-using game.GShop;
 
 public class GameJiPaiQiEvent : MonoBehaviour
 {

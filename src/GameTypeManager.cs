@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using game;
 using System;
-using Assets.Scripts.game.bean;
 using game.AlteRix; 
 
 public class GameTypeManager : MonoBehaviour

@@ -1,5 +1,6 @@
 using UnityEngine;
 using game;
+using GFriend = game.GFriend;
 
 public class LowWorldChat : MonoBehaviour
 {

@@ -59,7 +59,7 @@ public class MainIconServerBut : MonoBehaviour
 			// In GameScene with no address yet, the server is asked instead of opening settings.
 			if(Application.loadedLevelName.Equals("GameScene")&&Game.role.address == null)
 			{
-				HandleMessage.sendMsg (UIRoom.game, 50, 22);
+				HandleMessage.sendMsg (UIRoom.game, 50, 22, null);
 			}else{
 				MainSet.ShowMainSet();
 			}

@@ -1,5 +1,4 @@
 using net;
-using game.msg;
 using UnityEngine;
 using System;
 using Object = UnityEngine.Object;

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 using game;
+using GActivity = game.GActivity;
 
 /// <summary>
 /// Tab button for one activity; its selected and default looks are separate objects swapped by

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using game;
-using game.room;
 
 public class QianShouStarObj : MonoBehaviour {
 	private long uid ;

@@ -1,4 +1,6 @@
 using game;
+using GBag = game.GBag;
+using GActivity = game.GActivity;
 using System.Collections.Generic;
 using UnityEngine;
 

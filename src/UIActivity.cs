@@ -179,7 +179,7 @@ public class UIActivity : IWindowHandler, MenuListoner
 		// Loading state 1 shows loading screen 8001 while the server answers the request sent
 		// below.
 		if (SysData.actSysData.loading == 1) {
-			LoadingManager.ShowLoading(8001);
+			LoadingManager.ShowLoading(8001, null, 0);
 		}
 		// The menu passes the clicked activity id; the request reuses the actType of the currently
 		// stored message.

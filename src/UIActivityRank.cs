@@ -1,8 +1,5 @@
 using UnityEngine;
-using RenvoLix;
 using LitJson;
-using Telronor.Core.ScriptableObject;
-using Telronor.MVC.View;
 
 /// <summary>
 /// Opens the activity leaderboard, replacing any panel with the same name that is already open.

@@ -1,8 +1,5 @@
 using UnityEngine;
-using RenvoLix;
 using LitJson;
-using Telronor.Core.ScriptableObject;
-using Telronor.MVC.View;
 using System.Collections.Generic;
 using game;
 

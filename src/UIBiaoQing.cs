@@ -1,8 +1,5 @@
 using UnityEngine;
-using RenvoLix;
 using LitJson;
-using Telronor.Core.ScriptableObject;
-using Telronor.MVC.View;
 
 /// <summary>
 /// Emoticon picker: a top row of a few fixed entries, then a grid of ids 10 to 57.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Telronor.MVC;
-using Telronor.MVC.View;
 using System.Collections.Generic;
 using game;
 

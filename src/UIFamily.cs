@@ -1,6 +1,4 @@
-using game.GCommon;
 using game.GFamily;
-using game.GLegion;
 using UnityEngine;
 
 /// <summary>

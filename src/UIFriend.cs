@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using Telronor.MVC;
-using Telronor.MVC.View;
 using System.Collections.Generic;
 using game;
 

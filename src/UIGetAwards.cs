@@ -1,5 +1,4 @@
 using UnityEngine;
-using Telronor.MVC.View;
 using System.Collections.Generic;
 
 /// <summary>

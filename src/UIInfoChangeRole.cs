@@ -1,5 +1,4 @@
 using UnityEngine;
-using game.msg;
 
 public class UIInfoChangeRole : MonoBehaviour {
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using net;
-using game.msg;
 
 /// <summary>
 /// Loading screen. It moves the progress bar, then enables the login components once loading ends

@@ -1,9 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 using game;
+using GUser = game.GUser;
+using GActivity = game.GActivity;
 using net;
 using System;
-using util;
 
 public class MainHelp : MonoBehaviour
 {
@@ -541,7 +542,7 @@ public class MainScene : MonoBehaviour
     }
     public static bool bInTheGameIng()
     {
-        GameObject obj = GameObject.Find("GameScne/Camera/UI");
+        GameObject obj = GameObject.Find("GameScene/Camera/UI");
         if (obj != null)
         {
             if (obj.GetComponent<UIRoom>().room.state > 0)

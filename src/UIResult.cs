@@ -283,7 +283,7 @@ public class UIResult : MonoBehaviour
 		uiRoom.but_change.SetActive(true);
 		uiRoom.but_change.transform.localPosition = new Vector3(-140f, 0f, 0f);
 		uiRoom.but_change.transform.localScale = new Vector3(1f, 1f, 1f);
-		uiRoom.setMenuList(bShow: true);
+		uiRoom.setMenuList(bOpen: true);
 		setGameInfo();
 	}
 
@@ -294,7 +294,7 @@ public class UIResult : MonoBehaviour
 		uiRoom.room.zhuangUid = next.zhuangUid;
 		uiRoom.room.site1Zhu = next.site1Zhu;
 		uiRoom.room.site2Zhu = next.site2Zhu;
-		uiRoom.setNewGameInfo(bsee: false);
+		uiRoom.setNewGameInfo(setVSPlay: false);
 	}
 
 	private void Update()
@@ -315,7 +315,7 @@ public class UIResult : MonoBehaviour
 				{
 					playObj.clearChuPai();
 					playObj.xian.SetActive(false);
-					playObj.setLevelSee(bSee: true);
+					playObj.setLevelSee(see: true);
 					playObj.spx_zhuang.gameObject.SetActive(false);
 				}
 			}
@@ -454,9 +454,9 @@ public class UIResult : MonoBehaviour
 			pokerObj.GetComponent<Poker>().init(card, i + 1, i + 1, 4, bHongXin, bDown);
 			if (GameUtils.getFenByCard(card) > 0)
 			{
-				pokerObj.GetComponent<Poker>().setSelect(bSelect: true);
+				pokerObj.GetComponent<Poker>().setSelect(select: true);
 			}
-			pokerObj.GetComponent<Poker>().setDiSee(bSee: true);
+			pokerObj.GetComponent<Poker>().setDiSee(set: true);
 		}
 		int diScore = fenSum * body.fangBei;
 		// Shows the base score plus point sum x multiplier; with score 100, points 10 and x2 it

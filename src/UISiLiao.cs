@@ -1,4 +1,5 @@
 using game;
+using GFriend = game.GFriend;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -36,10 +36,10 @@ public class UITask : MonoBehaviour
 	public static void ShowTask ()
 	{
 		if (Game.role.taskList == null) {
-			HandleMessage.sendMsg (DontDestroy.game, 10, 31);
+			HandleMessage.sendMsg (DontDestroy.game, 10, 31, null);
 			return;
 		}
 
-		HandleMessage.sendMsg (DontDestroy.game, 10, 32);
+		HandleMessage.sendMsg (DontDestroy.game, 10, 32, null);
 	}
 }

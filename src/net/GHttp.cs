@@ -1,15 +1,8 @@
 using System.Net;
-using GCGame.Table;
 using game;
-using game.tab;
-using GCGame;
-using GCGame.Tip;
 using UnityEngine;
 using System.IO;
 using System;
-using GCGame.UI;
-using game.GuildTransferActivity;
-using GCGame.OutputLog;
 using System.Text;
 
 namespace net{

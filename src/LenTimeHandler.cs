@@ -1,0 +1,7 @@
+/// <summary>
+/// Told by a UILenTime when its countdown reaches zero.
+/// </summary>
+public interface LenTimeHandler
+{
+	void doTimeEnd();
+}

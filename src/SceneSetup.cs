@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// The start: builds, for each scene that loads, the objects the scene held, under the names and
+/// paths the code finds them by, and points their fields at the other objects of the scene.
+/// Windows still come from their prefabs.
+/// </summary>
+public class SceneSetup
+{
+    [RuntimeInitializeOnLoadMethod]
+    static void Init()
+    {
+        SceneManager.sceneLoaded += OnSceneLoaded;
+    }
+
+    static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+    {
+        if (GameObject.Find("DontDestroy") == null)
+        {
+            GameObject dont = new GameObject("DontDestroy");
+            dont.AddComponent<HandleMessage>();
+            dont.AddComponent<AudioSource>();
+            dont.AddComponent<AudioListener>();
+            dont.AddComponent<TipsSoundManager>();
+            dont.AddComponent<DontDestroy>();
+        }
+        GameObject ui = new GameObject(scene.name).transform.Find("Camera/UI").gameObject;
+        if (scene.name == "LoadScene" || scene.name == "LoginScene")
+        {
+            ui.AddComponent<UILoading>();
+        }
+        else if (scene.name == "MainScene")
+        {
+            ui.transform.parent.parent.gameObject.AddComponent<LoginLogicObj>();
+            MainScene mainScene = ui.AddComponent<MainScene>();
+            mainScene.exp = ui.transform.Find("exp").gameObject.AddComponent<JinDuObj>();
+            MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
+            mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
+            ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
+            ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
+        }
+        else if (scene.name == "GameScene")
+        {
+            UIRoom room = ui.AddComponent<UIRoom>();
+            ui.AddComponent<GameTypeManager>();
+            ui.AddComponent<UIRoomEvent>();
+            ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
+            room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using ProtoBuf;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace game.GFriend
+{
+    [ProtoContract(Name = @"Msg_20_8_")]
+    [Serializable]
+    public class Msg_20_8_ : IExtensible
+    {
+        public Msg_20_8_() { }
+
+        private readonly List<Msg_20_7_> _chats = new List<Msg_20_7_>();
+        [ProtoMember(1, Name = @"chats", DataFormat = DataFormat.Default)]
+        public List<Msg_20_7_> chats
+        {
+            get { return _chats; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

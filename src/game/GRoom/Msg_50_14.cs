@@ -1,0 +1,33 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+
+namespace game.GRoom
+{
+    [ProtoContract(Name = @"Msg_50_14")]
+    [Serializable]
+    public class Msg_50_14 : IExtensible
+    {
+        public Msg_50_14() { }
+
+        private long _uid;
+        [ProtoMember(1, IsRequired = false, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(long))]
+        public long uid
+        {
+            get { return _uid; }
+            set { _uid = value; }
+        }
+        private int _gameType;
+        [ProtoMember(2, IsRequired = false, Name = @"gameType", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int gameType
+        {
+            get { return _gameType; }
+            set { _gameType = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

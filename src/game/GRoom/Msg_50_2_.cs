@@ -1,0 +1,33 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+
+namespace game.GRoom
+{
+    [ProtoContract(Name = @"Msg_50_2_")]
+    [Serializable]
+    public class Msg_50_2_ : IExtensible
+    {
+        public Msg_50_2_() { }
+
+        private int _type;
+        [ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        private MRoomObj _room;
+        [ProtoMember(2, IsRequired = false, Name = @"room", DataFormat = DataFormat.Default)]
+        [DefaultValue(null)]
+        public MRoomObj room
+        {
+            get { return _room; }
+            set { _room = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

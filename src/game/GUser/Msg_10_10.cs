@@ -1,0 +1,33 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+
+namespace game.GUser
+{
+    [ProtoContract(Name = @"Msg_10_10")]
+    [Serializable]
+    public class Msg_10_10 : IExtensible
+    {
+        public Msg_10_10() { }
+
+        private int _type;
+        [ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        private int _setWorldChat;
+        [ProtoMember(2, IsRequired = false, Name = @"setWorldChat", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int setWorldChat
+        {
+            get { return _setWorldChat; }
+            set { _setWorldChat = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,33 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+
+namespace game.GUser
+{
+    [ProtoContract(Name = @"Msg_10_86")]
+    [Serializable]
+    public class Msg_10_86 : IExtensible
+    {
+        public Msg_10_86() { }
+
+        private int _pifu;
+        [ProtoMember(1, IsRequired = false, Name = @"pifu", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int pifu
+        {
+            get { return _pifu; }
+            set { _pifu = value; }
+        }
+        private int _type;
+        [ProtoMember(2, IsRequired = false, Name = @"type", DataFormat = DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        private IExtension extensionObject;
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for UnityEngine.Resources: prefabs come back as blank templates holding the project's class of that name.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Resources
+    {
+        internal static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+
+        public static Object Load(string path) { return Load(path, typeof(GameObject)); }
+        public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            string key = systemTypeInstance.FullName + ":" + path;
+            Object asset;
+            if (loaded.TryGetValue(key, out asset)) return asset;
+            if (systemTypeInstance == typeof(GameObject))
+            {
+                string last = path.Substring(path.LastIndexOf('/') + 1);
+                GameObject template = new GameObject(last, true);
+                loaded[key] = template;
+                Type own = EngineHost.ProjectType(last);
+                if (own != null) template.AddComponent(own);
+                return template;
+            }
+            asset = (Object)Activator.CreateInstance(systemTypeInstance, true);
+            asset.name = path;
+            loaded[key] = asset;
+            return asset;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+// Stand-in for the engine's runtime statics: Time, Screen, Input, Application, PlayerPrefs, Debug.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        internal static float now, delta;
+        internal static int frame;
+        public static float time { get { return now; } }
+        public static float deltaTime { get { return delta; } }
+    }
+
+    public static class Screen
+    {
+        public static int width { get { return 1280; } }
+        public static int height { get { return 720; } }
+    }
+
+    public enum KeyCode { Escape = 27 }
+
+    public static class Input
+    {
+        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static bool GetKeyDown(KeyCode key) { return false; }
+        public static bool GetMouseButton(int button) { return false; }
+        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButtonUp(int button) { return false; }
+    }
+
+    public enum RuntimePlatform { OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
+
+    public static class Application
+    {
+        internal static string level = "";
+        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+        public static string loadedLevelName { get { return level; } }
+        public static void LoadLevel(string name) { EngineHost.pendingLevel = name; }
+        public static void OpenURL(string url) { Console.WriteLine("Application.OpenURL " + url); }
+        public static void Quit() { Console.WriteLine("Application.Quit"); }
+    }
+
+    public static class PlayerPrefs
+    {
+        internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        public static bool HasKey(string key) { return values.ContainsKey(key); }
+        public static void SetInt(string key, int value) { values[key] = value; }
+        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
+        public static void SetString(string key, string value) { values[key] = value; }
+        public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
+    }
+
+    public static class Debug
+    {
+        public static void Log(object message) { Console.WriteLine(message); }
+        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
+        public static void LogError(object message) { Console.WriteLine("Error: " + message); }
+    }
+}
