@@ -22,9 +22,4 @@ public class UIButton : UIButtonColor
 			}
 		}
 	}
-
-	public override void SetState(State state, bool immediate)
-	{
-		base.SetState(state, immediate);
-	}
 }

@@ -17,7 +17,7 @@ public class UIButtonColor : MonoBehaviour
 		set { SetState(value, false); }
 	}
 
-	public virtual void SetState(State state, bool instant)
+	public void SetState(State state, bool immediate)
 	{
 		mState = state;
 	}

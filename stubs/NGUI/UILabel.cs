@@ -1,41 +1,7 @@
-// Stand-in for NGUI's UILabel: keeps its text, colour and size; nothing renders.
-using UnityEngine;
-
-public class UILabel : MonoBehaviour
+// Stand-in for NGUI's UILabel: keeps its text besides the widget's state; nothing renders.
+public class UILabel : UIWidget
 {
-	string mText = "";
-	Color mColor = Color.white;
-	int mFontSize = 16;
-	int mWidth = 100;
-	int mMaxLineCount = 0;
-
-	public string text
-	{
-		get { return mText; }
-		set { mText = value; }
-	}
-
-	public Color color
-	{
-		get { return mColor; }
-		set { mColor = value; }
-	}
-
-	public int fontSize
-	{
-		get { return mFontSize; }
-		set { mFontSize = value; }
-	}
-
-	public int width
-	{
-		get { return mWidth; }
-		set { mWidth = value; }
-	}
-
-	public int maxLineCount
-	{
-		get { return mMaxLineCount; }
-		set { mMaxLineCount = value; }
-	}
+	public string text = "";
+	public int fontSize = 16;
+	public int maxLineCount;
 }
