@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GameServer;
+using UnityHost;
+using Xunit;
+
+// The engine stand-in is one per process: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A run of the program from its start, with the player, against the server stand-in on free
+/// loopback ports. "{room}" in a script stands for the room port.
+/// </summary>
+public class Session : IDisposable
+{
+	public const string Login = @"
+on connect 2060 -> 80/0 {""icons"":[]}
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1}],""roleLevel"":3}
+";
+
+	public readonly Server Server = new Server(0, 0, 0);
+	readonly StringWriter screen = new StringWriter();
+	readonly Player player;
+
+	public Session(string script)
+	{
+		HandleMessage.listMsg.Clear();
+		Game.role = new Role();
+		Server.Log = TextWriter.Null;
+		Server.Start();
+		Server.Load(script.Replace("{room}", Server.RoomPort.ToString()));
+		player = new Player(screen, "127.0.0.1", Server.LobbyPort, "http://127.0.0.1:" + Server.HttpPort + "/client/user.action?");
+		Run("wait 10");
+	}
+
+	/// <summary>Logged in as a guest, in the main scene.</summary>
+	public static Session LoggedIn(string script)
+	{
+		Session session = new Session(Login + script);
+		session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
+		return session;
+	}
+
+	public void Run(params string[] lines)
+	{
+		foreach (string line in lines)
+		{
+			player.Execute(line);
+		}
+	}
+
+	/// <summary>What `show PATH` prints now.</summary>
+	public string Show(string path)
+	{
+		screen.GetStringBuilder().Clear();
+		Run("show " + path);
+		return screen.ToString();
+	}
+
+	/// <summary>What the server received as m/s, in order.</summary>
+	public List<Received> Received(int module, int sub)
+	{
+		return Server.Messages().FindAll(m => m.Module == module && m.Sub == sub);
+	}
+
+	public void Dispose()
+	{
+		Server.Stop();
+	}
+}
