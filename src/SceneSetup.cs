@@ -39,6 +39,7 @@ public class SceneSetup
             mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
+            AddSiLiaoObj(ui);
         }
         else if (scene.name == "GameScene")
         {
@@ -47,6 +48,15 @@ public class SceneSetup
             ui.AddComponent<UIRoomEvent>();
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
+            AddSiLiaoObj(ui);
         }
+    }
+
+    // The private-chat corner of the main and game scenes; its badge label sits under "num".
+    static void AddSiLiaoObj(GameObject ui)
+    {
+        Transform siliao = ui.transform.Find("SiLiaoObj");
+        siliao.Find("num/lab_num").gameObject.AddComponent<UILabel>();
+        siliao.gameObject.AddComponent<SiLiaoObj>();
     }
 }
