@@ -34,9 +34,9 @@ public class SceneSetup
         {
             ui.transform.parent.parent.gameObject.AddComponent<LoginLogicObj>();
             MainScene mainScene = ui.AddComponent<MainScene>();
-            mainScene.exp = ui.transform.Find("exp").gameObject.AddComponent<JinDuObj>();
+            mainScene.exp = ui.transform.Find("exp").gameObject.GetComponent<JinDuObj>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
-            mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
+            mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.GetComponent<RoleInfoObj>();
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
             AddSiLiaoObj(ui);
