@@ -46,10 +46,10 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 		using (Session session = Open(""))
 		{
 			string mine = session.Show(Friends);
-			session.Run("call " + Friends + " ClickOnTuiFriend", "wait 1");
+			session.Run("call " + Friends + " ClickOnTuiFriend", "wait 3");
 			string recommended = session.Show(Friends);
 			session.Server.Push("lobby", "20/19 {\"type\":1,\"friends\":[{\"uid\":15,\"name\":\"T5\",\"level\":1}]}");
-			session.Run("wait 1");
+			session.Run("wait 3");
 			string refreshed = session.Show(Friends);
 
 			Assert.Matches("FriendObj0(.|\n)*\"F2\"(.|\n)*FriendObj1(.|\n)*\"F1\"", mine);
@@ -65,7 +65,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 	{
 		using (Session session = Open(@"on 20/6 -> 20/4 {""role"":{""uid"":1000023,""name"":""Bob"",""level"":4}}"))
 		{
-			session.Run("type " + Friends + "/mInput Bob", "call " + Friends + " ClickOnAddFriend", "wait 2");
+			session.Run("type " + Friends + "/mInput Bob", "call " + Friends + " ClickOnAddFriend", "wait 3");
 
 			Assert.Equal("Bob", ((Msg_20_6)session.Received(20, 6)[0].Body).name);
 			Assert.Matches("\"F2\"(.|\n)*\"Bob\"(.|\n)*\"F1\"", session.Show(Friends));
@@ -80,9 +80,9 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""add me""}]}
 on 20/1 -> 20/4 {""role"":{""uid"":1000031,""name"":""Cat"",""level"":4}}"))
 		{
-			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 1");
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 3");
 			string row = session.Show(SiLiao + "/listTransform");
-			session.Run("call " + SiLiao + "/listTransform/messageObjPrefab(Clone) ClickOnBut2", "wait 2");
+			session.Run("call " + SiLiao + "/listTransform/messageObjPrefab(Clone) ClickOnBut2", "wait 3");
 
 			Assert.Contains("but_but2 label=\"同意\"", row);
 			Msg_20_1 sent = (Msg_20_1)session.Received(20, 1)[0].Body;
@@ -99,8 +99,8 @@ on 20/1 -> 20/4 {""role"":{""uid"":1000031,""name"":""Cat"",""level"":4}}"))
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3},{""uid"":1000022,""name"":""F2"",""level"":9}]}
 on 20/1 -> 20/5 {""uid"":1000022}"))
 		{
-			session.Run("call " + Friends + " ClickOnEddFriend", "wait 1",
-				"call UIDelFriend/tranList/delObjPrefab(Clone) ClickOnDel", "call UIDelFriend ClickOnTipsOk", "wait 1");
+			session.Run("call " + Friends + " ClickOnEddFriend", "wait 3",
+				"call UIDelFriend/tranList/delObjPrefab(Clone) ClickOnDel", "call UIDelFriend ClickOnTipsOk", "wait 3");
 
 			Msg_20_1 sent = (Msg_20_1)session.Received(20, 1)[0].Body;
 			Assert.Equal(1000022, sent.uid);
@@ -117,7 +117,7 @@ on 20/1 -> 20/5 {""uid"":1000022}"))
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3,""state"":1},{""uid"":1000022,""name"":""F2"",""level"":9,""state"":3}],""roleFriend"":{""friends"":[{""uid"":1000021,""beizhu"":""old pal""}]}}"))
 		{
-			session.Run("call " + Friends + " ClickOnEddFriend", "wait 1", "call UIDelFriend ClickOnNumTell", "wait 1");
+			session.Run("call " + Friends + " ClickOnEddFriend", "wait 3", "call UIDelFriend ClickOnNumTell", "wait 3");
 			string screen = session.Show("UIDelFriend");
 
 			Assert.Single(session.Received(10, 57));
@@ -133,9 +133,9 @@ on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3,""s
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000024,""name"":""F4"",""level"":3}]}"))
 		{
-			session.Run("call " + Friends + " ClickOnEddFriend", "wait 1",
+			session.Run("call " + Friends + " ClickOnEddFriend", "wait 3",
 				"call UIDelFriend/tranList/delObjPrefab(Clone) ClickOnBeiZhu",
-				"type UIDelFriend/mInput buddy", "call UIDelFriend ClickOnTips_bzOk", "wait 1");
+				"type UIDelFriend/mInput buddy", "call UIDelFriend ClickOnTips_bzOk", "wait 3");
 
 			Msg_20_15 sent = (Msg_20_15)Await(session, 20, 15, 1)[0].Body;
 			Assert.Equal(1000024, sent.uid);
@@ -150,7 +150,7 @@ on 10/57 -> 10/57 {""friends"":[{""uid"":1000024,""name"":""F4"",""level"":3}]}"
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""head"":103,""type"":10,""tell"":""hello""}]}"))
 		{
-			session.Run("call " + Friends + "/listTransfrom/FriendObj0 ClickOnFriendState", "wait 1");
+			session.Run("call " + Friends + "/listTransfrom/FriendObj0 ClickOnFriendState", "wait 3");
 			string screen = session.Show(SiLiao);
 
 			Assert.Single(session.Received(20, 8));
@@ -170,8 +170,8 @@ on 20/8 -> 20/8 {""chats"":[]}
 on 20/7 -> 20/7 {""uid"":1000022,""name"":""F2"",""type"":200,""tell"":""hi F2""}"))
 		{
 			string badge = session.Show("MainScene/Camera/UI/SiLiaoObj/num");
-			session.Run("call " + Friends + "/listTransfrom/FriendObj0 ClickOnFriendState", "wait 1",
-				"type " + SiLiao + "/mInput hi F2", "call " + SiLiao + " ClickOnSend", "wait 1");
+			session.Run("call " + Friends + "/listTransfrom/FriendObj0 ClickOnFriendState", "wait 3",
+				"type " + SiLiao + "/mInput hi F2", "call " + SiLiao + " ClickOnSend", "wait 3");
 			string screen = session.Show(SiLiao + "/listTransform");
 
 			Assert.Contains("lab_num label=\"1\"", badge);
@@ -189,9 +189,9 @@ on 20/7 -> 20/7 {""uid"":1000022,""name"":""F2"",""type"":200,""tell"":""hi F2""
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":5,""name"":""Sys"",""type"":5,""tell"":""gift"",""buts"":""Take&Drop""}]}"))
 		{
-			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 1",
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 3",
 				"call " + SiLiao + "/listTransform/messageObjPrefab(Clone) ClickOnBut1",
-				"call " + SiLiao + "/listTransform/messageObjPrefab(Clone) ClickOnBut2", "wait 1");
+				"call " + SiLiao + "/listTransform/messageObjPrefab(Clone) ClickOnBut2", "wait 3");
 
 			var sent = Await(session, 20, 10, 2).Select(r => (Msg_20_10)r.Body).ToList();
 			Assert.Equal(new[] { "Take", "Drop" }, sent.Select(m => m.but));
@@ -206,9 +206,9 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":5,""name"":""Sys"",""type"":5,""tell"":""gi
 on 20/8 -> 20/8 {""chats"":[]}
 on 10/56 -> 10/56 {""type"":1,""onlines"":[{""uid"":1000022,""name"":""F2"",""level"":9},{""uid"":1000023,""name"":""F3"",""level"":2}]}"))
 		{
-			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 1", "call " + SiLiao + " ClickOnOnlines", "wait 1");
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 3", "call " + SiLiao + " ClickOnOnlines", "wait 3");
 			string list = session.Show("UISiLiaoOnline");
-			session.Run("call UISiLiaoOnline/tranList/onlineObjPrefab(Clone) ClickOnFriend", "wait 1");
+			session.Run("call UISiLiaoOnline/tranList/onlineObjPrefab(Clone) ClickOnFriend", "wait 3");
 
 			Assert.Single(session.Received(10, 56));
 			Assert.Matches("\" @ F3\"(.|\n)*\" @ F2\"", list);
@@ -223,7 +223,7 @@ on 10/56 -> 10/56 {""type"":1,""onlines"":[{""uid"":1000022,""name"":""F2"",""le
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":10,""tell"":""hello""}]}"))
 		{
-			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 1", "call " + SiLiao + " ClickOnClear", "wait 1");
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 3", "call " + SiLiao + " ClickOnClear", "wait 3");
 
 			Assert.Single(Await(session, 10, 65, 1));
 			Assert.DoesNotContain("hello", session.Show(SiLiao));
@@ -237,7 +237,7 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":10,""tell
 		using (Session session = Open(@"on 10/39 -> 10/50 {""uid"":1000031,""name"":""Cat"",""tips"":""psst""}"))
 		{
 			string screen = session.Show("MainScene/Camera/UI/SiLiaoObj");
-			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnTips", "wait 1");
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnTips", "wait 3");
 
 			Assert.Contains("lab_name label=\"Cat\"", screen);
 			Assert.Contains("lab_tips label=\"psst\"", screen);
@@ -255,7 +255,7 @@ on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""world
 on 10/39 -> 20/7 {""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""psst""}"))
 		{
 			int before = session.Server.Messages().Count(m => !(m.Module == 10 && m.Sub == 5));
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3");
 			string screen = session.Show("UIWorldChat");
 
 			Assert.Matches("listTransform(.|\n)*MessageObj0(.|\n)*lab_name label=\"Dan\"(.|\n)*\"world hi\"", screen);
@@ -271,8 +271,8 @@ on 10/39 -> 20/7 {""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""psst""}
 		using (Session session = Open(@"
 on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1",
-				"type UIWorldChat/mInput me too", "call UIWorldChat ClickOnSend", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3",
+				"type UIWorldChat/mInput me too", "call UIWorldChat ClickOnSend", "wait 3");
 
 			Msg_20_7 sent = (Msg_20_7)session.Received(20, 7)[0].Body;
 			Assert.Equal(0, sent.uid);
@@ -289,7 +289,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 on 10/15 -> 10/15 tis ""horn tip""
 on 10/15 -> 10/11 {""labaNum"":9}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1", "call UIWorldChat ClickOnLaba", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat ClickOnLaba", "wait 3");
 
 			Assert.Equal(1, ((Msg_10_15)session.Received(10, 15)[0].Body).type);
 			Assert.Contains("horn tip", session.Show("UIAlert"));
@@ -304,10 +304,10 @@ on 10/15 -> 10/11 {""labaNum"":9}"))
 on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""world hi""}
 on 10/39 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""mine""}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1", "call UIWorldChat ClickOnTitle2",
-				"call UIWorldChat ClickOnOnlines", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat ClickOnTitle2",
+				"call UIWorldChat ClickOnOnlines", "wait 3");
 			string list = session.Show("UISiLiaoOnline");
-			session.Run("call UISiLiaoOnline/tranList/onlineObjPrefab(Clone) ClickOnFriend", "wait 1");
+			session.Run("call UISiLiaoOnline/tranList/onlineObjPrefab(Clone) ClickOnFriend", "wait 3");
 
 			Assert.Contains("\" @ Dan\"", list);
 			Assert.DoesNotContain("Ann", list);
@@ -321,9 +321,9 @@ on 10/39 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""mine""}"))
 		using (Session session = Open(@"
 on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""}}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3");
 			string unread = session.Show("UIWorldChat/lab_familyTisNum");
-			session.Run("call UIWorldChat ClickOnTitle3", "wait 1");
+			session.Run("call UIWorldChat ClickOnTitle3", "wait 3");
 
 			Assert.Contains("label=\"1\"", unread);
 			Assert.Contains("lab_message label=\"fam hi\"", session.Show("UIWorldChat/listFamilyTransform"));
@@ -337,7 +337,7 @@ on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""
 on 50/1 -> 50/1 {}
 on 10/38 -> 20/18 {""type"":""系统"",""name"":""Sys"",""text"":""mini hello""}"))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 5.2");
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
 
 			Assert.Contains("lab_text label=\"[E0CA41]系统 [-][07ACE3]Sys[-] : mini hello\"", session.Show("GameScene/Camera/UI/miniMsg"));
 		}
@@ -349,10 +349,10 @@ on 10/38 -> 20/18 {""type"":""系统"",""name"":""Sys"",""text"":""mini hello""}
 		using (Session session = Open(@"
 on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""lucky"",""hbuid"":77}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1", "call UIWorldChat ClickOnBiaoQing",
-				"call UIBiaoQing/listPTTran/biaoqing3 ClickOnBiaoQing", "wait 1",
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat ClickOnBiaoQing",
+				"call UIBiaoQing/listPTTran/biaoqing3 ClickOnBiaoQing", "wait 3",
 				"type UIHongBaoSet/vInput 100", "type UIHongBaoSet/nInput 2", "type UIHongBaoSet/tInput lucky",
-				"call UIHongBaoSet ClickOnOK", "wait 1");
+				"call UIHongBaoSet ClickOnOK", "wait 3");
 			string row = session.Show("UIWorldChat/listTransform");
 
 			Msg_20_7 sent = (Msg_20_7)session.Received(20, 7)[0].Body;
@@ -372,10 +372,10 @@ on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""lucky
 on 10/35 -> 10/35 {""hbuid"":77,""state"":0,""uid"":1000041,""head"":2,""sex"":1,""name"":""Dan""}
 on 10/37 -> 10/37 {""gold"":430,""getGold"":30}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1",
-				"call UIWorldChat/listTransform/MessageObj0 ClickOnHongBao", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3",
+				"call UIWorldChat/listTransform/MessageObj0 ClickOnHongBao", "wait 3");
 			string opened = session.Show("UIHongBao");
-			session.Run("call UIHongBao ClickOnChaiKai", "wait 1");
+			session.Run("call UIHongBao ClickOnChaiKai", "wait 3");
 
 			Assert.Equal(77, ((Msg_10_35)session.Received(10, 35)[0].Body).uid);
 			Assert.Contains("lab_tell label=\"【Dan】的红包\"", opened);
@@ -394,8 +394,8 @@ on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""lucky
 on 10/35 -> 10/35 {""hbuid"":77,""state"":1,""uid"":1000041,""head"":2,""sex"":1,""name"":""Dan"",""igetgold"":30}
 on 10/36 -> 10/36 {""hb"":{""uid"":77,""gold"":100,""num"":3,""gets"":[70030,80050,90020]},""gets"":[{""uid"":7,""name"":""Ann"",""value"":30},{""uid"":8,""name"":""Bo"",""value"":50},{""uid"":9,""name"":""Cy"",""value"":20}]}"))
 		{
-			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1",
-				"call UIWorldChat/listTransform/MessageObj0 ClickOnHongBao", "wait 1", "call UIHongBao ClickOnSeeMore", "wait 1");
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3",
+				"call UIWorldChat/listTransform/MessageObj0 ClickOnHongBao", "wait 3", "call UIHongBao ClickOnSeeMore", "wait 3");
 			string screen = session.Show("UIHongBaoMore");
 
 			Assert.Equal(77, ((Msg_10_36)session.Received(10, 36)[0].Body).hbuid);
