@@ -80,11 +80,11 @@ public class LoadLogin : MonoBehaviour {
     }
 
     public void ClickOnNan() {
-        sex = 0;
+        sex = 1;
     }
 
     public void ClickOnNv() {
-        sex = 1;
+        sex = 0;
     }
 
     public void ClickOnRegister() {

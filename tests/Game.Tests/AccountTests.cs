@@ -1,0 +1,142 @@
+using Xunit;
+
+public class AccountTests
+{
+	[Fact]
+	public void LoadingEndsOnTheLoginForm()
+	{
+		using (Session session = new Session(Session.Login))
+		{
+			string screen = session.Show("LoadScene");
+
+			Assert.Contains("phoneInput", screen);
+			Assert.Contains("slider slider=", screen);
+			Assert.Empty(session.Received(10, 2));
+		}
+	}
+
+	[Fact]
+	public void ServerAsksForANewClientAndDownloadOpensItsLink()
+	{
+		using (Session session = new Session(@"on connect 2060 -> 10/0 {""url"":""http://dl.example/new.apk"",""tell"":""请更新""}"))
+		{
+			Assert.Contains("Lab_tell label=\"请更新\"", session.Show("LoadScene/Camera/UI/updateApp"));
+		}
+	}
+
+	[Fact]
+	public void PlatformAccountLogsInWithTheTokenThePlatformAnswers()
+	{
+		Game.plamId = 20;
+		try
+		{
+			using (Session session = new Session(Session.Login + @"http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}"))
+			{
+				Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
+				session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
+
+				game.GUser.Msg_10_2 login = (game.GUser.Msg_10_2)session.Received(10, 2)[0].Body;
+				Assert.Equal(88, login.phone);
+				Assert.Equal(5, login.rand);
+				Assert.Equal(20, login.plamId);
+				Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+			}
+		}
+		finally
+		{
+			Game.plamId = 10;
+		}
+	}
+
+	[Fact]
+	public void PhoneAccountLogsInWithThePlatformToken()
+	{
+		using (Session session = new Session(Session.Login + @"http username=13800000000 -> {""code"":""1000"",""data"":{""token"":55}}"))
+		{
+			session.Run("type LoadScene/Camera/UI/login/phoneInput 13800000000", "type LoadScene/Camera/UI/login/pwInput secret1",
+				"call LoadScene/Camera/UI/login ClickOnLogin", "wait 10");
+
+			game.GUser.Msg_10_2 login = (game.GUser.Msg_10_2)session.Received(10, 2)[0].Body;
+			Assert.Equal(13800000000, login.phone);
+			Assert.Equal(55, login.rand);
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
+	public void AFailedPhoneCheckOffersTheGuestLogin()
+	{
+		using (Session session = new Session(Session.Login + @"http username=13900000000 -> {""code"":""1002""}"))
+		{
+			session.Run("type LoadScene/Camera/UI/login/phoneInput 13900000000", "type LoadScene/Camera/UI/login/pwInput secret1",
+				"call LoadScene/Camera/UI/login ClickOnLogin", "wait 2");
+			Assert.Contains("登录失败,code:1002", session.Show("UITipsTwoButs"));
+			Assert.Empty(session.Received(10, 2));
+
+			session.Run("call UITipsTwoButs ClickOnOk", "wait 10");
+			Assert.Equal(0, ((game.GUser.Msg_10_2)session.Received(10, 2)[0].Body).phone);
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
+	public void RegisteringSendsTheNameAndTheHashedPassword()
+	{
+		using (Session session = new Session(Session.Login + @"on 10/1 -> 10/1 tis ""注册成功"""))
+		{
+			session.Run("type LoadScene/Camera/UI/login/nameInput Ann", "type LoadScene/Camera/UI/login/pwInput secret1",
+				"call LoadScene/Camera/UI/login ClickOnNan", "call LoadScene/Camera/UI/login ClickOnRegister", "wait 2");
+
+			game.GUser.Msg_10_1 register = (game.GUser.Msg_10_1)session.Received(10, 1)[0].Body;
+			Assert.Equal("Ann", register.name);
+			Assert.Equal(1, register.sex);
+			Assert.Equal(CommonUtils.Md5("secret1"), register.pw);
+			Assert.Contains("注册成功", session.Show(""));
+		}
+	}
+
+	[Fact]
+	public void KickedOutShowsTheReasonAndLoginReturnsToTheForm()
+	{
+		using (Session session = Session.LoggedIn(@"on 10/39 -> 10/3 {""tell"":""在别处登录""}"))
+		{
+			Assert.Contains("lab_tell label=\"在别处登录\"", session.Show("UITiChu"));
+
+			session.Run("call UITiChu ClickOnLogin", "wait 2");
+			Assert.Contains("phoneInput", session.Show("LoginScene"));
+		}
+	}
+
+	[Fact]
+	public void ForcedReturnLeavesTheTableForTheMainScene()
+	{
+		using (Session session = Session.LoggedIn(@"on 50/1 -> 50/1 {""bAutoFind"":1}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
+			Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
+
+			session.Server.Push("lobby", @"10/51 game.GUser.Msg_10_3_ {""tell"":""x""}");
+			session.Run("wait 2", "call UIQiangQuit ClickOnOK", "wait 2");
+			Assert.Null(UnityEngine.GameObject.Find("GameScene"));
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
+			Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
+			session.Server.Push("lobby", @"10/74 game.GUser.Msg_10_3_ {""tell"":""x""}");
+			session.Run("wait 2");
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
+	public void LoggingOutOfABoundAccountReturnsToTheLoginForm()
+	{
+		using (Session session = Session.LoggedIn(@"on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""phone"":13800000000}}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnPhone", "wait 2");
+
+			Assert.Null(UnityEngine.GameObject.Find("MainScene"));
+			Assert.Contains("phoneInput", session.Show("LoginScene"));
+		}
+	}
+}
