@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using GameServer;
 using Xunit;
 
 public class AccountTests
@@ -137,6 +139,59 @@ public class AccountTests
 
 			Assert.Null(UnityEngine.GameObject.Find("MainScene"));
 			Assert.Contains("phoneInput", session.Show("LoginScene"));
+		}
+	}
+
+	[Fact]
+	public void TheLobbyLinkBeatsEvery15SecondsAndLogsInAgainAfterADrop()
+	{
+		using (Session session = Session.LoggedIn(""))
+		{
+			session.Run("wait 15");
+			Assert.NotEmpty(session.Received(10, 5));
+
+			DontDestroy.game.socket.close();
+			System.Threading.Thread.Sleep(8000);
+			session.Run("wait 6");
+
+			game.GUser.Msg_10_2 relogin = (game.GUser.Msg_10_2)session.Received(10, 2)[1].Body;
+			Assert.Equal(1, relogin.isReconn);
+			Assert.Equal(7, relogin.uid);
+		}
+	}
+
+	[Fact]
+	public void BindingAnExistingPhoneAccountSendsItsToken()
+	{
+		using (Session session = Session.LoggedIn(@"http handler=login&sid=1&username=13800000000 -> {""code"":""1000"",""data"":{""token"":55}}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnPhone", "wait 1",
+				"call UIInfo/Camera/UI/MainInfo/infoPhone ClickOnHas",
+				"type UIInfo/Camera/UI/MainInfo/infoPhone/phoneInput 13800000000", "type UIInfo/Camera/UI/MainInfo/infoPhone/pwInput secret1",
+				"call UIInfo/Camera/UI/MainInfo/infoPhone ClickOnOK", "wait 2");
+
+			game.GUser.Msg_10_43 bind = (game.GUser.Msg_10_43)session.Received(10, 43)[0].Body;
+			Assert.Equal(13800000000, bind.phone);
+			Assert.Equal(55, bind.rand);
+			Assert.Contains("lab_phone label=\"13800000000\"", session.Show("UIInfo"));
+		}
+	}
+
+	[Fact]
+	public void ChangingTheAccountNumberAsksTheServerThenSendsTheNewOne()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""phone"":13800000000}}
+on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnUpdatePhone", "wait 2");
+			Assert.Contains("修改一次需要100金币", session.Show("UIInfo/Camera/UI/MainInfo/infoUpdatePhone"));
+
+			session.Run("type UIInfo/Camera/UI/MainInfo/infoUpdatePhone/input 13900000000", "call UIInfo/Camera/UI/MainInfo/infoUpdatePhone ClickOnChange", "wait 2");
+			List<Received> sent = session.Received(10, 88);
+			Assert.Equal(1, ((game.GUser.Msg_10_88)sent[0].Body).type);
+			Assert.Equal(13900000000, ((game.GUser.Msg_10_88)sent[1].Body).phone);
+			Assert.Equal(0, ((game.GUser.Msg_10_88)sent[1].Body).type);
 		}
 	}
 }
