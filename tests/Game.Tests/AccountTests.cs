@@ -194,4 +194,138 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 			Assert.Equal(0, ((game.GUser.Msg_10_88)sent[1].Body).type);
 		}
 	}
+
+	const string Profile = "UIInfo/Camera/UI/MainInfo";
+
+	static Session InProfile(string role, string script)
+	{
+		Session session = Session.LoggedIn(@"on 10/2 -> 10/2 {""role"":" + role + "}\n" + script);
+		session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1");
+		return session;
+	}
+
+	/// <summary>The window's panel holds its component, as the missing prefab did (engine rule 2).</summary>
+	static void Held<T>(string path) where T : UnityEngine.Component
+	{
+		UnityEngine.GameObject.Find(path).GetComponent<T>();
+	}
+
+	[Fact]
+	public void TheMainSceneShowsOwnHeadAndLevelAndTellsTheServerItEntered()
+	{
+		using (Session session = new Session(@"on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""sex"":1,""head"":3},""logicList"":[{""url"":""127.0.0.1""}],""roleLevel"":3}"))
+		{
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
+			string screen = session.Show("MainScene");
+
+			Assert.Contains("spx_head sprite=icon_nan3", screen);
+			Assert.Contains("lab_roleLevel label=\"Lv.3\"", screen);
+			Assert.Equal(1, ((game.GUser.Msg_10_39)session.Received(10, 39)[0].Body).type);
+		}
+	}
+
+	[Fact]
+	public void BalanceUpdateRaisesTheLevelAndTheProfileCounters()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", ""))
+		{
+			session.Server.Push("lobby", @"10/11 {""huanLeDou"":500,""level"":4,""expMax"":20,""expJindu"":5,""lenDoubleNum"":3}");
+			session.Run("wait 1");
+
+			Assert.Contains("lab_roleLevel label=\"Lv.4\"", session.Show("MainScene"));
+			Assert.Contains("lab_doublelen label=\"剩3局\"", session.Show(Profile));
+		}
+	}
+
+	[Fact]
+	public void OwnProfileShowsGamesWinRateLikesAgeAndVip()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""sex"":0,""age"":20,""winNum"":3,""falseNum"":1,""zhanNum"":5,""chouNum"":2,""vipLev"":2,""vipLenTime"":30}", ""))
+		{
+			string screen = session.Show(Profile);
+
+			Assert.Contains("lab_pan label=\"4\"", screen);
+			Assert.Contains("lab_winRet label=\"75.0%\"", screen);
+			Assert.Contains("lab_zhan label=\"5\"", screen);
+			Assert.Contains("lab_chou label=\"2\"", screen);
+			Assert.Contains("lab_sex label=\"女\"", screen);
+			Assert.Contains("label label=\"20\"", screen);
+			Assert.Contains("spx_vip sprite=icon_vip2", screen);
+			Assert.Contains("lab_vipLenTime label=\"剩30天\"", screen);
+		}
+	}
+
+	[Fact]
+	public void ChangingTheNicknameShowsTheNewName()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", @"on 10/41 -> 10/41 {""state"":1,""name"":""Bob""}"))
+		{
+			session.Run("call " + Profile + " ClickOnChangeName");
+			Held<UIInfoName>(Profile + "/infoName");
+			session.Run("wait 1", "type " + Profile + "/infoName/input Bob", "call " + Profile + "/infoName ClickOnChangeName", "wait 2");
+
+			game.GUser.Msg_10_41 sent = (game.GUser.Msg_10_41)session.Received(10, 41)[0].Body;
+			Assert.Equal("Bob", sent.name);
+			Assert.Equal(0, sent.type);
+			Assert.Contains("lab_name label=\"Bob\"", session.Show("MainScene"));
+			Assert.Contains("修改成功!", session.Show(""));
+		}
+	}
+
+	[Fact]
+	public void ChangingSexTurnsTheHeadsOver()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""sex"":0,""head"":2}", @"on 10/42 -> 10/42 {""state"":1,""sex"":1}"))
+		{
+			session.Run("call " + Profile + " ClickOnSex");
+			Held<UIInfoSex>(Profile + "/infoSex");
+			session.Run("wait 1", "call " + Profile + "/infoSex ClickOnNan", "call " + Profile + "/infoSex ClickOnXiuGai", "wait 2");
+
+			Assert.Equal(1, ((game.GUser.Msg_10_42)session.Received(10, 42)[0].Body).sex);
+			Assert.Contains("spx_head sprite=icon_nan2", session.Show("MainScene"));
+			Assert.Contains("spx_nan sprite=icon_xuanon", session.Show(Profile + "/infoSex"));
+		}
+	}
+
+	[Fact]
+	public void ChoosingAnotherHeadChangesIt()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""sex"":1,""head"":3}", @"on 10/40 -> 10/40 {""state"":1,""head"":0}"))
+		{
+			session.Run("call " + Profile + " ClickOnHead");
+			Held<UIInfoHead>(Profile + "/infoHead");
+			session.Run("wait 1", "call " + Profile + "/infoHead/tranList/HeadObjPrefab(Clone) ClickOnHead",
+				"call " + Profile + "/infoHead ClickOnChangeHead", "wait 2");
+
+			Assert.Equal(0, ((game.GUser.Msg_10_40)session.Received(10, 40)[0].Body).head);
+			Assert.Contains("spx_head sprite=icon_nan0", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
+	public void AgeInviterAndInvitingFriendsGoToTheServer()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""age"":20}", ""))
+		{
+			session.Run("type " + Profile + "/mInput 25", "call " + Profile + " submit",
+				"type " + Profile + "/input_yaoqing 123456", "call " + Profile + " submityaoqing", "call " + Profile + " ClickOnYaoPenYou", "wait 2");
+
+			Assert.Equal(25, ((game.GUser.Msg_10_49)session.Received(10, 49)[0].Body).age);
+			Assert.Equal(123456, ((game.GUser.Msg_10_62)session.Received(10, 62)[0].Body).phone);
+			Assert.Single(session.Received(10, 64));
+			Assert.Contains("修改年龄成功!", session.Show(""));
+		}
+	}
+
+	[Fact]
+	public void VipButtonAsksForOwnVipInfo()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", @"on 10/47 -> 10/47 tis ""VIP特权说明"""))
+		{
+			session.Run("call " + Profile + " ClickOnVIP", "wait 2");
+
+			Assert.Equal(7, ((game.GUser.Msg_10_47)session.Received(10, 47)[0].Body).uid);
+			Assert.Contains("VIP特权说明", session.Show(""));
+		}
+	}
 }
