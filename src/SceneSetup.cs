@@ -37,6 +37,7 @@ public class SceneSetup
             mainScene.exp = ui.transform.Find("exp").gameObject.AddComponent<JinDuObj>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
             mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
+            mainMenu.obj_meinv.AddComponent<MeiNvObj>();
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
         }

@@ -328,4 +328,49 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 			Assert.Contains("VIP特权说明", session.Show(""));
 		}
 	}
+
+	[Fact]
+	public void AServerMenuEventOpensTheWindowItNames()
+	{
+		using (Session session = Session.LoggedIn(""))
+		{
+			session.Server.Push("lobby", @"80/5 {""openuiid"":20}");
+			session.Run("wait 1");
+
+			Assert.Contains("lab_name label=\"Ann\"", session.Show(Profile));
+		}
+	}
+
+	[Fact]
+	public void ServerDialogOkAnswersTheServerAndTheServerClosesWindows()
+	{
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", ""))
+		{
+			session.Server.Push("lobby", @"10/17 {""id"":9,""type"":4,""tell"":""天降五人""}");
+			session.Run("wait 1");
+			Assert.Contains("lab_tell label=\"天降五人\"", session.Show("UITipsTwoButs"));
+
+			session.Run("call UITipsTwoButs ClickOnOk", "wait 1");
+			Assert.Equal(9, ((game.GUser.Msg_10_17)session.Received(10, 17)[0].Body).id);
+			Assert.Null(UnityEngine.GameObject.Find("UITipsTwoButs"));
+
+			session.Server.Push("lobby", @"80/54 {""name"":""UIInfo""}");
+			session.Run("wait 1");
+			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
+		}
+	}
+
+	[Fact]
+	public void TappingTheMascotAsksForItsTip()
+	{
+		using (Session session = new Session(@"
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":""127.0.0.1""}],""curVersion"":181}
+on 10/15 -> 10/15 tis ""管家小悠为您服务"""))
+		{
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnMeiNv", "wait 2");
+
+			Assert.Equal(19, ((game.GUser.Msg_10_15)session.Received(10, 15)[0].Body).type);
+			Assert.Contains("管家小悠为您服务", session.Show(""));
+		}
+	}
 }
