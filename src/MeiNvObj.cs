@@ -83,8 +83,8 @@ public class MeiNvObj : MonoBehaviour
 			obj_qipao.SetActive(false);
 		}else if (obj_qipao.activeSelf == false && temp - setTime > 300000000)
 		{
-			setTell();
 			obj_qipao.SetActive(true);
+			setTell();
 			setTime = temp;
 		}
 	}

@@ -37,7 +37,7 @@ public class SceneSetup
             mainScene.exp = ui.transform.Find("exp").gameObject.AddComponent<JinDuObj>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
             mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
-            mainMenu.obj_meinv.AddComponent<MeiNvObj>();
+            mainMenu.obj_meinv.AddComponent<MeiNvObj>().obj_qipao.transform.Find("lab_tell").gameObject.AddComponent<UILabel>();
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
         }
