@@ -100,45 +100,66 @@ public class AccountTests
 	[Fact]
 	public void KickedOutShowsTheReasonAndLoginReturnsToTheForm()
 	{
-		using (Session session = Session.LoggedIn(@"on 10/39 -> 10/3 {""tell"":""在别处登录""}"))
+		try
 		{
-			Assert.Contains("lab_tell label=\"在别处登录\"", session.Show("UITiChu"));
+			using (Session session = Session.LoggedIn(@"on 10/39 -> 10/3 {""tell"":""在别处登录""}"))
+			{
+				Assert.Contains("lab_tell label=\"在别处登录\"", session.Show("UITiChu"));
 
-			session.Run("call UITiChu ClickOnLogin", "wait 2");
-			Assert.Contains("phoneInput", session.Show("LoginScene"));
+				session.Run("call UITiChu ClickOnLogin", "wait 2");
+				Assert.Contains("phoneInput", session.Show("LoginScene"));
+			}
+		}
+		finally
+		{
+			UILoading.bZhuXiao = false;
 		}
 	}
 
 	[Fact]
 	public void ForcedReturnLeavesTheTableForTheMainScene()
 	{
-		using (Session session = Session.LoggedIn(@"on 50/1 -> 50/1 {""bAutoFind"":1}"))
+		try
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
-			Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
+			using (Session session = Session.LoggedIn(@"on 50/1 -> 50/1 {""bAutoFind"":1}"))
+			{
+				session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
+				Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
 
-			session.Server.Push("lobby", @"10/51 game.GUser.Msg_10_3_ {""tell"":""x""}");
-			session.Run("wait 2", "call UIQiangQuit ClickOnOK", "wait 2");
-			Assert.Null(UnityEngine.GameObject.Find("GameScene"));
-			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+				session.Server.Push("lobby", @"10/51 game.GUser.Msg_10_3_ {""tell"":""x""}");
+				session.Run("wait 2", "call UIQiangQuit ClickOnOK", "wait 2");
+				Assert.Null(UnityEngine.GameObject.Find("GameScene"));
+				Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
 
-			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
-			Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
-			session.Server.Push("lobby", @"10/74 game.GUser.Msg_10_3_ {""tell"":""x""}");
-			session.Run("wait 2");
-			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+				session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 10");
+				Assert.NotNull(UnityEngine.GameObject.Find("GameScene"));
+				session.Server.Push("lobby", @"10/74 game.GUser.Msg_10_3_ {""tell"":""x""}");
+				session.Run("wait 2");
+				Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+			}
+		}
+		finally
+		{
+			Game.isQiangQuit = false;
 		}
 	}
 
 	[Fact]
 	public void LoggingOutOfABoundAccountReturnsToTheLoginForm()
 	{
-		using (Session session = Session.LoggedIn(@"on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""phone"":13800000000}}"))
+		try
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnPhone", "wait 2");
+			using (Session session = Session.LoggedIn(@"on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""phone"":13800000000}}"))
+			{
+				session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnPhone", "wait 2");
 
-			Assert.Null(UnityEngine.GameObject.Find("MainScene"));
-			Assert.Contains("phoneInput", session.Show("LoginScene"));
+				Assert.Null(UnityEngine.GameObject.Find("MainScene"));
+				Assert.Contains("phoneInput", session.Show("LoginScene"));
+			}
+		}
+		finally
+		{
+			UILoading.bZhuXiao = false;
 		}
 	}
 
