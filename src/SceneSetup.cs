@@ -33,10 +33,9 @@ public class SceneSetup
         else if (scene.name == "MainScene")
         {
             ui.transform.parent.parent.gameObject.AddComponent<LoginLogicObj>();
-            MainScene mainScene = ui.AddComponent<MainScene>();
-            mainScene.exp = ui.transform.Find("exp").gameObject.GetComponent<JinDuObj>();
+            ui.AddComponent<MainScene>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
-            mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.GetComponent<RoleInfoObj>();
+            mainMenu.obj_meinv.AddComponent<MeiNvObj>().obj_qipao.transform.Find("lab_tell").gameObject.AddComponent<UILabel>();
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
             AddSiLiaoObj(ui);
