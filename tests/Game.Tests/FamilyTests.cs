@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Xunit;
 
 public class FamilyTests
@@ -28,11 +29,12 @@ on 30/1 -> 30/1 {""type"":1,""familyId"":12,""familyName"":""Tigers"",""level"":
 	public void SearchingByIdShowsTheFoundFamilyAndAskingToJoinOrCreatingSendsIt()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + @"
-on 30/1 -> 30/1 {""type"":1,""familyId"":0}
 on 30/2 -> 30/2 tis ""created""
 "))
 		{
-			session.Run(Icon7, "wait 2", "type UIFamily/obj_find/input 12345", "call UIFamily/obj_find ClickOnSubmit", "wait 1");
+			session.Run(Icon7, "wait 1");
+			session.Server.Push("lobby", @"30/1 {""type"":1,""familyId"":0}");
+			session.Run("wait 1", "type UIFamily/obj_find/input 12345", "call UIFamily/obj_find ClickOnSubmit", "wait 1");
 			session.Server.Push("lobby", @"30/1 {""type"":0,""familyId"":12345,""familyName"":""Lions"",""level"":4,""builderName"":""Cat""}");
 			session.Run("wait 2");
 			string screen = session.Show("UIFamily");
@@ -66,6 +68,151 @@ on 30/15 -> 30/15 {""zhan"":{""version"":3,""baoMingDou"":1000,""jiangjin"":5000
 
 			session.Run("call UIFamilyZhan ClickOnBaoMing", "wait 1");
 			Assert.Single(session.Received(30, 16));
+		}
+	}
+
+	// Rule 4 leaves fields of the project's own TextureObj type null (no object up the chain holds one), so
+	// HeadObj.init, UISeeOther.init and Family.init throw; these run once such fields get their child.
+	const string NeedsTextureObj = "rule 4 leaves TextureObj fields (HeadObj.spx_vip, UISeeOther.tex_infobg, Family.xiaoYao) null";
+
+	const string OwnFamily = @"
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""familyId"":5},""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1}],""roleLevel"":3}
+on 30/3 -> 30/3 {""family"":{""familyId"":5,""familyName"":""Tigers"",""level"":2,""jifen"":40,""maxPersNum"":30,""familys"":[{""uid"":7,""name"":""Ann"",""zhiwei"":1},{""uid"":8,""name"":""Bob"",""zhiwei"":4}],""adds"":[{""uid"":9,""name"":""Cat""}],""chats"":[{""uid"":8,""name"":""Bob"",""tell"":""hi all""}]},""onlines"":[80]}
+";
+	const string Bob = "UIFamily/obj_family/listTran/FamilyObj1";
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void OwnFamilyListsMembersAndTheLeaderAcceptsKicksAndPromotes()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/11 -> 30/11 {""role"":{""uid"":9,""name"":""Cat"",""zhiwei"":4}}
+on 30/13 -> 30/13 tis ""level rules""
+"))
+		{
+			session.Run(Icon7, "wait 2");
+			string screen = session.Show("UIFamily");
+			Assert.Contains("lab_chengyuan label=\"成员(2/30)\"", screen);
+			Assert.Contains("lab_zw label=\"族长\"", screen);
+			Assert.Contains("spx_online sprite=icon_gamestate0", screen);
+			Assert.Equal(5, ((game.GFamily.Msg_30_3)session.Received(30, 3)[0].Body).familyId);
+
+			session.Run("call UIFamily/obj_family ClickOnSeeLevel", "wait 1");
+			Assert.Contains("label=\"level rules\"", session.Show("UIAlert"));
+
+			session.Run("call UIFamily/obj_family ClickOnBut3", "wait 1");
+			Assert.Contains("lab_name label=\"Cat\"", session.Show("UIFamily/obj_family/panel3"));
+			session.Run("call UIFamily/obj_family/panel3/listTran/MessageObj ClickOnTongYi", "call UIFamily/obj_family ClickOnBut0", "wait 2");
+			Assert.Contains("FamilyObj2", session.Show("UIFamily/obj_family/listTran"));
+
+			session.Run("call " + Bob + " ClickOnTiChu", "wait 1");
+			Assert.Contains("【Bob】", session.Show("UITipsTwoButs"));
+			session.Run("call UITipsTwoButs ClickOnOk", "call " + Bob + " ClickOnTiSheng", "wait 1");
+			List<int> types = session.Received(30, 11).ConvertAll(m => ((game.GFamily.Msg_30_11)m.Body).type);
+			Assert.Equal(new List<int> { 1, 3, 4 }, types);
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void FamilyChatSendsAndTheReplyShowsWhenTheTabIsOpenedAgain()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/7 -> 30/7 {""chat"":{""uid"":7,""name"":""Ann"",""tell"":""hello""}}
+"))
+		{
+			session.Run(Icon7, "wait 2", "call UIFamily/obj_family ClickOnBut1", "wait 1");
+			Assert.Contains("lab_tell label=\"hi all\"", session.Show("UIFamily/obj_family/panel1"));
+
+			session.Run("type UIFamily/obj_family/panel1/input hello", "call UIFamily/obj_family/panel1 ClickOnSend", "wait 2",
+				"call UIFamily/obj_family ClickOnBut1", "wait 1");
+			Assert.Equal("hello", ((game.GFamily.Msg_30_7)session.Received(30, 7)[0].Body).tell);
+			Assert.Contains("lab_tell label=\"hello\"", session.Show("UIFamily/obj_family/panel1"));
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void WarehouseDonationUpdatesTheFamilyAndRemovalClosesTheWindow()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/14 -> 30/14 {""num"":900}
+"))
+		{
+			session.Run(Icon7, "wait 2");
+			session.Server.Push("lobby", @"30/26 {""dou"":500,""gold"":20,""showGet"":1}");
+			session.Run("wait 1");
+			Assert.Contains("lab_dou label=\"欢乐豆:500\"", session.Show("UIFamilyCangKu"));
+
+			session.Run("type UIFamilyCangKu/mInput 400", "call UIFamilyCangKu submit", "wait 2");
+			Assert.Equal(400, ((game.GFamily.Msg_30_14)session.Received(30, 14)[0].Body).num);
+			Assert.Contains("lab_jifen label=\"积分:900\"", session.Show("UIFamily"));
+
+			session.Server.Push("lobby", @"30/11 {""type"":1,""uid"":7}");
+			session.Run("wait 1");
+			Assert.DoesNotContain(UnityEngine.EngineHost.Roots(), r => r.name == "UIFamily");
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void AnotherFamilyFromTheWarListOpensInViewModeAndTakesAnApplication()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 30/15 -> 30/15 {""zhan"":{""version"":1,""todays"":[{""familyId"":6,""familyName"":""Lions"",""jifen"":70}]}}
+on 30/3 -> 30/3 {""family"":{""familyId"":6,""familyName"":""Lions"",""qianming"":""roar"",""familys"":[{""uid"":8,""name"":""Bob"",""zhiwei"":1}]}}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnFamiyZhan", "wait 2", "call UIFamilyZhan/tranList/zhanobj1 ClickOnFamily", "wait 2");
+			Assert.Contains("lab_qianming label=\"roar\"", session.Show("UIFamily"));
+
+			session.Run("call UIFamily/obj_family ClickOnAskAdd", "wait 1");
+			Assert.Equal(6, ((game.GFamily.Msg_30_4)session.Received(30, 4)[0].Body).familyId);
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void ProfileFromAFamilyRowShowsTheStatsAndItsButtonsSend()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob"",""winNum"":3,""falseNum"":1,""level"":5,""vipLevel"":2,""online"":2,""guizu"":3,""familyName"":""Tigers"",""buts"":[{""id"":30,""len"":2}]}}
+"))
+		{
+			session.Run(Icon7, "wait 2", "call " + Bob + " ClickOnHead", "wait 2");
+			string screen = session.Show("UISeeOther");
+			Assert.Contains("lab_win label=\"胜率:75%\"", screen);
+			Assert.Contains("spx_vip texture=Texture/vip/2", screen);
+			Assert.Contains("spx_online sprite=icon_gamestate1", screen);
+			Assert.Contains("lab_num label=\"剩余:2\"", screen);
+			game.GFriend.Msg_20_1 see = (game.GFriend.Msg_20_1)session.Received(20, 1)[0].Body;
+			Assert.Equal(new long[] { 8, 1, 3 }, new long[] { see.uid, see.type, see.buttype });
+
+			session.Run("call UISeeOther/butsTran/InfoButObj ClickOnButton", "call UISeeOther ClickOnOnline",
+				"call UISeeOther ClickOnSeeJifenName", "call UISeeOther ClickOnManJi", "wait 1");
+			Assert.Equal(30, ((game.GFriend.Msg_20_20)session.Received(20, 20)[0].Body).id);
+			Assert.Equal(11, ((game.GFriend.Msg_20_1)session.Received(20, 1)[1].Body).type);
+			Assert.Equal(8, ((game.GUser.Msg_10_13)session.Received(10, 13)[0].Body).uid);
+			Assert.Equal(20, ((game.GUser.Msg_10_15)session.Received(10, 15)[0].Body).type);
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void GiftsToAPlayerSendGoldLikesAndEggs()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob""}}
+"))
+		{
+			session.Run(Icon7, "wait 2", "call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther ClickOnSong", "wait 1");
+			Assert.Contains("lab_name2 label=\"Bob\"", session.Show("UISongGold"));
+			session.Run("type UISongGold/mInput 100", "call UISongGold ClickOnSong", "call UISongGold ClickOnClose");
+
+			session.Run("call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther ClickOnZan", "wait 1",
+				"call UISongZan ClickOnXin9", "call UISongZan ClickOnPay2");
+			Assert.Contains("lab_tell label=\"使用90欢乐币给她点9个赞\"", session.Show("UISongZan"));
+			session.Run("call UISongZan ClickOnOK", "call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther ClickOnDan", "wait 1",
+				"call UISongDan ClickOnXin99", "call UISongDan ClickOnOK", "wait 1");
+
+			game.GFriend.Msg_20_11 gold = (game.GFriend.Msg_20_11)session.Received(20, 11)[0].Body;
+			Assert.Equal(new long[] { 8, 100 }, new long[] { gold.uid, gold.num });
+			List<game.GFriend.Msg_20_12> gifts = session.Received(20, 12).ConvertAll(m => (game.GFriend.Msg_20_12)m.Body);
+			Assert.Equal(new[] { "1/9/0", "1/5/1" }, gifts.ConvertAll(g => g.paytype + "/" + g.num + "/" + g.type).ToArray());
 		}
 	}
 }
