@@ -82,7 +82,7 @@ on 30/3 -> 30/3 {""family"":{""familyId"":5,""familyName"":""Tigers"",""level"":
 	const string Bob = "UIFamily/obj_family/listTran/FamilyObj1";
 
 	[Fact(Skip = NeedsTextureObj)]
-	public void OwnFamilyListsMembersAndTheLeaderAcceptsKicksAndPromotes()
+	public void OwnFamilyListsMembersAndTheLeaderSeesRequestsAcceptsKicksAndPromotes()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
 on 30/11 -> 30/11 {""role"":{""uid"":9,""name"":""Cat"",""zhiwei"":4}}
@@ -99,8 +99,9 @@ on 30/13 -> 30/13 tis ""level rules""
 			session.Run("call UIFamily/obj_family ClickOnSeeLevel", "wait 1");
 			Assert.Contains("label=\"level rules\"", session.Show("UIAlert"));
 
-			session.Run("call UIFamily/obj_family ClickOnBut3", "wait 1");
-			Assert.Contains("lab_name label=\"Cat\"", session.Show("UIFamily/obj_family/panel3"));
+			session.Server.Push("lobby", @"30/5 {""add"":{""uid"":10,""name"":""Dan""}}");
+			session.Run("wait 1", "call UIFamily/obj_family ClickOnBut3", "wait 1");
+			Assert.Contains("lab_name label=\"Dan\"", session.Show("UIFamily/obj_family/panel3"));
 			session.Run("call UIFamily/obj_family/panel3/listTran/MessageObj ClickOnTongYi", "call UIFamily/obj_family ClickOnBut0", "wait 2");
 			Assert.Contains("FamilyObj2", session.Show("UIFamily/obj_family/listTran"));
 
@@ -213,6 +214,19 @@ on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob""}}
 			Assert.Equal(new long[] { 8, 100 }, new long[] { gold.uid, gold.num });
 			List<game.GFriend.Msg_20_12> gifts = session.Received(20, 12).ConvertAll(m => (game.GFriend.Msg_20_12)m.Body);
 			Assert.Equal(new[] { "1/9/0", "1/5/1" }, gifts.ConvertAll(g => g.paytype + "/" + g.num + "/" + g.type).ToArray());
+		}
+	}
+
+	[Fact(Skip = NeedsTextureObj)]
+	public void TappingAProfileHeadShowsTheFullSizeWeChatAvatar()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily))
+		{
+			string url = "http://127.0.0.1:" + session.Server.HttpPort + "/img?h=a/";
+			session.Server.Load("on 20/1 -> 20/1 {\"role\":{\"uid\":8,\"name\":\"Bob\",\"wxHeadUrl\":\"" + url + "132\"}}\nhttp h=a/0 -> big");
+			session.Run(Icon7, "wait 2", "call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther/tran_head/prefab_head(Clone) ClickOnHead", "wait 2");
+
+			Assert.Contains("texObj texture=" + url + "0", session.Show("UISeeWXHead"));
 		}
 	}
 }
