@@ -27,6 +27,8 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 	{
 		HandleMessage.listMsg.Clear();
 		Game.role = new Role();
+		SysData.sysGoodMap.Clear();
+		SysData.goodSysData = null;
 		Server.Log = TextWriter.Null;
 		Server.Start();
 		Server.Load(script.Replace("{room}", Server.RoomPort.ToString()));
