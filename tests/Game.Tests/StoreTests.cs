@@ -89,4 +89,22 @@ on 10/20 -> 10/20 {""goods"":[{""id"":1,""name"":""60金币"",""price"":600,""im
 			Assert.Null(UnityEngine.GameObject.Find("UILoginAward"));
 		}
 	}
+
+	[Fact]
+	public void DailyTasksOpenFromTheTableWithProgressAndRewards()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 50/1 -> 50/1 {""bAutoFind"":1}
+on 10/31 -> 10/31 {""tasks"":[{""id"":1,""title"":""打10局"",""info"":""完成10局游戏"",""award"":500,""reqNum"":10,""finishNum"":3},{""id"":20,""title"":""新手礼包"",""info"":""充值送会员""}]}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 8");
+			session.Run("call GameScene/Camera/UI ClickOnTask", "wait 2");
+			string screen = session.Show("UITask");
+
+			Assert.Null(session.Received(10, 31)[0].Body);
+			Assert.Contains("lab_award label=\"奖励500豆\"", screen);
+			Assert.Contains("lab_award label=\"送会员啦！\"", screen);
+			Assert.Contains("lab_tell label=\"3/10\"", screen);
+		}
+	}
 }
