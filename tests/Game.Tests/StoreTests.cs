@@ -26,6 +26,22 @@ on 10/20 -> 10/20 {""goods"":[{""id"":1,""name"":""60金币"",""price"":600,""im
 	}
 
 	[Fact]
+	public void ReopenedStoreAsksOnlyForTheFlashSale()
+	{
+		using (Session session = Session.LoggedIn(Goods + @"on 10/20 -> 10/20 {""miaosha"":{""lenTime"":3725,""tell"":""半价喇叭"",""goodImg"":""g7""}}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2", "call UIStore/tran_second/UISecondBG ClickOnClose", "wait 1");
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnAddGold", "wait 2", "call UIStore/tran_second/UISecondBG/tran_titles/title5 ClickOnTitle", "wait 1");
+			string screen = session.Show("UIStore");
+
+			Assert.Equal(1, ((game.GUser.Msg_10_20)session.Received(10, 20)[1].Body).type);
+			Assert.Contains("lab_miaoShaTell label=\"半价喇叭\"", screen);
+			Assert.Contains("spx_miaoShaGood sprite=g7", screen);
+			Assert.DoesNotContain("listTran", screen);
+		}
+	}
+
+	[Fact]
 	public void GoStorePromptOpensTheStoreAtTheGood()
 	{
 		using (Session session = Session.LoggedIn(Goods + @"on 10/15 -> 10/15 {""type"":2,""goodId"":3,""tips"":""去商城看看？""}"))
