@@ -14,6 +14,19 @@ public class SceneSetup
         SceneManager.sceneLoaded += OnSceneLoaded;
     }
 
+    /// <summary>The head prefab, with the textures it held.</summary>
+    static GameObject HeadPrefab()
+    {
+        GameObject prefab = (GameObject)Resources.Load("Prefabs/HeadObj");
+        HeadObj head = prefab.GetComponent<HeadObj>();
+        if (head.spx_vip == null)
+        {
+            head.spx_vip = prefab.transform.Find("spx_vip").gameObject.AddComponent<TextureObj>();
+            head.tex_bg = prefab.transform.Find("tex_bg").gameObject.AddComponent<TextureObj>();
+        }
+        return prefab;
+    }
+
     static void OnSceneLoaded(Scene scene, LoadSceneMode mode)
     {
         if (GameObject.Find("DontDestroy") == null)
@@ -37,13 +50,28 @@ public class SceneSetup
             mainScene.exp = ui.transform.Find("exp").gameObject.AddComponent<JinDuObj>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
             mainMenu.roleInfo = mainMenu.transform.Find("roleInfo").gameObject.AddComponent<RoleInfoObj>();
+            XuanQuManager xuanQu = mainMenu.xuanQuGrid.gameObject.AddComponent<XuanQuManager>();
+            xuanQu.xuanquPrefab = (GameObject)Resources.Load("Prefabs/UIXuanQu");
+            xuanQu.spx_servername = mainMenu.transform.Find("spx_servername").gameObject.AddComponent<UISprite>();
+            mainMenu.tran_xuanQu = mainMenu.xuanQuGrid;
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
         }
         else if (scene.name == "GameScene")
         {
             UIRoom room = ui.AddComponent<UIRoom>();
-            ui.AddComponent<GameTypeManager>();
+            room.tex_bg = ui.transform.Find("tex_bg").gameObject.AddComponent<TextureObj>();
+            room.obj_pifu.transform.Find("tex_pifu").gameObject.AddComponent<TextureObj>();
+            room.myRole = room.tran_role0.gameObject;
+            foreach (Transform role in new Transform[] { room.tran_role0, room.tran_role1, room.tran_role2, room.tran_role3 })
+            {
+                PlayObj play = role.gameObject.AddComponent<PlayObj>();
+                play.head_prefab = HeadPrefab();
+            }
+            GameTypeManager manager = ui.AddComponent<GameTypeManager>();
+            UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
+            myRoom.goldSet = myRoom.transform.Find("goldSet").gameObject.AddComponent<RoomQiYueGoldSet>();
+            myRoom.popupList.transform.Find("Label").gameObject.AddComponent<UILabel>();
             ui.AddComponent<UIRoomEvent>();
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
