@@ -71,6 +71,7 @@ public class SceneSetup
             GameTypeManager manager = ui.AddComponent<GameTypeManager>();
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
             myRoom.goldSet = myRoom.transform.Find("goldSet").gameObject.AddComponent<RoomQiYueGoldSet>();
+            myRoom.popupList = ui.transform.Find("popupList").gameObject.AddComponent<UIPopupList>();
             myRoom.popupList.transform.Find("Label").gameObject.AddComponent<UILabel>();
             ui.AddComponent<UIRoomEvent>();
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
