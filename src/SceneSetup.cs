@@ -63,17 +63,26 @@ public class SceneSetup
             room.tex_bg = ui.transform.Find("tex_bg").gameObject.AddComponent<TextureObj>();
             room.obj_pifu.transform.Find("tex_pifu").gameObject.AddComponent<TextureObj>();
             room.myRole = room.tran_role0.gameObject;
-            foreach (Transform role in new Transform[] { room.tran_role0, room.tran_role1, room.tran_role2, room.tran_role3 })
+            Transform[] roles = { room.tran_role0, room.tran_role1, room.tran_role2, room.tran_role3 };
+            for (int i = 0; i < roles.Length; i++)
             {
-                PlayObj play = role.gameObject.AddComponent<PlayObj>();
+                PlayObj play = roles[i].gameObject.AddComponent<PlayObj>();
                 play.head_prefab = HeadPrefab();
+                play.site = i;
             }
             GameTypeManager manager = ui.AddComponent<GameTypeManager>();
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
             myRoom.goldSet = myRoom.transform.Find("goldSet").gameObject.AddComponent<RoomQiYueGoldSet>();
             myRoom.popupList = ui.transform.Find("popupList").gameObject.AddComponent<UIPopupList>();
             myRoom.popupList.transform.Find("Label").gameObject.AddComponent<UILabel>();
-            ui.AddComponent<UIRoomEvent>();
+            UIYaoQing yaoQing = myRoom.transform.Find("UIYaoQing").gameObject.AddComponent<UIYaoQing>();
+            myRoom.yaoQing = yaoQing.gameObject;
+            yaoQing.FriendObjPrefab = (GameObject)Resources.Load("Prefabs/FriendObj");
+            yaoQing.FriendObjPrefab.GetComponent<FriendObj>().prefab_head = HeadPrefab();
+            yaoQing.gameObject.SetActive(false);
+            room.obj_paiDui.AddComponent<UIGameWaitLittle>();
+            room.obj_paiDui.SetActive(false);
+            ui.AddComponent<UIRoomEvent>().obj_quitTips.SetActive(false);
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
         }
