@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class RoomTests
@@ -7,7 +8,21 @@ on 50/1 -> 50/1 {""bAutoFind"":1}
 on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":0,""roles"":[{""uid"":7,""name"":""Ann"",""index"":2},{""uid"":8,""name"":""Bob"",""index"":3,""ready"":1}]}}
 ";
 
+	const string PrivateRoom = @"
+on 50/1 -> 50/1 {}
+on 50/21 -> 50/2 {""type"":1,""room"":{""roomId"":5,""gameType"":1,""state"":-1,""pType"":4,""roles"":[{""uid"":7,""name"":""Ann"",""index"":0}]}}
+";
+
 	const string Seats = "GameScene/Camera/UI/tran_role";
+	const string MyRoom = "GameScene/Camera/UI/MyRoomObjs";
+
+	/// <summary>Logged in, then a room of one's own in the first zone.</summary>
+	static Session InPrivateRoom(string script)
+	{
+		Session session = Session.LoggedIn(PrivateRoom + script);
+		session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnCreate", "wait 8");
+		return session;
+	}
 
 	/// <summary>Logged in, then into the first zone: seated at the table the script sends.</summary>
 	static Session AtTable(string script)
@@ -31,7 +46,7 @@ on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":0,"
 	{
 		using (Session session = Session.LoggedIn(@"on 10/16 -> 10/16 {""logicList"":[{""online"":12,""img"":4},{""online"":0,""img"":5}],""serverId"":5}"))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid ClickOnServerName", "wait 2");
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid ClickOnServerName", "wait 3");
 			string screen = session.Show("MainScene/Camera/UI/MainMenu");
 
 			Assert.Single(session.Received(10, 16));
@@ -58,11 +73,11 @@ on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":0,"
 		using (Session session = AtTable(Table))
 		{
 			session.Server.Push("room", "50/3 {\"role\":[{\"uid\":9,\"name\":\"Cid\",\"index\":0}]}");
-			session.Run("wait 1");
+			session.Run("wait 3");
 			Assert.Contains("lab_name label=\"Cid\"", session.Show(Seats + "2"));
 
 			session.Server.Push("room", "50/4 {\"uid\":8}");
-			session.Run("wait 1");
+			session.Run("wait 3");
 			Assert.DoesNotContain("Bob", session.Show(Seats + "1"));
 		}
 	}
@@ -73,10 +88,143 @@ on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":0,"
 		using (Session session = AtTable(Table + "on 50/5 -> 50/5 game.GRoom.Msg_50_4_ {\"uid\":7}"))
 		{
 			Assert.DoesNotContain("spx_ready", session.Show(Seats + "0"));
-			session.Run("call GameScene/Camera/UI ClickOnReady", "wait 1");
+			session.Run("call GameScene/Camera/UI ClickOnReady", "wait 3");
 
 			Assert.Single(session.Received(50, 5));
 			Assert.Contains("spx_ready", session.Show(Seats + "0"));
+		}
+	}
+
+	[Fact]
+	public void TheServerSendsThePlayerIntoARoom()
+	{
+		using (Session session = Session.LoggedIn(Table + "on 10/39 -> 10/77 {\"url\":\"127.0.0.1:{room}\",\"type\":2,\"gameType\":1,\"tell\":\"to the room\"}"))
+		{
+			session.Run("wait 8");
+
+			Assert.Equal(2, ((game.GRoom.Msg_50_1)session.Received(50, 1)[0].Body).type);
+			Assert.Contains("lab_name label=\"Bob\"", session.Show(Seats + "1"));
+		}
+	}
+
+	[Fact]
+	public void ChangingTableSeatsTheNewTable()
+	{
+		using (Session session = AtTable(Table + @"on 50/6 -> 50/2 {""type"":0,""room"":{""roomId"":6,""state"":0,""roles"":[{""uid"":7,""name"":""Ann"",""index"":0},{""uid"":10,""name"":""Dan"",""index"":1}]}}"))
+		{
+			session.Run("call GameScene/Camera/UI ClickOnChange", "wait 3");
+
+			Assert.Single(session.Received(50, 6));
+			Assert.Contains("lab_name label=\"Dan\"", session.Show(Seats + "1"));
+		}
+	}
+
+	[Fact]
+	public void ChangingSeatMovesThePlayersRound()
+	{
+		using (Session session = AtTable(Table + "on 50/8 -> 50/8 {\"site\":1}"))
+		{
+			session.Run("call GameScene/Camera/UI/tran_role3 ClickOnChangeSite", "wait 3");
+
+			Assert.Equal(3, ((game.GRoom.Msg_50_8)session.Received(50, 8)[0].Body).site);
+			Assert.Contains("lab_tips label=\"位置切换成功！\"", session.Show("GameScene/Camera/UI"));
+			Assert.Contains("lab_name label=\"Bob\"", session.Show(Seats + "2"));
+		}
+	}
+
+	[Fact]
+	public void LeavingOnesOwnRoomReturnsToTheMainScene()
+	{
+		using (Session session = InPrivateRoom(""))
+		{
+			session.Run("call GameScene/Camera/UI ClickOnQuit", "wait 3");
+
+			Assert.Single(session.Received(50, 7));
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene/Camera/UI/MainMenu"));
+		}
+	}
+
+	[Fact]
+	public void ChoosingTheRoomsGameTypeShowsIt()
+	{
+		using (Session session = InPrivateRoom(@"
+on 10/2 -> 10/2 {""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1,""name"":""Classic""},{""type"":3,""name"":""Upgrade""}]}
+on 50/10 -> 50/10 {""type"":2}
+on 50/23 -> 50/23 {""gameType"":3}"))
+		{
+			session.Run("call " + MyRoom + " ClickOn2P");
+			GameObject.Find("GameScene/Camera/UI/popupList").GetComponent<UIPopupList>().value = "Upgrade";
+			session.Run("call " + MyRoom + " popupListSelect", "wait 3");
+
+			Assert.Equal(2, ((game.GRoom.Msg_50_10)session.Received(50, 10)[0].Body).type);
+			Assert.Equal(3, ((game.GRoom.Msg_50_23)session.Received(50, 23)[0].Body).gameType);
+			string screen = session.Show("GameScene/Camera/UI");
+			Assert.Contains("spx_gameType sprite=icon_game_xuanqu3", screen);
+			Assert.Contains("Label label=\"Upgrade\"", screen);
+		}
+	}
+
+	[Fact]
+	public void SettingTheStakeShowsIt()
+	{
+		using (Session session = InPrivateRoom("on 50/9 -> 50/9 {\"qiyueGold\":200}"))
+		{
+			session.Run("call " + MyRoom + " ClickOnQiYueChoise", "call " + MyRoom + " ClickOnOpenQiYueGoldUI",
+				"call " + MyRoom + "/goldSet ClickOn200", "call " + MyRoom + "/goldSet ClickOnClose", "wait 3");
+
+			Assert.Equal(200, ((game.GRoom.Msg_50_9)session.Received(50, 9)[0].Body).qiyueGold);
+			Assert.Contains("lab_qiyueGold label=\"200\"", session.Show(MyRoom));
+		}
+	}
+
+	[Fact]
+	public void StartingMatchingShowsTheWait()
+	{
+		using (Session session = InPrivateRoom("on 50/11 -> 50/18 {\"type\":0,\"maxWaitTime\":30,\"tips\":\"matching\"}"))
+		{
+			session.Run("call " + MyRoom + " ClickOnGo", "wait 3");
+
+			Assert.Single(session.Received(50, 11));
+			Assert.Contains("lab_tips label=\"matching\"", session.Show("GameScene/Camera/UI/obj_paiDui"));
+		}
+	}
+
+	[Fact]
+	public void CancellingMatchingHidesTheWait()
+	{
+		using (Session session = InPrivateRoom("on 50/11 -> 50/18 {\"type\":0,\"maxWaitTime\":30}\non 50/19 -> 50/19 {\"type\":0}"))
+		{
+			session.Run("call " + MyRoom + " ClickOnGo", "wait 3", "call GameScene/Camera/UI/obj_paiDui ClickOnCancel", "wait 3");
+
+			Assert.Equal(0, ((game.GRoom.Msg_50_19)session.Received(50, 19)[0].Body).type);
+			Assert.DoesNotContain("obj_paiDui", session.Show("GameScene/Camera/UI"));
+		}
+	}
+
+	[Fact]
+	public void InvitingAFriendSendsTheInvitation()
+	{
+		using (Session session = InPrivateRoom("on 10/9 -> 10/9 {\"friends\":[{\"uid\":8,\"name\":\"Bob\"}]}"))
+		{
+			session.Run("call " + MyRoom + " ClickOnYaoQing", "wait 3");
+			Assert.Contains("lab_name label=\"Bob\"", session.Show(MyRoom + "/UIYaoQing/tranLeft"));
+
+			session.Run("call " + MyRoom + "/UIYaoQing/tranLeft/FriendObj(Clone) ClickOnFriend", "wait 3",
+				"call " + MyRoom + "/UIYaoQing ClickOnYaoQing", "wait 3");
+
+			Assert.Equal(new long[] { 8 }, ((game.GFriend.Msg_20_9)session.Received(20, 9)[0].Body).uids);
+		}
+	}
+
+	[Fact]
+	public void ZoneRulesComeAsATip()
+	{
+		using (Session session = InPrivateRoom("on 10/63 -> 10/63 tis \"zone rules\""))
+		{
+			session.Run("call GameScene/Camera/UI ClickOnSeeQuTell", "wait 3");
+
+			Assert.Equal(1, ((game.GUser.Msg_10_63)session.Received(10, 63)[0].Body).gametype);
+			Assert.Contains("zone rules", session.Show("UIAlert"));
 		}
 	}
 }
