@@ -227,4 +227,22 @@ on 50/23 -> 50/23 {""gameType"":3}"))
 			Assert.Contains("zone rules", session.Show("UIAlert"));
 		}
 	}
+
+	[Fact]
+	public void ALostRoomLinkReconnectsAndRebuildsTheTable()
+	{
+		using (Session session = AtTable(Table + @"on 50/14 -> 50/15 {""room"":{""roomId"":5,""gameType"":1,""state"":1,""gameState"":5,""site1Zhu"":5,""site2Zhu"":7,""curFen"":40,""roles"":[{""uid"":7,""name"":""Ann"",""index"":2},{""uid"":8,""name"":""Bob"",""index"":3}]},""chus"":[{""uid"":8,""lenTime"":10}]}"))
+		{
+			UIRoom.game.socket.close();
+			// The room link is left alone for its first 8 seconds (real time).
+			System.Threading.Thread.Sleep(8000);
+			session.Run("wait 5");
+
+			Assert.Equal(7, ((game.GRoom.Msg_50_14)session.Received(50, 14)[0].Body).uid);
+			string screen = session.Show("GameScene/Camera/UI");
+			Assert.Contains("lab_score label=\"40\"", screen);
+			Assert.Contains("lab_ourPlay label=\"5\"", screen);
+			Assert.Contains("lab_time label=\"10\"", session.Show(Seats + "1"));
+		}
+	}
 }
