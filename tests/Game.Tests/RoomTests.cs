@@ -245,4 +245,22 @@ on 50/23 -> 50/23 {""gameType"":3}"))
 			Assert.Contains("lab_time label=\"10\"", session.Show(Seats + "1"));
 		}
 	}
+
+	[Fact]
+	public void AcceptingARoomInvitationJoinsTheFriendsRoom()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 20/8 -> 20/8 {""chats"":[{""uid"":1000008,""name"":""Bob"",""tell"":""come play"",""type"":2,""tid"":3}]}
+on 50/1 -> 50/1 {}
+on 50/21 -> 50/2 {""type"":1,""room"":{""roomId"":5,""state"":-1,""roles"":[{""uid"":1000008,""name"":""Bob"",""index"":0},{""uid"":7,""name"":""Ann"",""index"":1}]}}"))
+		{
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 1", "call UIWorldChat ClickOnTitle4", "wait 3",
+				"call UIWorldChat/obj_pannel4/listTransform/messageObjPrefab(Clone) ClickOnBut2", "wait 8");
+
+			game.GRoom.Msg_50_1 login = (game.GRoom.Msg_50_1)session.Received(50, 1)[0].Body;
+			Assert.Equal(1, login.type);
+			Assert.Equal(1000008, login.yaoUid);
+			Assert.Contains("lab_fangzhu label=\"Bob\"", session.Show("GameScene/Camera/UI"));
+		}
+	}
 }
