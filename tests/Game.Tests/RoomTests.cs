@@ -263,4 +263,23 @@ on 50/21 -> 50/2 {""type"":1,""room"":{""roomId"":5,""state"":-1,""roles"":[{""u
 			Assert.Contains("lab_fangzhu label=\"Bob\"", session.Show("GameScene/Camera/UI"));
 		}
 	}
+
+	[Fact]
+	public void AStakedRoomOfFourIsCheckedBeforeMatching()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 50/1 -> 50/1 {}
+on 50/21 -> 50/2 {""type"":1,""room"":{""roomId"":5,""gameType"":1,""state"":-1,""pType"":4,""qiyueGold"":200,""roles"":[{""uid"":7,""name"":""Ann"",""index"":0},{""uid"":8,""name"":""Bob"",""index"":1},{""uid"":9,""name"":""Cid"",""index"":2},{""uid"":10,""name"":""Dan"",""index"":3}]}}
+on 20/13 -> 50/17 game.GRoom.Msg_50_4_ {""uid"":7}
+on 50/11 -> 50/16 game.GRoom.Msg_50_4_ {""uid"":7}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnCreate", "wait 8", "call " + MyRoom + " ClickOnGo", "wait 3");
+
+			game.GFriend.Msg_20_13 check = (game.GFriend.Msg_20_13)session.Received(20, 13)[0].Body;
+			Assert.Equal(200, check.qiyueGold);
+			Assert.Equal(4, check.uids.Count);
+			Assert.Single(session.Received(50, 11));
+			Assert.Contains("lab_tips label=\"房间开始匹配..\"", session.Show("GameScene/Camera/UI"));
+		}
+	}
 }
