@@ -282,4 +282,20 @@ on 50/11 -> 50/16 game.GRoom.Msg_50_4_ {""uid"":7}"))
 			Assert.Contains("lab_tips label=\"房间开始匹配..\"", session.Show("GameScene/Camera/UI"));
 		}
 	}
+
+	[Fact]
+	public void LeavingAGameInPlayAsksFirstThenDropsTheRoomLink()
+	{
+		using (Session session = AtTable(Table.Replace("\"state\":0", "\"state\":1")))
+		{
+			session.Run("call GameScene/Camera/UI ClickOnQuit", "wait 1");
+			Assert.Contains("GameScene", session.Show(""));
+
+			session.Run("call GameScene/Camera/UI ClickOnQuitOK", "wait 3");
+
+			Assert.False(UIRoom.game.socket.isConnected);
+			Assert.Empty(session.Received(50, 2).FindAll(m => m.Body == null));
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene/Camera/UI/MainMenu"));
+		}
+	}
 }
