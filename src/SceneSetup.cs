@@ -36,6 +36,10 @@ public class SceneSetup
             ui.AddComponent<MainScene>();
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
             mainMenu.obj_meinv.AddComponent<MeiNvObj>().obj_qipao.transform.Find("lab_tell").gameObject.AddComponent<UILabel>();
+            XuanQuManager xuanQu = mainMenu.xuanQuGrid.gameObject.AddComponent<XuanQuManager>();
+            xuanQu.xuanquPrefab = (GameObject)Resources.Load("Prefabs/UIXuanQu");
+            xuanQu.spx_servername = mainMenu.transform.Find("spx_servername").gameObject.AddComponent<UISprite>();
+            mainMenu.tran_xuanQu = mainMenu.xuanQuGrid;
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
             AddSiLiaoObj(ui);
@@ -43,8 +47,27 @@ public class SceneSetup
         else if (scene.name == "GameScene")
         {
             UIRoom room = ui.AddComponent<UIRoom>();
-            ui.AddComponent<GameTypeManager>();
-            ui.AddComponent<UIRoomEvent>();
+            room.obj_pifu.transform.Find("tex_pifu").gameObject.AddComponent<TextureObj>();
+            room.myRole = room.tran_role0.gameObject;
+            Transform[] roles = { room.tran_role0, room.tran_role1, room.tran_role2, room.tran_role3 };
+            for (int i = 0; i < roles.Length; i++)
+            {
+                PlayObj play = roles[i].gameObject.AddComponent<PlayObj>();
+                play.head_prefab = (GameObject)Resources.Load("Prefabs/HeadObj");
+                play.site = i;
+            }
+            GameTypeManager manager = ui.AddComponent<GameTypeManager>();
+            UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
+            myRoom.popupList = ui.transform.Find("popupList").gameObject.AddComponent<UIPopupList>();
+            myRoom.popupList.transform.Find("Label").gameObject.AddComponent<UILabel>();
+            UIYaoQing yaoQing = myRoom.transform.Find("UIYaoQing").gameObject.AddComponent<UIYaoQing>();
+            myRoom.yaoQing = yaoQing.gameObject;
+            yaoQing.FriendObjPrefab = (GameObject)Resources.Load("Prefabs/FriendObj");
+            yaoQing.FriendObjPrefab.GetComponent<FriendObj>().prefab_head = (GameObject)Resources.Load("Prefabs/HeadObj");
+            yaoQing.gameObject.SetActive(false);
+            room.obj_paiDui.AddComponent<UIGameWaitLittle>();
+            room.obj_paiDui.SetActive(false);
+            ui.AddComponent<UIRoomEvent>().obj_quitTips.SetActive(false);
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
             AddSiLiaoObj(ui);
