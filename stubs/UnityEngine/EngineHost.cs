@@ -201,7 +201,7 @@ namespace UnityEngine
                             Component held = t.go.FindComponent(ft);
                             if (held != null) { f.SetValue(c, held); break; }
                         }
-                        continue;
+                        if (f.GetValue(c) != null) continue;    // none holds one: the prefab's own child, as below
                     }
                     if (filling.Contains(ft)) continue;
                     Transform child = c.transform.Find(f.Name);
