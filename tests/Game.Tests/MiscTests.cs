@@ -1,0 +1,188 @@
+using Xunit;
+
+/// <summary>Leaderboards, achievements, jokes, guide, settings, help and the pay page.</summary>
+public class MiscTests
+{
+	const string Top = @"
+on connect 2060 -> 80/0 {""icons"":[{""id"":52,""showtype"":2}]}
+on 10/30 -> 10/30 {""topVersion"":3,""winList"":[{""uid"":9,""name"":""Bob"",""index"":1,""value"":50}],""jifendayList"":[{""uid"":9,""name"":""Bob"",""index"":1,""value"":50}],""myList"":[{""uid"":7},{""uid"":7},{""uid"":7},{""uid"":7},{""uid"":7,""name"":""Ann"",""index"":2,""value"":40}],""daygives"":[100,200,300]}
+";
+
+	[Fact]
+	public void LeaderboardIconShowsDailyRowsAndOwnRowAndTrophyRecords()
+	{
+		using (Session session = Session.LoggedIn(Top + @"
+on 10/89 -> 10/89 {""type"":0,""titleImg"":""t_day"",""list"":[{""uid"":9,""name"":""Bob"",""index"":1}]}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut ClickOnButton", "wait 1");
+			string top = session.Show("UITop");
+
+			Assert.Contains("lab_name label=\"Bob\"", top);
+			Assert.Contains("lab_value label=\"50积分\"", top);
+			Assert.Contains("lab_awrad label=\"1百豆\"", top);
+			Assert.Contains("lab_awradTell label=\"奖励豆豆\"", top);
+			Assert.Equal(0, ((game.GUser.Msg_10_30)session.Received(10, 30)[0].Body).topVersion);
+
+			session.Run("call UITop/listTran/TopObj0 ClickOnJiangBei", "wait 1");
+			string jilu = session.Show("UIJiangBeiJiLu");
+
+			Assert.Equal(0, ((game.GUser.Msg_10_89)session.Received(10, 89)[0].Body).type);
+			Assert.Contains("spx_title sprite=t_day", jilu);
+			Assert.Contains("lab_name label=\"Bob\"", jilu);
+		}
+	}
+
+	[Fact]
+	public void PartnerRankingShowsPairsAndOwnPartner()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/85 -> 10/85 {""version"":2,""myJiFen"":12,""myZan"":3,""tops"":[{""uid1"":9,""name1"":""Bob"",""uid2"":8,""name2"":""Cat"",""value"":77}],""other"":{""uid"":9,""name"":""Bob""},""qianshou"":{""uid1"":7,""uid2"":9,""jifen"":30,""gameNum"":4,""starNum"":2}}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnQianShou", "wait 1");
+			string screen = session.Show("UIQianShou");
+
+			Assert.Contains("lab_name2 label=\"Cat\"", screen);
+			Assert.Contains("lab_value label=\"77\"", screen);
+			Assert.Contains("lab_myJiFen label=\"12\"", screen);
+			Assert.Contains("lab_name label=\"Bob\"", screen);
+			Assert.Contains("lab_gameNum label=\"4\"", screen);
+
+			session.Run("call UIQianShou/tranStarList/start0 ClickOnStar", "wait 1");
+			Assert.Equal(7, ((game.GUser.Msg_10_78)session.Received(10, 78)[0].Body).uid);
+		}
+	}
+
+	[Fact]
+	public void OwnGameRecordsAreAskedOnceAndShownLatestFirst()
+	{
+		using (Session session = Session.LoggedIn(@"
+on connect 2060 -> 80/0 {""icons"":[{""id"":10,""showtype"":2}]}
+on 10/60 -> 10/60 {""jilu"":{""jilvs"":[{""win"":1,""dou"":300,""jifen"":2,""time"":1030},{""win"":0,""dou"":-100,""jifen"":-1,""time"":1145}]}}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut ClickOnButton", "wait 1");
+			string screen = session.Show("UIRoleJiLu");
+
+			Assert.Null(session.Received(10, 60)[0].Body);
+			Assert.True(screen.IndexOf("lab_dou label=\"-100\"") < screen.IndexOf("lab_dou label=\"+300\""));
+
+			session.Run("call UIRoleJiLu ClickOnClose", "wait 1",
+				"call MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut ClickOnButton", "wait 1");
+			Assert.Single(session.Received(10, 60));
+			Assert.Contains("lab_dou label=\"+300\"", session.Show("UIRoleJiLu"));
+		}
+	}
+
+	[Fact]
+	public void AchievementWallShowsMedalsAndShowThenRemoveEmptiesTheSlot()
+	{
+		using (Session session = Session.LoggedIn(Top + @"
+on 20/1 -> 20/1 {""role"":{""uid"":7,""name"":""Ann""}}
+on 10/55 -> 10/55 {""cJList"":[{""id"":4,""img"":2,""velue"":1},{""id"":5,""img"":3,""velue"":0}]}
+on 10/59 -> 10/59 {""cj1"":5,""cj2"":4,""cj3"":0}
+on 10/58 -> 10/58 {""index"":2}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut ClickOnButton", "wait 1",
+				"call UITop/tran_myTop/TopObjPrefab(Clone) ClickOnTop", "wait 1",
+				"call UISeeOther ClickOnMyChenJiu", "wait 1");
+			string wall = session.Show("UIMyChengJiu");
+
+			Assert.Contains("spx_img sprite=icon_xuzhang2", wall);
+			Assert.Contains("spx_img sprite=icon_xuzhang3", wall);
+			Assert.DoesNotContain("tran_cj2", wall);
+
+			session.Run("call UIMyChengJiu/sysTran/CJObj ClickOnXZ", "wait 1");
+			Assert.Equal(4, ((game.GUser.Msg_10_59)session.Received(10, 59)[0].Body).xid);
+			Assert.Contains("tran_cj2", session.Show("UIMyChengJiu"));
+
+			session.Run("call UIMyChengJiu ClickOnDel2", "wait 1");
+			Assert.Equal(2, ((game.GUser.Msg_10_58)session.Received(10, 58)[0].Body).index);
+			wall = session.Show("UIMyChengJiu");
+			Assert.DoesNotContain("tran_cj2", wall);
+			Assert.Equal(3, wall.Split("CJObj").Length - 1);
+		}
+	}
+
+	[Fact]
+	public void JokesShowLikeAndSubmit()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/39 -> 10/11 {""huanLeDou"":5000}
+on 10/70 -> 10/70 {""qi"":""第3期"",""xiaoHuas"":[{""id"":11,""uid"":9,""name"":""Bob"",""content"":""a joke"",""zhan"":4}]}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnKaiXin", "wait 1",
+				"call UIXiaoHua/tran_list/xiaohua_prefab(Clone) ClickOnZan", "wait 1",
+				"type UIXiaoHua/mInput my joke", "call UIXiaoHua ClickOnAddTiJiao", "wait 1");
+			string screen = session.Show("UIXiaoHua");
+
+			Assert.Equal(0, ((game.GUser.Msg_10_70)session.Received(10, 70)[0].Body).type);
+			Assert.Contains("lab_content label=\"a joke\"", screen);
+			Assert.Contains("lab_zanNum label=\"5\"", screen);
+			Assert.Contains("lab_qi label=\"第3期\"", screen);
+			Assert.Equal(11, ((game.GUser.Msg_10_71)session.Received(10, 71)[0].Body).id);
+			Assert.Equal("my joke", ((game.GUser.Msg_10_72)session.Received(10, 72)[0].Body).content);
+		}
+	}
+
+	[Fact]
+	public void GuidePromptWithoutPhoneOffersShopAndBindOpensProfile()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/39 -> 10/45 {""type"":1,""tell"":""""}
+"))
+		{
+			string prompt = session.Show("UIShowYinDao");
+
+			Assert.Contains("but2 sprite=but_wydd", prompt);
+			Assert.Contains("but3 sprite=but_bdzh", prompt);
+			Assert.Contains("您的欢乐豆不足,建议您去欢乐商城兑换,您也可以为了帐号安全绑定平台帐号", prompt);
+
+			session.Run("call UIShowYinDao ClickOnBut3", "wait 1");
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("UIInfo"));
+		}
+	}
+
+	[Fact]
+	public void SettingsSendSwitchesAndKeepThemAfterClose()
+	{
+		using (Session session = Session.LoggedIn(""))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnSet", "wait 1",
+				"call UISet ClickOnWorldChat", "call UISet ClickOnYinShen", "call UISet ClickOnAddress",
+				"call UISet ClickOnMusic", "call UISet ClickOnClose", "wait 1",
+				"call MainScene/Camera/UI/MainMenu ClickOnSet", "wait 1");
+			string screen = session.Show("UISet");
+
+			var sent = session.Received(10, 10).ConvertAll(m => (game.GUser.Msg_10_10)m.Body);
+			Assert.Equal(new[] { 0, 1, 2 }, sent.ConvertAll(m => m.type));
+			Assert.All(sent, m => Assert.Equal(1, m.setWorldChat));
+			Assert.Contains("spx_music sprite=danxuanoff", screen);
+			Assert.Contains("spx_yinshen sprite=danxuanon", screen);
+		}
+	}
+
+	[Fact]
+	public void HelpShowsVersionsAndSendsFeedbackRatingAndNewClient()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/44 -> 10/44 {""newVersion"":190,""vername"":""v1.90""}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnHelp", "wait 1",
+				"type UIHelp/input_give hello", "call UIHelp ClickOnTiJiao", "call UIHelp ClickOnPinJia",
+				"call UIHelp ClickOnSeeNewClient", "wait 1");
+			string screen = session.Show("UIHelp");
+
+			Assert.Equal(181, ((game.GUser.Msg_10_44)session.Received(10, 44)[0].Body).curVersion);
+			Assert.Contains("lab_curVersion label=\"当前版本:1.81\"", screen);
+			Assert.Contains("obj_NewsetVersion label=\"最新版本:1.90\"", screen);
+			Assert.Equal("hello", ((game.GUser.Msg_10_46)session.Received(10, 46)[0].Body).tell);
+			Assert.Equal(10, ((game.GUser.Msg_10_73)session.Received(10, 73)[0].Body).plamId);
+			Assert.Single(session.Received(10, 12));
+		}
+	}
+}
