@@ -1,7 +1,9 @@
 // Stand-in for the Unity player: starts the program, runs its frames and plays the user's part (taps, typing)
 // from commands, printing the screen on `show`.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
@@ -67,6 +69,19 @@ namespace UnityHost
 			return obj;
 		}
 
+		private static IEnumerable<GameObject> AllAt(string path)
+		{
+			string[] names = path.Trim('/').Split('/');
+			IEnumerable<GameObject> found = EngineHost.Roots().Where(o => o.activeInHierarchy && o.name == names[0]);
+			for (int i = 1; i < names.Length; i++)
+			{
+				string name = names[i];
+				found = found.SelectMany(o => Enumerable.Range(0, o.transform.childCount).Select(c => o.transform.GetChild(c).gameObject))
+					.Where(o => o.activeInHierarchy && o.name == name).ToList();
+			}
+			return found;
+		}
+
 		/// <summary>
 		/// A tap: the method the prefab's button names, sent to the object's components, with the argument
 		/// converted to the parameter's type.
@@ -74,8 +89,10 @@ namespace UnityHost
 		private void Call(string rest)
 		{
 			string[] parts = rest.Split(' ', 3);
-			GameObject obj = Find(parts[0]);
-			foreach (Component component in obj.GetComponents<Component>())
+			Find(parts[0]);
+			// Every active object at the path, in order: a blank child that Transform.Find made under the
+			// same name (rule 3) holds no button, so the tap goes to the first object whose component has it.
+			foreach (Component component in AllAt(parts[0]).SelectMany(o => o.GetComponents<Component>()))
 			{
 				MethodInfo method = component.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method == null)
