@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Xunit;
 
 /// <summary>Leaderboards, achievements, jokes, guide, settings, help and the pay page.</summary>
@@ -183,6 +185,129 @@ on 10/44 -> 10/44 {""newVersion"":190,""vername"":""v1.90""}
 			Assert.Equal("hello", ((game.GUser.Msg_10_46)session.Received(10, 46)[0].Body).tell);
 			Assert.Equal(10, ((game.GUser.Msg_10_73)session.Received(10, 73)[0].Body).plamId);
 			Assert.Single(session.Received(10, 12));
+		}
+	}
+
+	const string Goods = @"
+on 10/20 -> 10/20 {""goods"":[{""id"":301,""name"":""60金币"",""price"":600,""type"":3,""img"":""g1""},{""id"":101,""name"":""喇叭"",""price"":20,""type"":0,""img"":""h1""}],""androidMyPay"":{pay}}
+";
+
+	[Fact]
+	public void BuyingAGoodWithGoldSendsItsIdAndTheBalanceComesBack()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0") + @"
+on 10/21 -> 10/11 {""huanLeDou"":4000,""gold"":80,""level"":5}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1",
+				"call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
+			Assert.Contains("lab_name label=\"喇叭\"", session.Show("UIStore/goodInfo"));
+
+			session.Run("call UIStore/goodInfo ClickOnBuy", "wait 1");
+
+			Assert.Equal(101, ((game.GUser.Msg_10_21)session.Received(10, 21)[0].Body).goodId);
+			Assert.DoesNotContain("goodInfo", session.Show("UIStore"));
+			Assert.Contains("lab_roleLevel label=\"Lv.5\"", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
+	public void FlashSaleTabAsksForTheOfferAndCountsDown()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0") + @"
+on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""限时秒杀""}}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+				"call UIStore/tran_second/UISecondBG/tran_titles/title5 ClickOnTitle",
+				"call UIStore ClickOnMiaoSha", "wait 40");
+			string screen = session.Show("UIStore");
+
+			Assert.Null(session.Received(10, 22)[0].Body);
+			Assert.Contains("spx_miaoShaGood sprite=ms", screen);
+			Assert.Contains("lab_miaoShaTell label=\"限时秒杀\"", screen);
+			Assert.Contains("lab_miaoShaLenTime label=\"01:02:0", screen);
+		}
+	}
+
+	[Fact]
+	public void RealMoneyGoodOpensThePayWindowAndAnUnpaidPurchaseSendsNothing()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+				"call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
+			Assert.Contains("lab_money label=\"6元\"", session.Show("UIStore/UIIosPay"));
+
+			session.Run("call UIStore/UIIosPay ClickOnPay", "wait 1");
+
+			Assert.Contains("tips1 label=\"支付未完成\"", session.Show("UIAlert"));
+			Assert.Contains("lab_name label=\"60金币\"", session.Show("UIStore/UIIosPay"));
+			Assert.Empty(session.Received(10, 80));
+		}
+	}
+
+	/// <summary>What the stand-ins print (the phone's activity, opened pages) while the lines run.</summary>
+	static string Printed(Session session, params string[] lines)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try
+		{
+			session.Run(lines);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return printed.ToString();
+	}
+
+	[Fact]
+	public void RealMoneyGoesToTheChannelSdkOrTheAlipayPageByPlatformAndSetting()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+			Game.plamId = 20;
+			try
+			{
+				Assert.Contains("currentActivity.uniPay 1 6 0", Printed(session, "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
+			}
+			finally
+			{
+				Game.plamId = 10;
+			}
+			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
+		}
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "5")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+
+			Assert.Contains("alipay.action?handler=pay&money=6&gameId=1&ip=0&plamId=10",
+				Printed(session, "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
+			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
+		}
+	}
+
+	[Fact]
+	public void RechargePageNeedsABoundPhoneElseTheGoldTabOpens()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1");
+
+			Assert.DoesNotContain("recharge.jsp", Printed(session, "call UIStore ClickOnUrl", "wait 1"));
+			Assert.Contains("lab_name label=\"60金币\"", session.Show("UIStore/listTran"));
+		}
+		using (Session session = new Session(Session.Login.Replace(@"""name"":""Ann""}", @"""name"":""Ann"",""phone"":13800000000}") + Goods.Replace("{pay}", "0")))
+		{
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+
+			Assert.Contains("recharge.jsp?ip=13800000000&gameId=1&plamId=10", Printed(session, "call UIStore ClickOnUrl"));
 		}
 	}
 }
