@@ -310,4 +310,24 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 			Assert.Contains("recharge.jsp?ip=13800000000&gameId=1&plamId=10", Printed(session, "call UIStore ClickOnUrl"));
 		}
 	}
+
+	[Fact]
+	public void ActivityRankingShowsRowsAndAsksForRulesAndRecords()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/39 -> 80/3 {""actTop"":{""actId"":3002,""rankType"":1,""hasJilv"":1,""tops"":[{""uid"":9,""name"":""Bob"",""index"":1,""value"":50},{""uid"":8,""name"":""Cat"",""index"":4,""value"":30}],""myTop"":{""uid"":7,""name"":""Ann"",""index"":9,""value"":3}}}
+"))
+		{
+			string screen = session.Show("UIActivityRank");
+
+			Assert.Contains("spx_index sprite=icon_top_1", screen);
+			Assert.Contains("lab_index label=\"4\"", screen);
+			Assert.Contains("lab_value label=\"30\"", screen);
+
+			session.Run("call UIActivityRank ClickOnDesc", "call UIActivityRank/tranList/ActivityRankObj(Clone) ClickOnJilu", "wait 1");
+			var sent = session.Received(80, 3).ConvertAll(m => (game.GActivity.Msg_80_3)m.Body);
+			Assert.Equal(new[] { 2, 3 }, sent.ConvertAll(m => m.type));
+			Assert.All(sent, m => Assert.Equal(3002, m.actId));
+		}
+	}
 }
