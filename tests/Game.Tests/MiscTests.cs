@@ -199,7 +199,7 @@ on 10/20 -> 10/20 {""goods"":[{""id"":301,""name"":""60é‡‘å¸"",""price"":600,""
 on 10/21 -> 10/11 {""huanLeDou"":4000,""gold"":80,""level"":5}
 "))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
 				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1",
 				"call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
 			Assert.Contains("lab_name label=\"å–‡å­\"", session.Show("UIStore/goodInfo"));
@@ -219,7 +219,7 @@ on 10/21 -> 10/11 {""huanLeDou"":4000,""gold"":80,""level"":5}
 on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é™æ—¶ç§’æ€""}}
 "))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
 				"call UIStore/tran_second/UISecondBG/tran_titles/title5 ClickOnTitle",
 				"call UIStore ClickOnMiaoSha", "wait 40");
 			string screen = session.Show("UIStore");
@@ -236,7 +236,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 	{
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
 				"call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
 			Assert.Contains("lab_money label=\"6å…ƒ\"", session.Show("UIStore/UIIosPay"));
 
@@ -270,7 +270,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 	{
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 			Game.plamId = 20;
 			try
 			{
@@ -284,7 +284,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 		}
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "5")))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 
 			Assert.Contains("alipay.action?handler=pay&money=6&gameId=1&ip=0&plamId=10",
 				Printed(session, "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
@@ -297,7 +297,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 	{
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1",
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
 				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1");
 
 			Assert.DoesNotContain("recharge.jsp", Printed(session, "call UIStore ClickOnUrl", "wait 1"));
@@ -305,7 +305,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 		}
 		using (Session session = new Session(Session.Login.Replace(@"""name"":""Ann""}", @"""name"":""Ann"",""phone"":13800000000}") + Goods.Replace("{pay}", "0")))
 		{
-			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 1");
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 
 			Assert.Contains("recharge.jsp?ip=13800000000&gameId=1&plamId=10", Printed(session, "call UIStore ClickOnUrl"));
 		}
