@@ -232,7 +232,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""�
 	}
 
 	[Fact]
-	public void RealMoneyGoodOpensThePayWindowAndAnUnpaidPurchaseSendsNothing()
+	public void RealMoneyGoodOpensThePayWindowUnpaidSendsNothingPaidSendsTheReceipt()
 	{
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
 		{
@@ -245,6 +245,22 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""�
 			Assert.Contains("tips1 label=\"支付未完成\"", session.Show("UIAlert"));
 			Assert.Contains("lab_name label=\"60金币\"", session.Show("UIStore/UIIosPay"));
 			Assert.Empty(session.Received(10, 80));
+
+			MyIOSPay.testTransId = "t1";
+			MyIOSPay.testReceipt = "r1";
+			try
+			{
+				session.Run("call UIStore/UIIosPay ClickOnPay", "wait 1");
+			}
+			finally
+			{
+				MyIOSPay.testTransId = null;
+				MyIOSPay.testReceipt = null;
+			}
+			game.GUser.Msg_10_80 paid = (game.GUser.Msg_10_80)session.Received(10, 80)[0].Body;
+			Assert.Equal("t1", paid.content);
+			Assert.Equal("r1", paid.receipt);
+			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
 		}
 	}
 
