@@ -71,17 +71,13 @@ on 30/15 -> 30/15 {""zhan"":{""version"":3,""baoMingDou"":1000,""jiangjin"":5000
 		}
 	}
 
-	// Rule 4 leaves fields of the project's own TextureObj type null (no object up the chain holds one), so
-	// HeadObj.init, UISeeOther.init and Family.init throw; these run once such fields get their child.
-	const string NeedsTextureObj = "rule 4 leaves TextureObj fields (HeadObj.spx_vip, UISeeOther.tex_infobg, Family.xiaoYao) null";
-
 	const string OwnFamily = @"
 on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""familyId"":5},""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1}],""roleLevel"":3}
 on 30/3 -> 30/3 {""family"":{""familyId"":5,""familyName"":""Tigers"",""level"":2,""jifen"":40,""maxPersNum"":30,""familys"":[{""uid"":7,""name"":""Ann"",""zhiwei"":1},{""uid"":8,""name"":""Bob"",""zhiwei"":4}],""adds"":[{""uid"":9,""name"":""Cat""}],""chats"":[{""uid"":8,""name"":""Bob"",""tell"":""hi all""}]},""onlines"":[80]}
 ";
 	const string Bob = "UIFamily/obj_family/listTran/FamilyObj1";
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void OwnFamilyListsMembersAndTheLeaderSeesRequestsAcceptsKicksAndPromotes()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
@@ -113,7 +109,7 @@ on 30/13 -> 30/13 tis ""level rules""
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void FamilyChatSendsAndTheReplyShowsWhenTheTabIsOpenedAgain()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
@@ -130,7 +126,7 @@ on 30/7 -> 30/7 {""chat"":{""uid"":7,""name"":""Ann"",""tell"":""hello""}}
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void WarehouseDonationUpdatesTheFamilyAndRemovalClosesTheWindow()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
@@ -152,7 +148,7 @@ on 30/14 -> 30/14 {""num"":900}
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void AnotherFamilyFromTheWarListOpensInViewModeAndTakesAnApplication()
 	{
 		using (Session session = Session.LoggedIn(@"
@@ -168,7 +164,7 @@ on 30/3 -> 30/3 {""family"":{""familyId"":6,""familyName"":""Lions"",""qianming"
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void ProfileFromAFamilyRowShowsTheStatsAndItsButtonsSend()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
@@ -193,7 +189,7 @@ on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob"",""winNum"":3,""falseNum"":
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void GiftsToAPlayerSendGoldLikesAndEggs()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
@@ -217,7 +213,7 @@ on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob""}}
 		}
 	}
 
-	[Fact(Skip = NeedsTextureObj)]
+	[Fact]
 	public void TappingAProfileHeadShowsTheFullSizeWeChatAvatar()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily))
