@@ -123,4 +123,42 @@ on 10/31 -> 10/31 {""tasks"":[{""id"":1,""title"":""打10局"",""info"":""完成
 			Assert.Contains("lab_tell label=\"3/10\"", screen);
 		}
 	}
+
+	[Fact]
+	public void RewardsShowTheGoodsAndATapExplainsOne()
+	{
+		using (Session session = Session.LoggedIn(@"
+on connect 2060 -> 11/0 {""sysGoods"":[{""id"":1508,""name"":""护身符"",""info"":""输了不扣豆"",""img"":""g1508""}],""goodKuangName"":""kuang1"",""version"":5}
+on 10/39 -> 11/10 {""goods"":[{""id"":1508,""num"":1},{""id"":7,""num"":3}]}"))
+		{
+			string awards = session.Show("UIGetAwards");
+			session.Run("call UIGetAwards/goodListTran/GoodListObj/tranList/GoodObj(Clone) ClickOnGood", "wait 1");
+			string tips = session.Show("UIGetAwards/goodListTran/GoodListObj/tranList/GoodObj(Clone)/UIGoodInfoTips");
+
+			Assert.Contains("good texture=Texture/g1508", awards);
+			Assert.Contains("kuang texture=Texture/kuang1", awards);
+			Assert.Contains("lab_num label=\"x3\"", awards);
+			Assert.Contains("lab_name label=\"护身符\"", tips);
+			Assert.Contains("lab_desc label=\"输了不扣豆\"", tips);
+		}
+	}
+
+	[Fact]
+	public void TreasureBoxShowsItsRoundsAndATapClaimsIt()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 50/1 -> 50/1 {""bAutoFind"":1}
+on 10/38 -> 80/51 {""boxset"":300512}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 8");
+			string box = session.Show("GameScene/Camera/Container/Right/baoxiang");
+			session.Run("call GameScene/Camera/Container/Right/baoxiang ClickOnBaoXiang", "wait 1");
+
+			Assert.Contains("lab_text label=\"3/5\"", box);
+			Assert.Contains("tex_box texture=Texture/mainicon/box2", box);
+			game.GActivity.Msg_80_51 sent = (game.GActivity.Msg_80_51)session.Received(80, 51)[0].Body;
+			Assert.Equal(2, sent.boxid);
+			Assert.Equal(1, sent.type);
+		}
+	}
 }
