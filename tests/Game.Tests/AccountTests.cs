@@ -394,4 +394,24 @@ on 10/15 -> 10/15 tis ""管家小悠为您服务"""))
 			Assert.Contains("管家小悠为您服务", session.Show(""));
 		}
 	}
+
+	[Fact]
+	public void SwitchingToAnotherRoleShowsItsName()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/67 -> 10/67 {""roles"":[{""uid"":8,""name"":""Bob"",""level"":5},{""uid"":7,""name"":""Ann"",""level"":3},{""uid"":0}]}
+on 10/68 -> 10/2 {""role"":{""uid"":8,""name"":""Bob""}}
+on 10/68 -> 10/68 {""tips"":""切换成功""}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnChangeRole", "wait 2");
+			string cards = session.Show("UIInfo/Camera/UI/MainInfo/infoChangeRole");
+			Assert.Contains("lab_name label=\"Bob\"", cards);
+			Assert.Contains("您当前拥有2个角色,还可以创建一个角色", cards);
+
+			session.Run("call UIInfo/Camera/UI/MainInfo/infoChangeRole/tranList/changeRole_prefab(Clone) ClickOnLogin", "wait 2");
+			Assert.Equal(8, ((game.GUser.Msg_10_68)session.Received(10, 68)[0].Body).uid);
+			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
+			Assert.Contains("lab_name label=\"Bob\"", session.Show("MainScene"));
+		}
+	}
 }
