@@ -109,7 +109,11 @@ public class UIChengJiu : MonoBehaviour {
 
 	private void setXunZhangObj(float x, float y, game.MCJObj cj, Transform parent, int type)
 	{
-		if (type == 0 && parent.Find("CJObj") != null) GameObject.Destroy(parent.Find("CJObj").gameObject);
+		// A showcase slot holds one medal: the one drawn before goes.
+		Transform old = parent.Find("CJObj");
+		if (type == 0 && old != null) {
+			GameObject.Destroy(old.gameObject);
+		}
 		GameObject obj = (GameObject)GameObject.Instantiate (prefab_cj);
 		obj.transform.parent = parent;
 		obj.transform.localScale = new Vector3(1, 1, 1);
