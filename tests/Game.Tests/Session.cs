@@ -1,3 +1,4 @@
+extern alias protobufnet;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,22 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 ";
 
 	public readonly Server Server = new Server(0, 0, 0);
+
+	/// <summary>
+	/// protobuf-net builds each message's serializer on first use, which can outlast a short wait:
+	/// all are built once before the first run.
+	/// </summary>
+	static Session()
+	{
+		foreach (Type type in typeof(Game).Assembly.GetTypes())
+		{
+			if (type.IsDefined(typeof(ProtoBuf.ProtoContractAttribute), false))
+			{
+				protobufnet::ProtoBuf.Meta.RuntimeTypeModel.Default.Add(type, true);
+			}
+		}
+		protobufnet::ProtoBuf.Meta.RuntimeTypeModel.Default.CompileInPlace();
+	}
 	readonly StringWriter screen = new StringWriter();
 	readonly Player player;
 
