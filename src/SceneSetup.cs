@@ -69,6 +69,7 @@ public class SceneSetup
                 PlayObj play = roles[i].gameObject.AddComponent<PlayObj>();
                 play.head_prefab = HeadPrefab();
                 play.site = i;
+                play.chat.SetActive(false);
             }
             GameTypeManager manager = ui.AddComponent<GameTypeManager>();
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
@@ -85,6 +86,33 @@ public class SceneSetup
             ui.AddComponent<UIRoomEvent>().obj_quitTips.SetActive(false);
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
+            SetupCards(room);
+        }
+    }
+
+    /// <summary>The card counter with its button, and the hand's result panel: hidden at first.</summary>
+    static void SetupCards(UIRoom room)
+    {
+        room.jipaiqi = room.transform.Find("jipaiqi").gameObject.GetComponent<UIGameJiPaiQi>();
+        room.jipaiqi.gameObject.SetActive(false);
+        // a label for each card the counter tracks: both jokers and the four level cards, then each suit's other 12 ranks
+        foreach (Transform row in new Transform[] { room.jipaiqi.tran_NT, room.jipaiqi.tran_hei, room.jipaiqi.tran_hong, room.jipaiqi.tran_mei, room.jipaiqi.tran_fang })
+        {
+            for (int i = 1; i <= (row == room.jipaiqi.tran_NT ? 6 : 12); i++)
+            {
+                row.Find("lab_" + i).gameObject.AddComponent<UILabel>();
+            }
+        }
+        room.but_jipaiqi.AddComponent<GameJiPaiQiEvent>();
+        room.result.SetActive(false);
+        UIResult result = room.result.AddComponent<UIResult>();
+        result.jindu = result.transform.Find("jindu").gameObject.GetComponent<JinDuObj>();
+        for (int i = 0; i < 4; i++)
+        {
+            RoleResultObj row = result.listTran.Find("RoleResultObj" + i).gameObject.AddComponent<RoleResultObj>();
+            row.headObj = row.transform.Find("headObj").gameObject.GetComponent<HeadObj>();
+            row.headObj.spx_vip = row.headObj.transform.Find("spx_vip").gameObject.GetComponent<TextureObj>();
+            row.headObj.tex_bg = row.headObj.transform.Find("tex_bg").gameObject.GetComponent<TextureObj>();
         }
     }
 }
