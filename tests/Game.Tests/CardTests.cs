@@ -1,0 +1,302 @@
+using Xunit;
+
+public class CardTests
+{
+	const string Room = @"
+on 50/1 -> 50/1 {}
+on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":1,""roles"":[{""uid"":7,""name"":""Ann"",""index"":0},{""uid"":8,""name"":""Bob"",""index"":1},{""uid"":9,""name"":""Cid"",""index"":2},{""uid"":10,""name"":""Dan"",""index"":3}]}}
+";
+	// 25 cards: suit 1 from 2 to A, suit 2 from 2 to 6, a pair of level cards, and both jokers.
+	const string Deal = @"
+on 50/21 -> 60/1 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,202,203,204,205,206,302,303,402,403,404,1000000,2000000],""curZhu"":2,""eddDou"":100,""site1Zhu"":2,""site2Zhu"":2}
+";
+	const string UI = "GameScene/Camera/UI";
+
+	/// <summary>Logged in, entered the zone (50/1, 50/2) and, with Deal in the script, dealt (0.4 s a card).</summary>
+	static Session AtTable(string script, string login = Session.Login)
+	{
+		Session session = new Session(login + Room + script);
+		session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
+		session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 18");
+		return session;
+	}
+
+	[Fact]
+	public void DealDrawsTheHandTheBidMenuAndTheClocks()
+	{
+		using (Session session = AtTable(Deal))
+		{
+			string screen = session.Show(UI);
+
+			Assert.Contains("poker24 sprite=", screen);
+			Assert.DoesNotContain("poker25", screen);
+			// one level card of each suit and one of each joker
+			Assert.Contains("but_xian1\n      lab_num label=\"1\"", screen.Replace("\r", ""));
+			Assert.Contains("but_xian6\n      lab_num label=\"1\"", screen.Replace("\r", ""));
+			Assert.Contains("lab_time label=\"5\"", session.Show(UI + "/tran_role3/clock"));
+		}
+	}
+
+	[Fact]
+	public void BidSendsTheSuitAndTheReplyMarksTheBidderAsDealer()
+	{
+		using (Session session = AtTable(Deal + @"
+on 60/2 -> 60/2 {""xianUid"":7,""zhu"":1,""zhuang"":1,""gameState"":1,""time"":5}
+"))
+		{
+			session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2");
+
+			Assert.Equal(1, ((game.AlteRix.Msg_60_2)session.Received(60, 2)[0].Body).zhu);
+			string seat = session.Show(UI + "/tran_role0");
+			Assert.Contains("spx_xian1", seat);
+			Assert.Contains("spx_zhuang", seat);
+		}
+	}
+
+	[Fact]
+	public void TheBottomCardsComeSelectedAndBuryingSendsThem()
+	{
+		using (Session session = AtTable(Deal + @"
+on 60/2 -> 60/3 {""cards"":[304,305,306,307,308,309,310,311],""time"":30}
+on 60/4 -> 60/4 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,202,203,204,205,206,302,303,402,403,404,1000000,2000000],""gameState"":5}
+"))
+		{
+			session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2");
+			Assert.Contains("poker7", session.Show(UI + "/diPokerList"));
+
+			session.Run("call " + UI + " ClickOnMaiDi", "wait 2");
+
+			game.AlteRix.Msg_60_4 bury = (game.AlteRix.Msg_60_4)session.Received(60, 4)[0].Body;
+			Assert.Equal(new[] { 304, 305, 306, 307, 308, 309, 310, 311 }, System.Linq.Enumerable.OrderBy(bury.cards, c => c));
+			Assert.DoesNotContain("diPokerList", session.Show(UI));
+		}
+	}
+
+	// Bid suit 1 and bury the eight bottom cards the server hands over: the hand is 25 cards, play begins.
+	const string Buried = Deal + @"
+on 60/2 -> 60/2 {""xianUid"":7,""zhu"":1,""zhuang"":1,""gameState"":1,""time"":5}
+on 60/2 -> 60/3 {""cards"":[304,305,306,307,308,309,310,311],""time"":30}
+on 60/4 -> 60/4 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,202,203,204,205,206,302,303,402,403,404,1000000,2000000],""gameState"":5}
+";
+
+	static Session Playing(string script, string login = Session.Login)
+	{
+		Session session = AtTable(Buried + script, login);
+		session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2", "call " + UI + " ClickOnMaiDi", "wait 3");
+		return session;
+	}
+
+	[Fact]
+	public void PlayingACardSendsItAndTheReplyPutsItAtTheSeat()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":7,""clear"":1,""time"":20}
+on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1,""time"":20}
+"))
+		{
+			// the lowest card: suit 1 is trump now, so it is the level card of suit 2
+			session.Run("call " + UI + "/pokerList/poker24 ChangePaiSelect", "call " + UI + " ClickOnChuPai", "wait 2");
+
+			Assert.Equal(new[] { 202 }, ((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards);
+			string seat = session.Show(UI + "/tran_role0/chuList");
+			Assert.Contains("spx_num sprite=he2", seat);
+			Assert.Contains("biger", seat);
+			Assert.DoesNotContain("poker24", session.Show(UI + "/pokerList"));
+			Assert.Contains("lab_time label=\"20\"", session.Show(UI + "/tran_role1/clock"));
+		}
+	}
+
+	[Fact]
+	public void HintFollowsTheLedSuit()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
+"))
+		{
+			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai", "wait 1");
+
+			Assert.Equal(new[] { 203 }, ((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards);
+		}
+	}
+
+	[Fact]
+	public void TableChatAndEmotesAreSentAndShownAtTheSeat()
+	{
+		using (Session session = AtTable(@"
+on 60/30 -> 60/30 {""uid"":7,""name"":""Ann"",""tell"":""hello""}
+"))
+		{
+			session.Run("call " + UI + " ClickOnChat", "type " + UI + "/chat/input hello", "call " + UI + "/chat ClickOnSend", "wait 1");
+
+			Assert.Equal("hello", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[0].Body).tell);
+			Assert.Contains("lab_tell label=\"hello\"", session.Show(UI + "/chat/listJiLuTran"));
+			Assert.Contains("lab_message label=\"hello\"", session.Show(UI + "/tran_role0"));
+
+			session.Run("call " + UI + " ClickOnBiaoQing", "call UIBiaoQing/listTran/biaoqing10 ClickOnBiaoQing", "wait 1");
+			Assert.Equal("/10", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[1].Body).tell);
+			session.Server.Push("room", "60/30 {\"uid\":8,\"name\":\"Bob\",\"tell\":\"/10\"}");
+			session.Run("wait 1");
+			Assert.Contains("spx_biaoqing sprite=10", session.Show(UI + "/tran_role1"));
+		}
+	}
+
+	// The last trick: our 203 follows Dan's lead, then the hand's result (no bottom cards to show).
+	const string Result = @"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
+on 60/8 -> 60/20 {""results"":[{""uid"":7,""cards"":[203],""addDou"":200,""addJiFen"":2},{""uid"":8,""cards"":[206],""addDou"":-200,""addJiFen"":-2},{""uid"":9,""cards"":[204],""addDou"":200,""addJiFen"":2},{""uid"":10,""cards"":[205],""addDou"":-200,""addJiFen"":-2}],""next"":{""curZhu"":3,""zhuangUid"":9,""site1Zhu"":3,""site2Zhu"":2},""score"":80}
+";
+
+	/// <summary>UIResult counts real seconds: the result rows come about 3 s after 60/20.</summary>
+	static string ShowResult(Session session)
+	{
+		string screen = "";
+		for (int i = 0; i < 100 && !screen.Contains("lab_name label=\"Dan\""); i++)
+		{
+			session.Run("wait 1");
+			screen = session.Show(UI + "/result");
+		}
+		return screen;
+	}
+
+	[Fact]
+	public void TheResultListsEachPlayersWinnings()
+	{
+		using (Session session = Playing(Result))
+		{
+			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai");
+			string screen = ShowResult(session);
+
+			Assert.Contains("spx_title sprite=icon_win", screen);
+			Assert.Contains("lab_addDou label=\"+200\"", screen);
+			Assert.Contains("lab_addDou label=\"-200\"", screen);
+			Assert.Contains("lab_name label=\"Dan\"", screen);
+			// the next hand's levels: our side (site1) plays 3
+			Assert.Contains("lab_ourPlay label=\"3\"", session.Show(UI));
+		}
+	}
+
+	[Fact]
+	public void RatingAPlayerSendsItAndBeingRatedShowsATip()
+	{
+		using (Session session = Playing(Result))
+		{
+			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai");
+			ShowResult(session);
+
+			session.Run("call " + UI + "/result/listTran/RoleResultObj1 ClickOnZhan", "wait 1");
+			game.GFriend.Msg_20_1 rate = (game.GFriend.Msg_20_1)session.Received(20, 1)[0].Body;
+			Assert.Equal(9, rate.uid);
+			Assert.Equal(2, rate.type);
+
+			session.Server.Push("lobby", "20/2 {\"uid\":8,\"num\":3}");
+			session.Run("wait 1");
+			Assert.Contains("Bob 评价您一个赞", session.Show(UI + "/ZhanTips"));
+		}
+	}
+
+	[Fact]
+	public void PassingOnTheSnatchSendsItAndClosesTheMenu()
+	{
+		using (Session session = AtTable(Deal))
+		{
+			// Bob took the bid and buried; now it is our turn to snatch the bottom
+			session.Server.Push("room", "60/2 {\"xianUid\":8,\"zhu\":2,\"zhuang\":1,\"gameState\":1,\"time\":5}");
+			session.Server.Push("room", "60/9 {\"uid\":7,\"beforUid\":8,\"time\":10}");
+			session.Run("wait 1");
+			Assert.Contains("xianMenu", session.Show(UI));
+			Assert.Contains("lab_time label=\"10\"", session.Show(UI + "/tran_role0/clock"));
+
+			session.Run("call " + UI + " ClickOnBuChaoDi", "wait 1");
+
+			Assert.Single(session.Received(60, 5));
+			Assert.DoesNotContain("xianMenu", session.Show(UI));
+		}
+	}
+
+	[Fact]
+	public void HoldingLastTrickShowsTheFinishedTrick()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
+on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""cards"":[203],""time"":20}
+on 60/8 -> 60/8 {""uid"":8,""nextUid"":9,""cards"":[206],""time"":20}
+on 60/8 -> 60/8 {""uid"":9,""nextUid"":10,""cards"":[204],""time"":20}
+on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
+"))
+		{
+			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai", "wait 3");
+			Assert.DoesNotContain("chuList", session.Show(UI + "/tran_role1"));
+
+			// a hold lasts frames
+			session.Run("call " + UI + " PressOnBefor", "wait 1");
+			Assert.Contains("spx_num sprite=he6", session.Show(UI + "/tran_role1/chuList"));
+
+			session.Run("call " + UI + " ReleaseOnBefor", "wait 1");
+			Assert.DoesNotContain("he6", session.Show(UI + "/tran_role1"));
+		}
+	}
+
+	[Fact]
+	public void AutoPlayShowsTheRobotAndCancellingItIsSent()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":7,""clear"":1,""time"":20}
+on 60/10 -> 60/10 {""state"":1,""uid"":7}
+"))
+		{
+			session.Server.Push("room", "60/10 {\"state\":0,\"uid\":8}");
+			session.Server.Push("room", "60/10 {\"state\":0,\"uid\":7}");
+			session.Run("wait 1");
+			Assert.Contains("spx_machine", session.Show(UI + "/tran_role1"));
+			Assert.NotNull(UnityEngine.GameObject.Find(UI + "/but_canceauto"));
+
+			session.Run("call " + UI + " ClickOnCancelAuto", "wait 1");
+
+			Assert.Single(session.Received(60, 10));
+			Assert.Null(UnityEngine.GameObject.Find(UI + "/but_canceauto"));
+		}
+	}
+
+	[Fact]
+	public void TheBottomCardsCanBeViewedUntilTheServerRemovesTheButton()
+	{
+		using (Session session = AtTable(Deal))
+		{
+			session.Server.Push("room", "60/12 {\"diCards\":[304,305,306,307,308,309,310,311]}");
+			session.Run("wait 1", "call " + UI + "/seeDiObj PressOnSee");
+			Assert.Contains("poker7", session.Show(UI + "/seeDiObj/listTran"));
+
+			session.Run("call " + UI + "/seeDiObj ReleaseOnSee");
+			Assert.NotNull(UnityEngine.GameObject.Find(UI + "/seeDiObj"));
+			session.Server.Push("room", "60/13 game.AlteRix.Msg_60_12_ {\"diCards\":[304]}");
+			session.Run("wait 1");
+			Assert.Null(UnityEngine.GameObject.Find(UI + "/seeDiObj"));
+		}
+	}
+
+	[Fact]
+	public void HoldingTheCardCounterCountsThePlayedCards()
+	{
+		string login = Session.Login.Replace(@"""name"":""Ann""}", @"""name"":""Ann"",""jipaiNum"":3}");
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
+on 60/14 -> 60/14 {""chuCards"":[205,203]}
+", login))
+		{
+			session.Run("call " + UI + "/but_jipaiqi PressOnJiPaiQi", "wait 1");
+
+			Assert.Equal(1, ((game.AlteRix.Msg_60_14)session.Received(60, 14)[0].Body).num);
+			string counter = session.Show(UI + "/jipaiqi");
+			Assert.Contains("lab_10 label=\"1\"", counter);
+			Assert.Contains("lab_12 label=\"1\"", counter);
+			Assert.Contains("lab_lenDay label=\"剩3天\"", counter);
+
+			session.Run("call " + UI + "/but_jipaiqi ReleaseOnJiPaiQi", "wait 1");
+			Assert.Null(UnityEngine.GameObject.Find(UI + "/jipaiqi"));
+		}
+	}
+}
