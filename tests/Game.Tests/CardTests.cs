@@ -240,16 +240,18 @@ on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":
 	}
 
 	[Fact]
-	public void AutoPlayShowsTheRobotAndCancellingItIsSent()
+	public void AutoPlayFromTheSettingsShowsCancelAndCancellingItIsSent()
 	{
 		using (Session session = Playing(@"
 on 60/4 -> 60/8 {""uid"":0,""nextUid"":7,""clear"":1,""time"":20}
+on 50/22 -> 50/22 {""address"":""here""}
+on 60/11 -> 60/10 {""state"":0,""uid"":7}
 on 60/10 -> 60/10 {""state"":1,""uid"":7}
 "))
 		{
 			session.Server.Push("room", "60/10 {\"state\":0,\"uid\":8}");
-			session.Server.Push("room", "60/10 {\"state\":0,\"uid\":7}");
-			session.Run("wait 1");
+			session.Run("call " + UI + " ClickOnSet", "wait 1", "call UISet ClickOnTuoGuang", "wait 1");
+			Assert.Single(session.Received(60, 11));
 			Assert.Contains("spx_machine", session.Show(UI + "/tran_role1"));
 			Assert.NotNull(UnityEngine.GameObject.Find(UI + "/but_canceauto"));
 
