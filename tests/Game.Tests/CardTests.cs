@@ -301,4 +301,22 @@ on 60/14 -> 60/14 {""chuCards"":[205,203]}
 			Assert.Null(UnityEngine.GameObject.Find(UI + "/jipaiqi"));
 		}
 	}
+
+	[Fact]
+	public void SnatchingTakesAPairOfLevelCards()
+	{
+		// the deal, with the level card of suit 3 twice instead of 303
+		using (Session session = AtTable(Deal.Replace("302,303", "302,302")))
+		{
+			session.Server.Push("room", "60/2 {\"xianUid\":8,\"zhu\":2,\"zhuang\":1,\"gameState\":1,\"time\":5}");
+			session.Server.Push("room", "60/9 {\"uid\":7,\"beforUid\":8,\"time\":10}");
+			session.Run("wait 1");
+			Assert.Contains("but_xian3\n      lab_num label=\"2\"", session.Show(UI).Replace("\r", ""));
+
+			// a single level card cannot snatch; the pair can
+			session.Run("call " + UI + "/xianMenu ClickOnXian1", "call " + UI + "/xianMenu ClickOnXian3", "wait 1");
+
+			Assert.Equal(new[] { 3 }, session.Received(60, 2).ConvertAll(r => ((game.AlteRix.Msg_60_2)r.Body).zhu));
+		}
+	}
 }
