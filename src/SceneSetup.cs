@@ -55,6 +55,7 @@ public class SceneSetup
                 PlayObj play = roles[i].gameObject.AddComponent<PlayObj>();
                 play.head_prefab = (GameObject)Resources.Load("Prefabs/HeadObj");
                 play.site = i;
+                play.chat.SetActive(false);
             }
             GameTypeManager manager = ui.AddComponent<GameTypeManager>();
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
@@ -71,6 +72,28 @@ public class SceneSetup
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
             AddSiLiaoObj(ui);
+            SetupCards(room);
+        }
+    }
+
+    /// <summary>The card counter with its button, and the hand's result panel: hidden at first.</summary>
+    static void SetupCards(UIRoom room)
+    {
+        room.jipaiqi.gameObject.SetActive(false);
+        // a label for each card the counter tracks: both jokers and the four level cards, then each suit's other 12 ranks
+        foreach (Transform row in new Transform[] { room.jipaiqi.tran_NT, room.jipaiqi.tran_hei, room.jipaiqi.tran_hong, room.jipaiqi.tran_mei, room.jipaiqi.tran_fang })
+        {
+            for (int i = 1; i <= (row == room.jipaiqi.tran_NT ? 6 : 12); i++)
+            {
+                row.Find("lab_" + i).gameObject.AddComponent<UILabel>();
+            }
+        }
+        room.but_jipaiqi.AddComponent<GameJiPaiQiEvent>();
+        room.result.SetActive(false);
+        UIResult result = room.result.AddComponent<UIResult>();
+        for (int i = 0; i < 4; i++)
+        {
+            result.listTran.Find("RoleResultObj" + i).gameObject.AddComponent<RoleResultObj>();
         }
     }
 
