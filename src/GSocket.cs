@@ -15,7 +15,8 @@ public class GSocket
 	public bool isConnected;
 
 	private HandleMessage handle;
-	private TcpClient client = new TcpClient ();
+	// Each message goes out as soon as it is written, not held back to be joined with the next.
+	private TcpClient client = new TcpClient { NoDelay = true };
 	private NetworkStream stream;
 
 	public GSocket(Game game, string host, int port)

@@ -116,6 +116,7 @@ namespace GameServer
 			{
 				TcpClient c;
 				try { c = l.AcceptTcpClient(); } catch (Exception) { return; }
+				c.NoDelay = true;
 				lock (clients) clients.Add(c);
 				new Thread(() => Serve(c, name, clientPort, port)) { IsBackground = true }.Start();
 			}
