@@ -61,6 +61,7 @@ public class SceneSetup
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();
             myRoom.popupList = ui.transform.Find("popupList").gameObject.AddComponent<UIPopupList>();
             myRoom.popupList.transform.Find("Label").gameObject.AddComponent<UILabel>();
+            EventDelegate.Add(myRoom.popupList.onChange, myRoom.popupListSelect);
             UIYaoQing yaoQing = myRoom.transform.Find("UIYaoQing").gameObject.AddComponent<UIYaoQing>();
             myRoom.yaoQing = yaoQing.gameObject;
             yaoQing.FriendObjPrefab = (GameObject)Resources.Load("Prefabs/FriendObj");
@@ -72,6 +73,9 @@ public class SceneSetup
             ui.transform.Find("miniMsg").gameObject.AddComponent<MiniMsgObj>();
             room.baoxiang = ui.transform.parent.Find("Container/Right/baoxiang").gameObject.AddComponent<BaoXiangObj>();
             AddSiLiaoObj(ui);
+            UIRoomRayEvent rayEvent = ui.AddComponent<UIRoomRayEvent>();
+            rayEvent.listMyTran = room.pokerList.transform;
+            rayEvent.listDiTran = room.diPokerList.transform;
             SetupCards(room);
         }
     }

@@ -30,6 +30,7 @@ namespace GameServer
 	///   on M/S -> REPLY               when M/S arrives, on either port
 	///   http QUERYPART -> TEXT        an HTTP request whose query (or body) contains QUERYPART gets TEXT
 	/// REPLY = M/S [CLASS] [JSON] [tis "TEXT"]; CLASS defaults to game.NS.Msg_M_S_; without JSON no body is sent.
+	/// REPLY = close drops the client's link.
 	/// Every matching line answers, in script order (HTTP: the first).
 	/// </summary>
 	public class Server
@@ -38,7 +39,7 @@ namespace GameServer
 		static readonly Dictionary<int, string> Modules = new Dictionary<int, string> {
 			{ 10, "GUser" }, { 11, "GBag" }, { 20, "GFriend" }, { 30, "GFamily" }, { 50, "GRoom" }, { 60, "AlteRix" }, { 80, "GActivity" } };
 
-		class Reply { public int Module, Sub; public Type Type; public string Json, Tis; }
+		class Reply { public int Module, Sub; public Type Type; public string Json, Tis; public bool Close; }
 		class Rule { public string Trigger; public Reply Reply; public string Text; }
 
 		public int LobbyPort, RoomPort, HttpPort;
@@ -163,6 +164,12 @@ namespace GameServer
 
 		void Send(NetworkStream stream, string name, Reply reply)
 		{
+			if (reply.Close)
+			{
+				Log.WriteLine(name + " -> close");
+				stream.Close();
+				return;
+			}
 			CMsg msg = new CMsg { evt = reply.Module * 100 + reply.Sub };
 			if (reply.Json != null)
 			{
@@ -205,6 +212,11 @@ namespace GameServer
 		{
 			Reply reply = new Reply();
 			string rest = text.Trim();
+			if (rest == "close")
+			{
+				reply.Close = true;
+				return reply;
+			}
 			int sp = rest.IndexOf(' ');
 			string code = sp < 0 ? rest : rest.Substring(0, sp);
 			rest = sp < 0 ? "" : rest.Substring(sp).Trim();

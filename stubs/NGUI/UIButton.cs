@@ -8,7 +8,8 @@ public class UIButton : UIButtonColor
 	bool mEnabled = true;
 
 	/// <summary>
-	/// As in NGUI, enabling shows the button as Normal and disabling as Disabled.
+	/// As in NGUI, enabling shows the button as Normal and disabling as Disabled, and switches its
+	/// collider with it.
 	/// </summary>
 	public bool isEnabled
 	{
@@ -18,6 +19,7 @@ public class UIButton : UIButtonColor
 			if (mEnabled != value)
 			{
 				mEnabled = value;
+				GetComponent<BoxCollider>().enabled = value;
 				SetState(value ? State.Normal : State.Disabled, false);
 			}
 		}

@@ -36,8 +36,19 @@ namespace UnityEngine
             Resources.loaded.Clear(); PlayerPrefs.values.Clear();
             clock = 0; Time.now = 0; Time.delta = 0; Time.frame = 0;
             Application.level = ""; pendingLevel = null;
+            Application.running = RuntimePlatform.WindowsPlayer;
+            Input.Reset();
             SceneManager.Clear();
         }
+
+        /// <summary>The build's platform, a setting of the player.</summary>
+        public static RuntimePlatform Platform { set { Application.running = value; } }
+
+        /// <summary>The user's click of a mouse button: down in the next frame, up in the one after.</summary>
+        public static void Click(int button) { Input.Click(button); }
+
+        /// <summary>The user's back key: down in the next frame.</summary>
+        public static void Back() { Input.Back(); }
 
         public static void Boot(string firstScene)
         {

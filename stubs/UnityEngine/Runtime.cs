@@ -20,13 +20,21 @@ namespace UnityEngine
 
     public enum KeyCode { Escape = 27 }
 
+    // The player's clicks and back key: a click is down in the next frame and up in the one after.
     public static class Input
     {
+        static readonly int[] down = { -1, -1, -1 };
+        static int escape = -1;
+
+        internal static void Reset() { down[0] = down[1] = down[2] = escape = -1; }
+        internal static void Click(int button) { down[button] = Time.frame + 1; }
+        internal static void Back() { escape = Time.frame + 1; }
+
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetKeyDown(KeyCode key) { return key == KeyCode.Escape && Time.frame == escape; }
+        public static bool GetMouseButton(int button) { return Time.frame == down[button]; }
+        public static bool GetMouseButtonDown(int button) { return Time.frame == down[button]; }
+        public static bool GetMouseButtonUp(int button) { return Time.frame == down[button] + 1; }
     }
 
     public enum RuntimePlatform { OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
@@ -34,7 +42,8 @@ namespace UnityEngine
     public static class Application
     {
         internal static string level = "";
-        public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+        internal static RuntimePlatform running = RuntimePlatform.WindowsPlayer;
+        public static RuntimePlatform platform { get { return running; } }
         public static string loadedLevelName { get { return level; } }
         public static void LoadLevel(string name) { EngineHost.pendingLevel = name; }
         public static void OpenURL(string url) { Console.WriteLine("Application.OpenURL " + url); }

@@ -15,12 +15,15 @@ namespace UnityHost
 		private readonly TextWriter output;
 
 		/// <summary>
-		/// Starts the program at its first scene with the addresses as settings, before the first frame.
+		/// Starts the program at its first scene with the settings: the build's channel and platform, then
+		/// the addresses, before the first frame.
 		/// </summary>
-		public Player(TextWriter output, string host, int port, string plamUrl)
+		public Player(TextWriter output, string host, int port, string plamUrl, int plamId = 10, RuntimePlatform platform = RuntimePlatform.WindowsPlayer)
 		{
 			this.output = output;
 			EngineHost.Reset();
+			EngineHost.Platform = platform;
+			Game.plamId = plamId;
 			EngineHost.Boot("LoadScene");
 			DontDestroy.game.host = host;
 			Game.ServerPort = port;
@@ -46,11 +49,16 @@ namespace UnityHost
 					Call(rest);
 					return true;
 				case "type":
-					string[] typed = rest.Split(' ', 2);
-					Find(typed[0]).GetComponent<UIInput>().value = typed.Length > 1 ? typed[1] : "";
+					Type(rest);
 					return true;
 				case "show":
 					Show(rest);
+					return true;
+				case "click":
+					EngineHost.Click(rest.Length > 0 ? int.Parse(rest) : 0);
+					return true;
+				case "back":
+					EngineHost.Back();
 					return true;
 				case "quit":
 					return false;
@@ -59,67 +67,142 @@ namespace UnityHost
 			return true;
 		}
 
+		/// <summary>The first active object at path, or null, said to the output.</summary>
 		private GameObject Find(string path)
 		{
-			GameObject obj = GameObject.Find(path);
+			GameObject obj = AllAt(path).FirstOrDefault();
 			if (obj == null)
 			{
-				throw new ArgumentException("no active object at " + path);
+				output.WriteLine("no active object at " + path);
 			}
 			return obj;
 		}
 
+		/// <summary>
+		/// The active objects at a path as GameObject.Find takes it (a single name anywhere, else root first);
+		/// "name[N]" picks the Nth active object of that name, counted from 1.
+		/// </summary>
 		private static IEnumerable<GameObject> AllAt(string path)
 		{
 			string[] names = path.Trim('/').Split('/');
-			IEnumerable<GameObject> found = EngineHost.Roots().Where(o => o.activeInHierarchy && o.name == names[0]);
-			for (int i = 1; i < names.Length; i++)
+			IEnumerable<GameObject> found = null;
+			foreach (string part in names)
 			{
-				string name = names[i];
-				found = found.SelectMany(o => Enumerable.Range(0, o.transform.childCount).Select(c => o.transform.GetChild(c).gameObject))
-					.Where(o => o.activeInHierarchy && o.name == name).ToList();
+				int index = 0;
+				string name = part;
+				if (part.EndsWith("]") && part.LastIndexOf('[') > 0)
+				{
+					name = part.Substring(0, part.LastIndexOf('['));
+					index = int.Parse(part.Substring(name.Length + 1, part.Length - name.Length - 2));
+				}
+				found = found == null ? (names.Length == 1 ? Everything() : EngineHost.Roots())
+					: found.SelectMany(o => Enumerable.Range(0, o.transform.childCount).Select(c => o.transform.GetChild(c).gameObject));
+				found = found.Where(o => o.activeInHierarchy && o.name == name).ToList();
+				if (index > 0)
+				{
+					found = found.Skip(index - 1).Take(1).ToList();
+				}
 			}
 			return found;
 		}
 
+		private static IEnumerable<GameObject> Everything()
+		{
+			List<GameObject> all = new List<GameObject>();
+			foreach (GameObject root in EngineHost.Roots())
+			{
+				all.AddRange(root.GetComponentsInChildren<Transform>().Select(t => t.gameObject));
+			}
+			return all;
+		}
+
+		/// <summary>Typing into the UIInput at path, or choosing a UIPopupList's value there.</summary>
+		private void Type(string rest)
+		{
+			string[] typed = rest.Split(' ', 2);
+			GameObject obj = Find(typed[0]);
+			if (obj == null)
+			{
+				return;
+			}
+			string text = typed.Length > 1 ? typed[1] : "";
+			UIPopupList list = obj.GetComponents<UIPopupList>().FirstOrDefault();
+			if (list != null)
+			{
+				list.value = text;
+			}
+			else
+			{
+				obj.GetComponent<UIInput>().value = text;
+			}
+		}
+
 		/// <summary>
-		/// A tap: the method the prefab's button names, sent to the object's components, with the argument
-		/// converted to the parameter's type.
+		/// A tap on the object at PATH: the method its prefab's button names, sent to the first component that
+		/// has it on that object or its nearest parent (the window the button belongs to), with the argument
+		/// converted to the parameter's type. A disabled button takes no tap.
 		/// </summary>
 		private void Call(string rest)
 		{
 			string[] parts = rest.Split(' ', 3);
-			Find(parts[0]);
-			// Every active object at the path, in order: a blank child that Transform.Find made under the
-			// same name (rule 3) holds no button, so the tap goes to the first object whose component has it.
-			foreach (Component component in AllAt(parts[0]).SelectMany(o => o.GetComponents<Component>()))
+			if (Find(parts[0]) == null)
 			{
-				MethodInfo method = component.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (method == null)
-				{
-					continue;
-				}
-				ParameterInfo[] parameters = method.GetParameters();
-				object[] args = parameters.Length == 0 ? new object[0]
-					: new object[] { Convert.ChangeType(parts.Length > 2 ? parts[2] : "", parameters[0].ParameterType, CultureInfo.InvariantCulture) };
-				try
-				{
-					method.Invoke(component, args);
-				}
-				catch (TargetInvocationException e)
-				{
-					output.WriteLine("exception in " + parts[1] + ": " + e.InnerException);
-				}
 				return;
 			}
+			// Every active object at the path, in order: a blank child that Transform.Find made under the
+			// same name (rule 3) holds no button, so the tap goes to the first object that has the method,
+			// else to the first whose parents have it.
+			foreach (bool parents in new[] { false, true })
+			{
+				foreach (GameObject obj in AllAt(parts[0]))
+				{
+					for (Transform tran = obj.transform; tran != null; tran = parents ? tran.parent : null)
+					{
+						foreach (Component component in tran.GetComponents<Component>())
+						{
+							MethodInfo method = component.GetType().GetMethod(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+							if (method != null)
+							{
+								Tap(obj, component, method, parts);
+								return;
+							}
+						}
+					}
+				}
+			}
 			output.WriteLine("no method " + parts[1] + " on " + parts[0]);
+		}
+
+		private void Tap(GameObject obj, Component component, MethodInfo method, string[] parts)
+		{
+			UIButton button = obj.GetComponents<UIButton>().FirstOrDefault();
+			if (button != null && !button.isEnabled)
+			{
+				output.WriteLine("disabled button at " + parts[0]);
+				return;
+			}
+			ParameterInfo[] parameters = method.GetParameters();
+			object[] args = parameters.Length == 0 ? new object[0]
+				: new object[] { Convert.ChangeType(parts.Length > 2 ? parts[2] : "", parameters[0].ParameterType, CultureInfo.InvariantCulture) };
+			try
+			{
+				method.Invoke(component, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				output.WriteLine("exception in " + parts[1] + ": " + e.InnerException);
+			}
 		}
 
 		private void Show(string path)
 		{
 			if (path.Length > 0)
 			{
-				Print(Find(path).transform, 0);
+				GameObject obj = Find(path);
+				if (obj != null)
+				{
+					Print(obj.transform, 0);
+				}
 				return;
 			}
 			foreach (GameObject root in EngineHost.Roots())

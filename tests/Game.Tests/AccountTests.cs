@@ -29,24 +29,16 @@ public class AccountTests
 	[Fact]
 	public void PlatformAccountLogsInWithTheTokenThePlatformAnswers()
 	{
-		Game.plamId = 20;
-		try
+		using (Session session = new Session(Session.Login + @"http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}", 20))
 		{
-			using (Session session = new Session(Session.Login + @"http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}"))
-			{
-				Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
-				session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
+			Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
+			session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
 
-				game.GUser.Msg_10_2 login = (game.GUser.Msg_10_2)session.Received(10, 2)[0].Body;
-				Assert.Equal(88, login.phone);
-				Assert.Equal(5, login.rand);
-				Assert.Equal(20, login.plamId);
-				Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
-			}
-		}
-		finally
-		{
-			Game.plamId = 10;
+			game.GUser.Msg_10_2 login = (game.GUser.Msg_10_2)session.Received(10, 2)[0].Body;
+			Assert.Equal(88, login.phone);
+			Assert.Equal(5, login.rand);
+			Assert.Equal(20, login.plamId);
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
 		}
 	}
 
@@ -171,7 +163,7 @@ public class AccountTests
 			session.Run("wait 15");
 			Assert.NotEmpty(session.Received(10, 5));
 
-			DontDestroy.game.socket.close();
+			session.Server.Push("lobby", "close");
 			System.Threading.Thread.Sleep(8000);
 			session.Run("wait 6");
 

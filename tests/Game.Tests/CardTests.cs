@@ -13,9 +13,9 @@ on 50/21 -> 60/1 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114
 	const string UI = "GameScene/Camera/UI";
 
 	/// <summary>Logged in, entered the zone (50/1, 50/2) and, with Deal in the script, dealt (0.4 s a card).</summary>
-	static Session AtTable(string script, string login = Session.Login)
+	static Session AtTable(string script, string login = Session.Login, int plamId = 10)
 	{
-		Session session = new Session(login + Room + script);
+		Session session = new Session(login + Room + script, plamId);
 		session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
 		session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 18");
 		return session;
@@ -56,18 +56,20 @@ on 60/2 -> 60/2 {""xianUid"":7,""zhu"":1,""zhuang"":1,""gameState"":1,""time"":5
 	[Fact]
 	public void TheBottomCardsComeSelectedAndBuryingSendsThem()
 	{
-		using (Session session = AtTable(Deal + @"
-on 60/2 -> 60/3 {""cards"":[304,305,306,307,308,309,310,311],""time"":30}
-on 60/4 -> 60/4 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,202,203,204,205,206,302,303,402,403,404,1000000,2000000],""gameState"":5}
-"))
+		using (Session session = AtTable(Buried))
 		{
 			session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2");
 			Assert.Contains("poker7", session.Show(UI + "/diPokerList"));
+			// the bury button waits for a choice: 304 (first of the bottom row) is put back, 206 (fourth) taken instead
+			session.Run("call " + UI + "/but_maidi ClickOnMaiDi", "wait 1");
+			Assert.Empty(session.Received(60, 4));
 
-			session.Run("call " + UI + " ClickOnMaiDi", "wait 2");
+			session.Run(Tap("diPokerList/poker0"));
+			session.Run(Tap("diPokerList/poker3"));
+			session.Run("call " + UI + "/but_maidi ClickOnMaiDi", "wait 2");
 
 			game.AlteRix.Msg_60_4 bury = (game.AlteRix.Msg_60_4)session.Received(60, 4)[0].Body;
-			Assert.Equal(new[] { 304, 305, 306, 307, 308, 309, 310, 311 }, System.Linq.Enumerable.OrderBy(bury.cards, c => c));
+			Assert.Equal(new[] { 206, 305, 306, 307, 308, 309, 310, 311 }, System.Linq.Enumerable.OrderBy(bury.cards, c => c));
 			Assert.DoesNotContain("diPokerList", session.Show(UI));
 		}
 	}
@@ -79,10 +81,20 @@ on 60/2 -> 60/3 {""cards"":[304,305,306,307,308,309,310,311],""time"":30}
 on 60/4 -> 60/4 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,202,203,204,205,206,302,303,402,403,404,1000000,2000000],""gameState"":5}
 ";
 
+	/// <summary>The user's tap on a card: pressed, then the mouse button's release that selects it.</summary>
+	static string[] Tap(string card)
+	{
+		return new[] { "call " + UI + "/" + card + " PressOnPoker", "click", "wait 0.1" };
+	}
+
+	/// <summary>At the table, the bottom cards buried as they came (the first put back and taken again).</summary>
 	static Session Playing(string script, string login = Session.Login)
 	{
 		Session session = AtTable(Buried + script, login);
-		session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2", "call " + UI + " ClickOnMaiDi", "wait 3");
+		session.Run("call " + UI + "/xianMenu ClickOnXian1", "wait 2");
+		session.Run(Tap("diPokerList/poker0"));
+		session.Run(Tap("diPokerList/poker0"));
+		session.Run("call " + UI + "/but_maidi ClickOnMaiDi", "wait 3");
 		return session;
 	}
 
@@ -95,7 +107,10 @@ on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1
 "))
 		{
 			// the lowest card: suit 1 is trump now, so it is the level card of suit 2
-			session.Run("call " + UI + "/pokerList/poker24 ChangePaiSelect", "call " + UI + " ClickOnChuPai", "wait 2");
+			session.Run("call " + UI + "/but_chupai ClickOnChuPai", "wait 1");
+			Assert.Empty(session.Received(60, 8));
+			session.Run(Tap("pokerList/poker24"));
+			session.Run("call " + UI + "/but_chupai ClickOnChuPai", "wait 2");
 
 			Assert.Equal(new[] { 202 }, ((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards);
 			string seat = session.Show(UI + "/tran_role0/chuList");
@@ -107,6 +122,32 @@ on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1
 	}
 
 	[Fact]
+	public void TheRightButtonPlaysTheSelectedCards()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":7,""clear"":1,""time"":20}
+"))
+		{
+			session.Run(Tap("pokerList/poker24"));
+			session.Run("click 1", "wait 1");
+
+			Assert.Equal(new[] { 202 }, ((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards);
+		}
+	}
+
+	[Fact]
+	public void TheBackKeyOfChannel32QuitsTheAppInTheMainSceneAndAsksAtTheTable()
+	{
+		using (Session session = AtTable(Deal, Session.Login, 32))
+		{
+			session.Run("back", "wait 1", "call " + UI + "/obj_quitTips ClickOnQuitOK", "wait 3");
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene/Camera/UI/MainMenu"));
+
+			Assert.Contains("currentActivity.uniQuit", session.Printed("back", "wait 1"));
+		}
+	}
+
+	[Fact]
 	public void HintFollowsTheLedSuit()
 	{
 		using (Session session = Playing(@"
@@ -114,7 +155,7 @@ on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
 on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
 "))
 		{
-			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai", "wait 1");
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 1");
 
 			Assert.Equal(new[] { 203 }, ((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards);
 		}
@@ -165,7 +206,7 @@ on 60/8 -> 60/20 {""results"":[{""uid"":7,""cards"":[203],""addDou"":200,""addJi
 	{
 		using (Session session = Playing(Result))
 		{
-			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai");
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai");
 			string screen = ShowResult(session);
 
 			Assert.Contains("spx_title sprite=icon_win", screen);
@@ -182,7 +223,7 @@ on 60/8 -> 60/20 {""results"":[{""uid"":7,""cards"":[203],""addDou"":200,""addJi
 	{
 		using (Session session = Playing(Result))
 		{
-			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai");
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai");
 			ShowResult(session);
 
 			session.Run("call " + UI + "/result/listTran/RoleResultObj1 ClickOnZhan", "wait 1");
@@ -227,7 +268,7 @@ on 60/8 -> 60/8 {""uid"":9,""nextUid"":10,""cards"":[204],""time"":20}
 on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
 "))
 		{
-			session.Run("call " + UI + " ClickOnTiShi", "call " + UI + " ClickOnChuPai", "wait 3");
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 3");
 			Assert.DoesNotContain("chuList", session.Show(UI + "/tran_role1"));
 
 			// a hold lasts frames

@@ -97,17 +97,18 @@ on 20/1 -> 20/4 {""role"":{""uid"":1000031,""name"":""Cat"",""level"":4}}"))
 	{
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3},{""uid"":1000022,""name"":""F2"",""level"":9}]}
-on 20/1 -> 20/5 {""uid"":1000022}"))
+on 20/1 -> 20/5 {""uid"":1000021}"))
 		{
+			// the second row: F1 (F2 is listed first)
 			session.Run("call " + Friends + " ClickOnEddFriend", "wait 3",
-				"call UIDelFriend/tranList/delObjPrefab(Clone) ClickOnDel", "call UIDelFriend ClickOnTipsOk", "wait 3");
+				"call UIDelFriend/tranList/delObjPrefab(Clone)[2] ClickOnDel", "call UIDelFriend ClickOnTipsOk", "wait 3");
 
 			Msg_20_1 sent = (Msg_20_1)session.Received(20, 1)[0].Body;
-			Assert.Equal(1000022, sent.uid);
+			Assert.Equal(1000021, sent.uid);
 			Assert.Equal(5, sent.type);
-			Assert.DoesNotContain("\"F2\"", session.Show("UIDelFriend/tranList"));
-			Assert.DoesNotContain("\"F2\"", session.Show(Friends));
-			Assert.Contains("\"F1\"", session.Show(Friends));
+			Assert.DoesNotContain("\"F1\"", session.Show("UIDelFriend/tranList"));
+			Assert.DoesNotContain("\"F1\"", session.Show(Friends));
+			Assert.Contains("\"F2\"", session.Show(Friends));
 		}
 	}
 

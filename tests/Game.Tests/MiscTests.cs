@@ -149,6 +149,26 @@ on 10/39 -> 10/45 {""type"":1,""tell"":""""}
 	}
 
 	[Fact]
+	public void MoreGamesAreAskedThroughTheProxyAndListed()
+	{
+		using (Session session = Session.LoggedIn(@"http handler=getMoreGames -> [{""name"":""Mahjong"",""tell"":""fun"",""iconurl"":""http://127.0.0.1/mj.png"",""downurl"":""http://dl.example/mj.apk""}]"))
+		{
+			// the player's http_proxy
+			System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + session.Server.HttpPort);
+			try
+			{
+				session.Run("call MainScene/Camera/UI/MainMenu ClickOnMoreGame", "wait 2");
+			}
+			finally
+			{
+				System.Net.WebRequest.DefaultWebProxy = proxy;
+			}
+			Assert.Contains("lab_name label=\"Mahjong\"", session.Show("UIMoreGame"));
+		}
+	}
+
+	[Fact]
 	public void SettingsSendSwitchesAndKeepThemAfterClose()
 	{
 		using (Session session = Session.LoggedIn(""))
@@ -264,38 +284,17 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""È
 		}
 	}
 
-	/// <summary>What the stand-ins print (the phone's activity, opened pages) while the lines run.</summary>
-	static string Printed(Session session, params string[] lines)
-	{
-		TextWriter console = Console.Out;
-		StringWriter printed = new StringWriter();
-		Console.SetOut(printed);
-		try
-		{
-			session.Run(lines);
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		return printed.ToString();
-	}
-
 	[Fact]
 	public void RealMoneyGoesToTheChannelSdkOrTheAlipayPageByPlatformAndSetting()
 	{
-		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0")))
+		// the channel 20 build logs in through the platform
+		using (Session session = new Session(Session.Login + Goods.Replace("{pay}", "0") + @"
+http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}", 20))
 		{
-			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
-			Game.plamId = 20;
-			try
-			{
-				Assert.Contains("currentActivity.uniPay 1 6 0", Printed(session, "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
-			}
-			finally
-			{
-				Game.plamId = 10;
-			}
+			Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
+			session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
+
+			Assert.Contains("currentActivity.uniPay 1 6 0", session.Printed("call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
 			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
 		}
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "5")))
@@ -303,7 +302,7 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""È
 			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 
 			Assert.Contains("alipay.action?handler=pay&money=6&gameId=1&ip=0&plamId=10",
-				Printed(session, "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
+				session.Printed("call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
 			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
 		}
 	}
@@ -316,14 +315,14 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""È
 			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
 				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1");
 
-			Assert.DoesNotContain("recharge.jsp", Printed(session, "call UIStore ClickOnUrl", "wait 1"));
+			Assert.DoesNotContain("recharge.jsp", session.Printed("call UIStore ClickOnUrl", "wait 1"));
 			Assert.Contains("lab_name label=\"60ÈáëÂ∏Å\"", session.Show("UIStore/listTran"));
 		}
 		using (Session session = new Session(Session.Login.Replace(@"""name"":""Ann""}", @"""name"":""Ann"",""phone"":13800000000}") + Goods.Replace("{pay}", "0")))
 		{
 			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 
-			Assert.Contains("recharge.jsp?ip=13800000000&gameId=1&plamId=10", Printed(session, "call UIStore ClickOnUrl"));
+			Assert.Contains("recharge.jsp?ip=13800000000&gameId=1&plamId=10", session.Printed("call UIStore ClickOnUrl"));
 		}
 	}
 

@@ -152,9 +152,7 @@ on 10/2 -> 10/2 {""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1,""name"
 on 50/10 -> 50/10 {""type"":2}
 on 50/23 -> 50/23 {""gameType"":3}"))
 		{
-			session.Run("call " + MyRoom + " ClickOn2P");
-			GameObject.Find("GameScene/Camera/UI/popupList").GetComponent<UIPopupList>().value = "Upgrade";
-			session.Run("call " + MyRoom + " popupListSelect", "wait 3");
+			session.Run("call " + MyRoom + " ClickOn2P", "type GameScene/Camera/UI/popupList Upgrade", "wait 3");
 
 			Assert.Equal(2, ((game.GRoom.Msg_50_10)session.Received(50, 10)[0].Body).type);
 			Assert.Equal(3, ((game.GRoom.Msg_50_23)session.Received(50, 23)[0].Body).gameType);

@@ -40,7 +40,8 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 	readonly StringWriter screen = new StringWriter();
 	readonly Player player;
 
-	public Session(string script)
+	/// <summary>A run of the build for the channel plamId on the platform.</summary>
+	public Session(string script, int plamId = 10, UnityEngine.RuntimePlatform platform = UnityEngine.RuntimePlatform.WindowsPlayer)
 	{
 		HandleMessage.listMsg.Clear();
 		Game.role = new Role();
@@ -49,14 +50,14 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 		Server.Log = TextWriter.Null;
 		Server.Start();
 		Server.Load(script.Replace("{room}", Server.RoomPort.ToString()));
-		player = new Player(screen, "127.0.0.1", Server.LobbyPort, "http://127.0.0.1:" + Server.HttpPort + "/client/user.action?");
+		player = new Player(screen, "127.0.0.1", Server.LobbyPort, "http://127.0.0.1:" + Server.HttpPort + "/client/user.action?", plamId, platform);
 		Run("wait 10");
 	}
 
 	/// <summary>Logged in as a guest, in the main scene.</summary>
-	public static Session LoggedIn(string script)
+	public static Session LoggedIn(string script, int plamId = 10, UnityEngine.RuntimePlatform platform = UnityEngine.RuntimePlatform.WindowsPlayer)
 	{
-		Session session = new Session(Login + script);
+		Session session = new Session(Login + script, plamId, platform);
 		session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
 		return session;
 	}
@@ -75,6 +76,23 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 		screen.GetStringBuilder().Clear();
 		Run("show " + path);
 		return screen.ToString();
+	}
+
+	/// <summary>What the stand-ins print (the phone's activity, opened pages) while the lines run.</summary>
+	public string Printed(params string[] lines)
+	{
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try
+		{
+			Run(lines);
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return printed.ToString();
 	}
 
 	/// <summary>What the server received as m/s, in order.</summary>
