@@ -316,7 +316,12 @@ public class MainStore : MonoBehaviour
 	/// <param name="goodId"></param>
 	public void AppStoreBuyByGoodId(int goodId)
 	{
-		
+		iosPay = GetComponent<MyIOSPay>();
+		MGoodObj good = Game.role.goodList.Find(g => g.id == goodId);
+		if (!iosPay.buy(good))
+		{
+			DontDestroy.ShowTips("支付未完成");
+		}
 	}
 
 	public void ShowGoodInfo(MGoodObj good)

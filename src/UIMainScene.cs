@@ -840,7 +840,6 @@ public class MainSet : IWindowHandler
         {
             GameObject obj = Instantiate(Resources.Load("Prefabs/UISet")) as GameObject;
             obj.name = "UISet";
-            obj.GetComponent<MainSet>();
         }
     }
     public void setSoundSliderValue()

@@ -181,16 +181,82 @@ namespace UnityEngine
 
         static bool ProjectOwn(Type t) { return typeof(MonoBehaviour).IsAssignableFrom(t) && !StandIn(t.Assembly); }
 
-        internal static Component Add(GameObject go, Type type)
+        internal static Component Add(GameObject go, Type type) { return Add(go, type, true); }
+
+        static Component Add(GameObject go, Type type, bool fill)
         {
             if (type == typeof(Transform)) return go.transform;
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = go;
             go.components.Add(c);
-            Fill(c);
+            if (fill) Fill(c);
             Behaviour b = c as Behaviour;
             if (b != null) Sync(b);
             return c;
+        }
+
+        // ---- prefabs from the project's plain resources ----
+
+        /// <summary>
+        /// Builds a prefab's template from its resource: one line an object, "PATH [Component ...] [field=VALUE ...]
+        /// [inactive]", PATH under the root ("." the root itself). A field names the object at another PATH (its
+        /// GameObject, Transform or component of the field's type) or holds a plain value. The components are
+        /// added first, then the fields set, then what the lines leave null is filled as rule 4 says.
+        /// </summary>
+        internal static void Build(GameObject root, string[] lines)
+        {
+            List<Component> added = new List<Component>();
+            List<KeyValuePair<GameObject, string>> fields = new List<KeyValuePair<GameObject, string>>();
+            List<GameObject> inactive = new List<GameObject>();
+            foreach (string raw in lines)
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                GameObject go = At(root, words[0]);
+                for (int i = 1; i < words.Length; i++)
+                {
+                    if (words[i] == "inactive") inactive.Add(go);
+                    else if (words[i].Contains("=")) fields.Add(new KeyValuePair<GameObject, string>(go, words[i]));
+                    else added.Add(go.FindComponent(ComponentType(words[i])) ?? Add(go, ComponentType(words[i]), false));
+                }
+            }
+            foreach (KeyValuePair<GameObject, string> field in fields) SetField(root, field.Key, field.Value);
+            foreach (Component c in added) Fill(c);
+            foreach (GameObject go in inactive) go.selfActive = false;
+        }
+
+        static GameObject At(GameObject root, string path)
+        {
+            return path == "." ? root : root.transform.Find(path).go;
+        }
+
+        static void SetField(GameObject root, GameObject go, string assignment)
+        {
+            string name = assignment.Substring(0, assignment.IndexOf('='));
+            string value = assignment.Substring(name.Length + 1);
+            foreach (Component c in go.components)
+                for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
+                {
+                    FieldInfo f = t.GetField(name, Members);
+                    if (f == null) continue;
+                    Type ft = f.FieldType;
+                    if (ft == typeof(GameObject)) f.SetValue(c, At(root, value));
+                    else if (typeof(Component).IsAssignableFrom(ft)) f.SetValue(c, At(root, value).GetComponent(ft));
+                    else f.SetValue(c, Convert.ChangeType(value, ft));
+                    return;
+                }
+            throw new ArgumentException("no field " + name + " on " + go.name);
+        }
+
+        /// <summary>A component class by its name: the project's, the engine's or a stand-in library's.</summary>
+        static Type ComponentType(string name)
+        {
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                if (!Framework(a) && !a.IsDynamic)
+                    foreach (Type t in TypesOf(a))
+                        if (t.Name == name && !t.IsAbstract && typeof(Component).IsAssignableFrom(t)) return t;
+            throw new ArgumentException("no component class " + name);
         }
 
         // Rule 4: null public/[SerializeField] fields of GameObject, Transform or Component type get what the prefab gave.

@@ -1,6 +1,8 @@
-// Stand-in for UnityEngine.Resources: prefabs come back as blank templates holding the project's class of that name.
+// Stand-in for UnityEngine.Resources: a prefab comes back as the template that the project's plain resource
+// for its path describes, else as a blank template holding the project's class of that name.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -20,6 +22,12 @@ namespace UnityEngine
                 string last = path.Substring(path.LastIndexOf('/') + 1);
                 GameObject template = new GameObject(last, true);
                 loaded[key] = template;
+                string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+                if (File.Exists(file))
+                {
+                    EngineHost.Build(template, File.ReadAllLines(file));
+                    return template;
+                }
                 Type own = EngineHost.ProjectType(last);
                 if (own != null) template.AddComponent(own);
                 return template;

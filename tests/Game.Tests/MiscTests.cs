@@ -266,21 +266,39 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""�
 			Assert.Contains("lab_name label=\"60金币\"", session.Show("UIStore/UIIosPay"));
 			Assert.Empty(session.Received(10, 80));
 
-			MyIOSPay.testTransId = "t1";
-			MyIOSPay.testReceipt = "r1";
-			try
-			{
-				session.Run("call UIStore/UIIosPay ClickOnPay", "wait 1");
-			}
-			finally
-			{
-				MyIOSPay.testTransId = null;
-				MyIOSPay.testReceipt = null;
-			}
+			AppStore.PayNext("t1", "r1");
+			session.Run("call UIStore/UIIosPay ClickOnPay", "wait 1");
 			game.GUser.Msg_10_80 paid = (game.GUser.Msg_10_80)session.Received(10, 80)[0].Body;
 			Assert.Equal("t1", paid.content);
 			Assert.Equal("r1", paid.receipt);
 			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
+		}
+	}
+
+	[Fact]
+	public void RealMoneyOnTheIPhoneOpensThePayWindowForAReviewedClientElseBuysFromTheAppStore()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0") + @"on 10/2 -> 10/2 {""curVersion"":999,""logicList"":[{""url"":""127.0.0.1""}]}", 10, UnityEngine.RuntimePlatform.IPhonePlayer))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2", "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1",
+				"call UIStore/UIIosPay ClickOnPay", "wait 1");
+
+			Assert.Contains("tips1 label=\"支付未完成\"", session.Show("UIAlert"));
+			Assert.Contains("lab_money label=\"6元\"", session.Show("UIStore/UIIosPay"));
+		}
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0"), 10, UnityEngine.RuntimePlatform.IPhonePlayer))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2", "call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
+
+			Assert.Contains("tips1 label=\"支付未完成\"", session.Show("UIAlert"));
+			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));
+			Assert.Empty(session.Received(10, 80));
+
+			AppStore.PayNext("t2", "r2");
+			session.Run("call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
+			game.GUser.Msg_10_80 paid = (game.GUser.Msg_10_80)session.Received(10, 80)[0].Body;
+			Assert.Equal("t2", paid.content);
+			Assert.Equal("r2", paid.receipt);
 		}
 	}
 
