@@ -1368,7 +1368,7 @@ public partial class HandleMessage:MonoBehaviour
 		game.GRoom.Msg_50_24 msg = new game.GRoom.Msg_50_24 ();
 		msg.uid = uid;
 		msg.id = id;
-		HandleMessage.sendMsg (DontDestroy.game, 50, 24, msg);
+		HandleMessage.sendMsg (game, 50, 24, msg);
 	}
 
 	//改变游戏类型

@@ -37,16 +37,31 @@ public class SceneSetup
             MainMenu mainMenu = ui.transform.Find("MainMenu").gameObject.AddComponent<MainMenu>();
             mainMenu.obj_meinv.AddComponent<MeiNvObj>().obj_qipao.transform.Find("lab_tell").gameObject.AddComponent<UILabel>();
             XuanQuManager xuanQu = mainMenu.xuanQuGrid.gameObject.AddComponent<XuanQuManager>();
+            // the grid holds only the zones: its fields point at the prefab and at the menu's sprite
+            Object.DestroyImmediate(xuanQu.xuanquPrefab);
+            Object.DestroyImmediate(xuanQu.spx_servername.gameObject);
             xuanQu.xuanquPrefab = (GameObject)Resources.Load("Prefabs/UIXuanQu");
             xuanQu.spx_servername = mainMenu.transform.Find("spx_servername").gameObject.AddComponent<UISprite>();
             mainMenu.tran_xuanQu = mainMenu.xuanQuGrid;
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
+            Transform top = ui.transform.Find("Container/Top/TopRoleInfo/RoleInfoTop");
+            top.Find("Dou").gameObject.AddComponent<GoldObj>().type = 1;
+            top.Find("HuShengFu").gameObject.AddComponent<HuShengFuObj>();
             AddSiLiaoObj(ui);
         }
         else if (scene.name == "GameScene")
         {
             UIRoom room = ui.AddComponent<UIRoom>();
+            room.lab_addFen.gameObject.SetActive(false);
+            UIGameChat chat = room.chat.AddComponent<UIGameChat>();
+            chat.obj_page1.SetActive(false);
+            chat.obj_page2.SetActive(false);
+            chat.obj_page3.SetActive(false);
+            GameZhanTips zhanTips = room.ZhanTips.AddComponent<GameZhanTips>();
+            zhanTips.lab_tips0.gameObject.SetActive(false);
+            zhanTips.lab_tips1.gameObject.SetActive(false);
+            zhanTips.lab_tips2.gameObject.SetActive(false);
             room.obj_pifu.transform.Find("tex_pifu").gameObject.AddComponent<TextureObj>();
             room.myRole = room.tran_role0.gameObject;
             Transform[] roles = { room.tran_role0, room.tran_role1, room.tran_role2, room.tran_role3 };

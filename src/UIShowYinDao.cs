@@ -105,8 +105,9 @@ public class UIShowYinDao : MonoBehaviour {
 		else {
 			MainScene.enterMainSceneType=2;
 			Application.LoadLevel("MainScene");
-			// The scene is loaded before the info panel is opened, after a one-second wait.
-			StartCoroutine(ShowMainInfo());
+			// The scene is loaded before the info panel is opened, after a one-second wait; the root
+			// runs the wait, since this prompt is gone by then.
+			DontDestroy.dontObj.GetComponent<DontDestroy>().StartCoroutine(ShowMainInfo());
 		}
 	}
 

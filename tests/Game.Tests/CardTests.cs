@@ -103,7 +103,7 @@ on 60/4 -> 60/4 {""cards"":[102,103,104,105,106,107,108,109,110,111,112,113,114,
 	{
 		using (Session session = Playing(@"
 on 60/4 -> 60/8 {""uid"":0,""nextUid"":7,""clear"":1,""time"":20}
-on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1,""time"":20}
+on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1,""time"":20,""score"":10}
 "))
 		{
 			// the lowest card: suit 1 is trump now, so it is the level card of suit 2
@@ -118,6 +118,7 @@ on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""clear"":1,""cards"":[202],""biger"":1
 			Assert.Contains("biger", seat);
 			Assert.DoesNotContain("poker24", session.Show(UI + "/pokerList"));
 			Assert.Contains("lab_time label=\"20\"", session.Show(UI + "/tran_role1/clock"));
+			Assert.Contains("lab_addFen label=\"+10\"", session.Show(UI));
 		}
 	}
 
@@ -168,17 +169,29 @@ on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":
 on 60/30 -> 60/30 {""uid"":7,""name"":""Ann"",""tell"":""hello""}
 "))
 		{
+			// the chat opens on the emote page; the quick phrases are the first page's rows, the last one first
+			session.Run("call " + UI + " ClickOnChat", "call " + UI + "/chat ClickOnPage1",
+				"call " + UI + "/chat/listTran/GameChatObjPrefab(Clone)[2] ClickOnObj", "wait 1");
+			Assert.Equal("<9>", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[0].Body).tell);
+
 			session.Run("call " + UI + " ClickOnChat", "type " + UI + "/chat/input hello", "call " + UI + "/chat ClickOnSend", "wait 1");
 
-			Assert.Equal("hello", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[0].Body).tell);
+			Assert.Equal("hello", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[1].Body).tell);
 			Assert.Contains("lab_tell label=\"hello\"", session.Show(UI + "/chat/listJiLuTran"));
 			Assert.Contains("lab_message label=\"hello\"", session.Show(UI + "/tran_role0"));
 
 			session.Run("call " + UI + " ClickOnBiaoQing", "call UIBiaoQing/listTran/biaoqing10 ClickOnBiaoQing", "wait 1");
-			Assert.Equal("/10", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[1].Body).tell);
+			Assert.Equal("/10", ((game.AlteRix.Msg_60_30)session.Received(60, 30)[2].Body).tell);
 			session.Server.Push("room", "60/30 {\"uid\":8,\"name\":\"Bob\",\"tell\":\"/10\"}");
 			session.Run("wait 1");
 			Assert.Contains("spx_biaoqing sprite=10", session.Show(UI + "/tran_role1"));
+
+			// the red packet is the emote page's slot 8
+			session.Run("call " + UI + " ClickOnChat", "call " + UI + "/chat ClickOnPage2", "call " + UI + "/chat/biaoqingListTran/biaoqing3 ClickOnBiaoQing",
+				"type UIHongBaoSet/vInput 100", "type UIHongBaoSet/nInput 2", "type UIHongBaoSet/tInput lucky", "call UIHongBaoSet ClickOnOK", "wait 1");
+			game.GFriend.Msg_20_14 hongBao = (game.GFriend.Msg_20_14)session.Received(20, 14)[0].Body;
+			Assert.Equal("lucky", hongBao.message);
+			Assert.Equal(10002, hongBao.hongbao);
 		}
 	}
 
@@ -232,8 +245,9 @@ on 60/8 -> 60/20 {""results"":[{""uid"":7,""cards"":[203],""addDou"":200,""addJi
 			Assert.Equal(2, rate.type);
 
 			session.Server.Push("lobby", "20/2 {\"uid\":8,\"num\":3}");
+			session.Server.Push("lobby", "20/3 game.GFriend.Msg_20_2_ {\"uid\":9,\"num\":1}");
 			session.Run("wait 1");
-			Assert.Contains("Bob 评价您一个赞", session.Show(UI + "/ZhanTips"));
+			Assert.Matches("lab_tips0 label=\"Bob 评价您一个赞\"(.|\n)*lab_tips1 label=\"Cid 评价您一枚臭蛋\"", session.Show(UI + "/ZhanTips"));
 		}
 	}
 

@@ -149,6 +149,41 @@ on 10/39 -> 10/45 {""type"":1,""tell"":""""}
 	}
 
 	[Fact]
+	public void GuidePromptAtTheTableOpensTheProfileInTheMainScene()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 50/1 -> 50/1 {}
+on 50/21 -> 50/2 {""type"":0,""room"":{""roomId"":5,""gameType"":1,""state"":0,""roles"":[{""uid"":7,""name"":""Ann"",""index"":0}]}}
+on 50/21 -> 10/45 {""type"":1,""tell"":""""}"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 8", "call UIShowYinDao ClickOnBut3", "wait 3");
+
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("UIInfo"));
+		}
+	}
+
+	[Fact]
+	public void TheAmuletCountsDownThenOffersTheStoreAndATapAsksForItsRules()
+	{
+		using (Session session = new Session(@"
+on connect 2060 -> 80/0 {""icons"":[]}
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""hushenTime"":2},""logicList"":[{""url"":""127.0.0.1""}]}"))
+		{
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 2");
+			System.Threading.Thread.Sleep(1100);
+			session.Run("wait 1");
+			Assert.Contains("lab_time label=", session.Show(Amulet));
+
+			System.Threading.Thread.Sleep(1100);
+			session.Run("wait 1", "call " + Amulet + " ClickOnHuShengFu", "wait 1");
+			Assert.Contains("您的护身符已失效，建议您去商城重新购买！", session.Show("UIGoStore"));
+			Assert.Equal(16, ((game.GUser.Msg_10_15)session.Received(10, 15)[0].Body).type);
+		}
+	}
+
+	const string Amulet = "MainScene/Camera/UI/Container/Top/TopRoleInfo/RoleInfoTop/HuShengFu";
+
+	[Fact]
 	public void MoreGamesAreAskedThroughTheProxyAndListed()
 	{
 		using (Session session = Session.LoggedIn(@"http handler=getMoreGames -> [{""name"":""Mahjong"",""tell"":""fun"",""iconurl"":""http://127.0.0.1/mj.png"",""downurl"":""http://dl.example/mj.apk""}]"))
@@ -229,6 +264,10 @@ on 10/21 -> 10/11 {""huanLeDou"":4000,""gold"":80,""level"":5}
 			Assert.Equal(101, ((game.GUser.Msg_10_21)session.Received(10, 21)[0].Body).goodId);
 			Assert.DoesNotContain("goodInfo", session.Show("UIStore"));
 			Assert.Contains("lab_roleLevel label=\"Lv.5\"", session.Show("MainScene"));
+			// the top bar reads the balance once a second (real time)
+			System.Threading.Thread.Sleep(1100);
+			session.Run("wait 1");
+			Assert.Contains("lab_gold label=\"4000\"", session.Show("MainScene/Camera/UI/Container/Top/TopRoleInfo/RoleInfoTop/Dou"));
 		}
 	}
 

@@ -1,3 +1,4 @@
+using GameServer;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,35 @@ on 50/21 -> 50/2 {""type"":1,""room"":{""roomId"":5,""gameType"":1,""state"":-1,
 		Session session = Session.LoggedIn(script);
 		session.Run("call MainScene/Camera/UI/MainMenu/xuanQuGrid/xuanqu1 ClickOnXuanQu", "wait 8");
 		return session;
+	}
+
+	[Fact]
+	public void AReconnectIdAtLoginEntersItsZone()
+	{
+		using (Session session = new Session(@"
+on connect 2060 -> 80/0 {""icons"":[]}
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""reconnId"":30005,""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1,""logicId"":3}]}
+on 50/1 -> 50/1 {}"))
+		{
+			session.Run("call LoadScene/Camera/UI/login ClickOnYouKe", "wait 10");
+
+			Assert.Equal(7, ((game.GRoom.Msg_50_1)session.Received(50, 1)[0].Body).uid);
+		}
+	}
+
+	[Fact]
+	public void APropUsedOnAPlayerAtTheTableGoesToTheRoom()
+	{
+		using (Session session = AtTable(Table + @"
+on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob"",""buts"":[{""id"":30,""isSendLogic"":1}]}}"))
+		{
+			session.Run("call " + Seats + "1 ClickOnHead", "wait 2", "call UISeeOther/butsTran/InfoButObj ClickOnButton", "wait 1");
+
+			Received prop = session.Received(50, 24)[0];
+			Assert.Equal("room", prop.Port);
+			Assert.Equal(8, ((game.GRoom.Msg_50_24)prop.Body).uid);
+			Assert.Equal(30, ((game.GRoom.Msg_50_24)prop.Body).id);
+		}
 	}
 
 	[Fact]

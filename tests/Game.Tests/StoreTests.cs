@@ -103,6 +103,7 @@ on 10/20 -> 10/20 {""goods"":[{""id"":1,""name"":""60金币"",""price"":600,""im
 			Assert.Contains("spx_bg sprite=icon_login0\n      lab_day label=\"第3天\"", screen.Replace("\r", ""));
 			Assert.Contains("spx_bg sprite=icon_login1\n      lab_day label=\"第4天\"", screen.Replace("\r", ""));
 			Assert.Null(UnityEngine.GameObject.Find("UILoginAward"));
+			Assert.Contains("lab_addGold label=\"+300\"", session.Show("MainScene/Camera/UI/Container/Top/TopRoleInfo/RoleInfoTop/Dou"));
 		}
 	}
 
