@@ -75,7 +75,8 @@ on 30/15 -> 30/15 {""zhan"":{""version"":3,""baoMingDou"":1000,""jiangjin"":5000
 on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""familyId"":5},""logicList"":[{""url"":""127.0.0.1:{room}"",""type"":1}],""roleLevel"":3}
 on 30/3 -> 30/3 {""family"":{""familyId"":5,""familyName"":""Tigers"",""level"":2,""jifen"":40,""maxPersNum"":30,""familys"":[{""uid"":7,""name"":""Ann"",""zhiwei"":1},{""uid"":8,""name"":""Bob"",""zhiwei"":4}],""adds"":[{""uid"":9,""name"":""Cat""}],""chats"":[{""uid"":8,""name"":""Bob"",""tell"":""hi all""}]},""onlines"":[80]}
 ";
-	const string Bob = "UIFamily/obj_family/listTran/FamilyObj1";
+	const string Page = "UIFamily/Camera/UI/Family";
+	const string Bob = Page + "/listTran/FamilyObj1";
 
 	[Fact]
 	public void OwnFamilyListsMembersAndTheLeaderSeesRequestsAcceptsKicksAndPromotes()
@@ -92,14 +93,13 @@ on 30/13 -> 30/13 tis ""level rules""
 			Assert.Contains("spx_online sprite=icon_gamestate0", screen);
 			Assert.Equal(5, ((game.GFamily.Msg_30_3)session.Received(30, 3)[0].Body).familyId);
 
-			session.Run("call UIFamily/obj_family ClickOnSeeLevel", "wait 1");
+			session.Run("call " + Page + " ClickOnSeeLevel", "wait 1");
 			Assert.Contains("label=\"level rules\"", session.Show("UIAlert"));
 
-			session.Server.Push("lobby", @"30/5 {""add"":{""uid"":10,""name"":""Dan""}}");
-			session.Run("wait 1", "call UIFamily/obj_family ClickOnBut3", "wait 1");
-			Assert.Contains("lab_name label=\"Dan\"", session.Show("UIFamily/obj_family/panel3"));
-			session.Run("call UIFamily/obj_family/panel3/listTran/MessageObj ClickOnTongYi", "call UIFamily/obj_family ClickOnBut0", "wait 2");
-			Assert.Contains("FamilyObj2", session.Show("UIFamily/obj_family/listTran"));
+			session.Run("call " + Page + " ClickOnBut3", "wait 1");
+			Assert.Contains("lab_name label=\"Cat\"", session.Show(Page + "/panel3"));
+			session.Run("call " + Page + "/panel3/listTran/MessageObj ClickOnTongYi", "call " + Page + " ClickOnBut0", "wait 2");
+			Assert.Contains("FamilyObj2", session.Show(Page + "/listTran"));
 
 			session.Run("call " + Bob + " ClickOnTiChu", "wait 1");
 			Assert.Contains("【Bob】", session.Show("UITipsTwoButs"));
@@ -110,41 +110,151 @@ on 30/13 -> 30/13 tis ""level rules""
 	}
 
 	[Fact]
-	public void FamilyChatSendsAndTheReplyShowsWhenTheTabIsOpenedAgain()
+	public void JoinRequestsRaiseTheUnreadMarkOrReachTheOpenRequestsTab()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily))
+		{
+			session.Run(Icon7, "wait 2");
+			session.Server.Push("lobby", @"30/5 {""add"":{""uid"":10,""name"":""Dan""}}");
+			session.Run("wait 5");
+			Assert.Contains("lab_num label=\"1\"", session.Show(Page + "/familyMsgTips/askNoSeeObj"));
+
+			session.Run("call " + Page + " ClickOnBut3", "wait 1");
+			session.Server.Push("lobby", @"30/5 {""add"":{""uid"":11,""name"":""Eve""}}");
+			session.Run("wait 5");
+			Assert.Contains("lab_name label=\"Eve\"", session.Show(Page + "/panel3"));
+			Assert.DoesNotContain("lab_num", session.Show(Page + "/familyMsgTips"));
+		}
+	}
+
+	[Fact]
+	public void FamilyChatReachesTheOpenChatTabAndOtherwiseRaisesTheUnreadMark()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
 on 30/7 -> 30/7 {""chat"":{""uid"":7,""name"":""Ann"",""tell"":""hello""}}
 "))
 		{
-			session.Run(Icon7, "wait 2", "call UIFamily/obj_family ClickOnBut1", "wait 1");
-			Assert.Contains("lab_tell label=\"hi all\"", session.Show("UIFamily/obj_family/panel1"));
+			session.Run(Icon7, "wait 2", "call " + Page + " ClickOnBut1", "wait 1");
+			Assert.Contains("lab_tell label=\"hi all\"", session.Show(Page + "/panel1"));
 
-			session.Run("type UIFamily/obj_family/panel1/input hello", "call UIFamily/obj_family/panel1 ClickOnSend", "wait 2",
-				"call UIFamily/obj_family ClickOnBut1", "wait 1");
+			session.Run("type " + Page + "/panel1/input hello", "call " + Page + "/panel1 ClickOnSend", "wait 2");
 			Assert.Equal("hello", ((game.GFamily.Msg_30_7)session.Received(30, 7)[0].Body).tell);
-			Assert.Contains("lab_tell label=\"hello\"", session.Show("UIFamily/obj_family/panel1"));
+			Assert.Contains("lab_tell label=\"hello\"", session.Show(Page + "/panel1"));
+
+			session.Run("call " + Page + " ClickOnBut0");
+			session.Server.Push("lobby", @"30/7 {""chat"":{""uid"":8,""name"":""Bob"",""tell"":""yo""}}");
+			session.Run("wait 5");
+			Assert.Contains("lab_num label=\"1\"", session.Show(Page + "/familyMsgTips/chatNoSeeObj"));
 		}
 	}
 
 	[Fact]
-	public void WarehouseDonationUpdatesTheFamilyAndRemovalClosesTheWindow()
+	public void LeavingAsksToConfirmAndTheRemovalClosesTheWindow()
 	{
 		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/6 -> 30/11 {""type"":1,""uid"":7}
+"))
+		{
+			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our ClickOnQuitFamily", "wait 1");
+			Assert.Contains("FamilyQuitTips", session.Show("FamilyQuitTips"));
+
+			session.Run("call FamilyQuitTips ClickOnTrueQuitFamily", "wait 2");
+			Assert.Single(session.Received(30, 6));
+			Assert.DoesNotContain(UnityEngine.EngineHost.Roots(), r => r.name == "UIFamily" || r.name == "FamilyQuitTips");
+		}
+	}
+
+	[Fact]
+	public void TheLeaderRenamesSetsTheMottoAndAutoApprovalThenDisbands()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/19 -> 30/19 {""name"":""Lions""}
+on 30/22 -> 30/22 {""onlines"":[]}
+"))
+		{
+			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our ClickOnZZSet", "wait 1",
+				"type UIFamilyManager/mInput Lions", "call UIFamilyManager submit", "type UIFamilyManager/mInputQianMing roar",
+				"call UIFamilyManager submitQianMing", "call UIFamilyManager ClickOnAuto", "wait 1");
+			Assert.Contains("spx_auto sprite=icon_xuanon", session.Show("UIFamilyManager"));
+			Assert.Equal("Lions", ((game.GFamily.Msg_30_19)session.Received(30, 19)[0].Body).name);
+			Assert.Equal("roar", ((game.GFamily.Msg_30_25)session.Received(30, 25)[0].Body).qianming);
+			Assert.Equal(1, ((game.GFamily.Msg_30_24)session.Received(30, 24)[0].Body).auto);
+
+			session.Run(Icon7, "wait 2");
+			Assert.Contains("lab_name label=\"Lions\"", session.Show(Page));
+
+			session.Run("call UIFamilyManager ClickOnJC", "call UIFamilyManager ClickOnJCOK", "wait 1");
+			Assert.Single(session.Received(30, 18));
+			Assert.DoesNotContain(UnityEngine.EngineHost.Roots(), r => r.name == "UIFamily" || r.name == "UIFamilyManager");
+		}
+	}
+
+	[Fact]
+	public void TheNoticeTabShowsTheNewsAndTheLeaderPostsANotice()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily))
+		{
+			session.Run(Icon7, "wait 2");
+			session.Server.Push("lobby", @"30/9 {""dongtai"":{""tell"":""Cat left""}}");
+			session.Run("wait 1", "call " + Page + " ClickOnBut2", "wait 1");
+			string screen = session.Show(Page + "/panel2");
+			Assert.Contains("lab_gonggao label=\"暂时还没有公告\"", screen);
+			Assert.Contains("lab_tell label=\"Cat left\"", screen);
+
+			session.Run("type " + Page + "/panel2/input meet at 8", "call " + Page + "/panel2 submit", "wait 1");
+			Assert.Equal("meet at 8", ((game.GFamily.Msg_30_12)session.Received(30, 12)[0].Body).gonggao);
+			Assert.Contains("lab_gonggao label=\"meet at 8\"", session.Show(Page + "/panel2"));
+		}
+	}
+
+	[Fact]
+	public void WelfareBarTellsTheRulesClaimsAndRestartsTheCountdown()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/13 -> 30/13 tis ""hourly beans""
+on 30/8 -> 30/23 {""fuLiLenTime"":125}
+"))
+		{
+			string bar = Page + "/buts_our";
+			session.Run(Icon7, "wait 2", "call " + bar + " ClickOnFuLi", "wait 1");
+			Assert.Contains("label=\"hourly beans\"", session.Show("UIAlert"));
+			Assert.Equal(1, ((game.GFamily.Msg_30_13)session.Received(30, 13)[0].Body).type);
+
+			session.Run("call " + bar + "/but_lingqu ClickOnLingQu", "wait 1");
+			Assert.Single(session.Received(30, 8));
+			Assert.Contains("lab_lenTime label=\"02:0", session.Show(bar));
+		}
+	}
+
+	[Fact]
+	public void TheRankingTabListsTheFamilies()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily.Replace(@"""onlines""", @"""top"":{""tops"":[{""uid"":6,""name"":""Lions"",""index"":1},{""uid"":5,""name"":""Tigers"",""index"":2}]},""onlines""")))
+		{
+			session.Run(Icon7, "wait 2", "call " + Page + " ClickOnBut4", "wait 1");
+			string screen = session.Show(Page + "/panelTop/tran_list");
+			Assert.Contains("lab_name label=\"Lions\"", screen);
+			Assert.Contains("spx_self sprite=icon_topself", screen);
+			Assert.Contains("lab_none", session.Show(Page + "/panelTop"));
+		}
+	}
+
+	[Fact]
+	public void TheWarehouseShowsItsBeansTakesDonationsAndWithdrawals()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+on 30/26 -> 30/26 {""dou"":500,""gold"":20,""showGet"":1}
 on 30/14 -> 30/14 {""num"":900}
 "))
 		{
-			session.Run(Icon7, "wait 2");
-			session.Server.Push("lobby", @"30/26 {""dou"":500,""gold"":20,""showGet"":1}");
-			session.Run("wait 1");
+			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our ClickOnCangKu", "wait 1");
 			Assert.Contains("lab_dou label=\"欢乐豆:500\"", session.Show("UIFamilyCangKu"));
 
-			session.Run("type UIFamilyCangKu/mInput 400", "call UIFamilyCangKu submit", "wait 2");
+			session.Run("type UIFamilyCangKu/mInput 400", "call UIFamilyCangKu submit", "call UIFamilyCangKu ClickOnTiQuGold", "wait 2");
 			Assert.Equal(400, ((game.GFamily.Msg_30_14)session.Received(30, 14)[0].Body).num);
-			Assert.Contains("lab_jifen label=\"积分:900\"", session.Show("UIFamily"));
-
-			session.Server.Push("lobby", @"30/11 {""type"":1,""uid"":7}");
-			session.Run("wait 1");
-			Assert.DoesNotContain(UnityEngine.EngineHost.Roots(), r => r.name == "UIFamily");
+			Assert.Contains("lab_jifen label=\"积分:900\"", session.Show(Page));
+			List<int> types = session.Received(30, 26).ConvertAll(m => ((game.GFamily.Msg_30_26)m.Body).type);
+			Assert.Equal(new List<int> { 1, 2 }, types);
 		}
 	}
 
@@ -159,7 +269,7 @@ on 30/3 -> 30/3 {""family"":{""familyId"":6,""familyName"":""Lions"",""qianming"
 			session.Run("call MainScene/Camera/UI/MainMenu ClickOnFamiyZhan", "wait 2", "call UIFamilyZhan/tranList/zhanobj1 ClickOnFamily", "wait 2");
 			Assert.Contains("lab_qianming label=\"roar\"", session.Show("UIFamily"));
 
-			session.Run("call UIFamily/obj_family ClickOnAskAdd", "wait 1");
+			session.Run("call " + Page + " ClickOnAskAdd", "wait 1");
 			Assert.Equal(6, ((game.GFamily.Msg_30_4)session.Received(30, 4)[0].Body).familyId);
 		}
 	}
