@@ -217,12 +217,6 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 		return session;
 	}
 
-	/// <summary>The window's panel holds its component, as the missing prefab did (engine rule 2).</summary>
-	static void Held<T>(string path) where T : UnityEngine.Component
-	{
-		UnityEngine.GameObject.Find(path).GetComponent<T>();
-	}
-
 	[Fact]
 	public void TheMainSceneShowsOwnHeadAndLevelAndTellsTheServerItEntered()
 	{
@@ -265,6 +259,14 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 			Assert.Contains("label label=\"20\"", screen);
 			Assert.Contains("spx_vip sprite=icon_vip2", screen);
 			Assert.Contains("lab_vipLenTime label=\"剩30天\"", screen);
+			Assert.DoesNotContain("infoSex", screen);
+
+			session.Run("back", "wait 1");
+			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1");
+			Assert.Contains("lab_pan label=\"4\"", session.Show(Profile));
+			session.Run("call " + Profile + " ClickOnClose", "wait 1");
+			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
 		}
 	}
 
@@ -273,9 +275,7 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 	{
 		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", @"on 10/41 -> 10/41 {""state"":1,""name"":""Bob""}"))
 		{
-			session.Run("call " + Profile + " ClickOnChangeName");
-			Held<UIInfoName>(Profile + "/infoName");
-			session.Run("wait 1", "type " + Profile + "/infoName/input Bob", "call " + Profile + "/infoName ClickOnChangeName", "wait 2");
+			session.Run("call " + Profile + " ClickOnChangeName", "wait 1", "type " + Profile + "/infoName/input Bob", "call " + Profile + "/infoName ClickOnChangeName", "wait 2");
 
 			game.GUser.Msg_10_41 sent = (game.GUser.Msg_10_41)session.Received(10, 41)[0].Body;
 			Assert.Equal("Bob", sent.name);
@@ -290,9 +290,7 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 	{
 		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""sex"":0,""head"":2}", @"on 10/42 -> 10/42 {""state"":1,""sex"":1}"))
 		{
-			session.Run("call " + Profile + " ClickOnSex");
-			Held<UIInfoSex>(Profile + "/infoSex");
-			session.Run("wait 1", "call " + Profile + "/infoSex ClickOnNan", "call " + Profile + "/infoSex ClickOnXiuGai", "wait 2");
+			session.Run("call " + Profile + " ClickOnSex", "wait 1", "call " + Profile + "/infoSex ClickOnNan", "call " + Profile + "/infoSex/spx_but ClickOnXiuGai", "wait 2");
 
 			Assert.Equal(1, ((game.GUser.Msg_10_42)session.Received(10, 42)[0].Body).sex);
 			Assert.Contains("spx_head sprite=icon_nan2", session.Show("MainScene"));
@@ -305,10 +303,8 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 	{
 		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann"",""sex"":1,""head"":3}", @"on 10/40 -> 10/40 {""state"":1,""head"":0}"))
 		{
-			session.Run("call " + Profile + " ClickOnHead");
-			Held<UIInfoHead>(Profile + "/infoHead");
-			session.Run("wait 1", "call " + Profile + "/infoHead/tranList/HeadObjPrefab(Clone) ClickOnHead",
-				"call " + Profile + "/infoHead ClickOnChangeHead", "wait 2");
+			session.Run("call " + Profile + " ClickOnHead", "wait 1", "call " + Profile + "/infoHead/tranList/HeadObjPrefab(Clone) ClickOnHead",
+				"call " + Profile + "/infoHead/but_xiugai ClickOnChangeHead", "wait 2");
 
 			Assert.Equal(0, ((game.GUser.Msg_10_40)session.Received(10, 40)[0].Body).head);
 			Assert.Contains("spx_head sprite=icon_nan0", session.Show("MainScene"));
@@ -333,12 +329,16 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 	[Fact]
 	public void VipButtonAsksForOwnVipInfo()
 	{
-		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", @"on 10/47 -> 10/47 tis ""VIP特权说明"""))
+		using (Session session = InProfile(@"{""uid"":7,""name"":""Ann""}", @"on 10/47 -> 10/47 tis ""VIP特权说明""
+on 10/20 -> 10/20 {""goods"":[{""id"":4,""name"":""VIP月卡"",""price"":30,""img"":""v1"",""type"":1}]}"))
 		{
 			session.Run("call " + Profile + " ClickOnVIP", "wait 2");
-
 			Assert.Equal(7, ((game.GUser.Msg_10_47)session.Received(10, 47)[0].Body).uid);
 			Assert.Contains("VIP特权说明", session.Show(""));
+
+			session.Run("call " + Profile + " ClickOnBecomeVIP", "wait 2");
+			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
+			Assert.Contains("lab_name label=\"VIP月卡\"", session.Show("UIStore/listTran"));
 		}
 	}
 
@@ -391,14 +391,19 @@ on 10/15 -> 10/15 tis ""管家小悠为您服务"""))
 	public void SwitchingToAnotherRoleShowsItsName()
 	{
 		using (Session session = Session.LoggedIn(@"
-on 10/67 -> 10/67 {""roles"":[{""uid"":8,""name"":""Bob"",""level"":5},{""uid"":7,""name"":""Ann"",""level"":3},{""uid"":0}]}
+on 10/67 -> 10/67 {""roles"":[{""uid"":8,""name"":""Bob"",""level"":5},{""uid"":7,""name"":""Ann"",""level"":3},{""uid"":9,""name"":""Cid""},{""uid"":0}]}
 on 10/68 -> 10/2 {""role"":{""uid"":8,""name"":""Bob""}}
 on 10/68 -> 10/68 {""tips"":""切换成功""}"))
 		{
 			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnChangeRole", "wait 2");
 			string cards = session.Show("UIInfo/Camera/UI/MainInfo/infoChangeRole");
 			Assert.Contains("lab_name label=\"Bob\"", cards);
-			Assert.Contains("您当前拥有2个角色,还可以创建一个角色", cards);
+			Assert.Contains("您当前拥有3个角色,还可以创建一个角色", cards);
+
+			session.Run("call UIInfo/Camera/UI/MainInfo/infoChangeRole/tranList/changeRole_prefab(Clone)[3]/obj_del ClickOnDel", "wait 1");
+			Assert.Contains("删除角色【Cid】吗", session.Show("UIInfo/Camera/UI/MainInfo/infoChangeRole/obj_delTips"));
+			session.Run("call UIInfo/Camera/UI/MainInfo/infoChangeRole/obj_delTips ClickOnDelOk", "wait 1");
+			Assert.Equal(9, ((game.GUser.Msg_10_69)session.Received(10, 69)[0].Body).uid);
 
 			session.Run("call UIInfo/Camera/UI/MainInfo/infoChangeRole/tranList/changeRole_prefab(Clone) ClickOnLogin", "wait 2");
 			Assert.Equal(8, ((game.GUser.Msg_10_68)session.Received(10, 68)[0].Body).uid);
