@@ -199,7 +199,7 @@ namespace UnityEngine
 
         /// <summary>
         /// Builds a prefab's template from its resource: one line an object, "PATH [Component ...] [field=VALUE ...]
-        /// [inactive]", PATH under the root ("." the root itself). A field names the object at another PATH (its
+        /// [inactive] [empty]", PATH under the root ("." the root itself). A field names the object at another PATH (its
         /// GameObject, Transform or component of the field's type) or holds a plain value. The components are
         /// added first, then the fields set, then what the lines leave null is filled as rule 4 says.
         /// </summary>
@@ -217,6 +217,7 @@ namespace UnityEngine
                 for (int i = 1; i < words.Length; i++)
                 {
                     if (words[i] == "inactive") inactive.Add(go);
+                    else if (words[i] == "empty") go.empty = true;
                     else if (words[i].Contains("=")) fields.Add(new KeyValuePair<GameObject, string>(go, words[i]));
                     else added.Add(go.FindComponent(ComponentType(words[i])) ?? Add(go, ComponentType(words[i]), false));
                 }
@@ -575,6 +576,7 @@ namespace UnityEngine
             roots.Remove(go);
             map[src] = go;
             go.selfActive = src.selfActive;
+            go.empty = src.empty;
             Transform t = go.transform, st = src.transform;
             map[st] = t;
             t.localPosition = st.localPosition; t.localRotation = st.localRotation; t.localScale = st.localScale;

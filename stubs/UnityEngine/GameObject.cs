@@ -10,6 +10,7 @@ namespace UnityEngine
         internal bool selfActive = true;
         internal bool asset;            // a Resources template: not in the scene
         internal bool keepOnLoad;
+        internal bool empty;            // a view's "empty" object: the code makes its children, Find adds none
         Transform trans;
 
         public GameObject() : this("New Game Object") { }

@@ -28,7 +28,8 @@ namespace UnityEngine
         public Transform GetChild(int index) { return children[index]; }
         internal bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
-        // Rule 3: the child at path, adding blank children along it where missing.
+        // Rule 3: the child at path, adding blank children along it where missing; under a view's "empty" object,
+        // whose children the code makes, a missing child is null as in Unity.
         public Transform Find(string n)
         {
             Transform t = this;
@@ -37,6 +38,7 @@ namespace UnityEngine
                 Transform next = t.Child(part);
                 if (next == null)
                 {
+                    if (t.go.empty) return null;
                     GameObject child = new GameObject(part);
                     child.transform.parent = t;
                     next = child.transform;

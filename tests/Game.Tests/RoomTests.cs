@@ -296,4 +296,25 @@ on 50/11 -> 50/16 game.GRoom.Msg_50_4_ {""uid"":7}"))
 			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene/Camera/UI/MainMenu"));
 		}
 	}
+
+	[Fact]
+	public void SkinListBuysOneAndUsingAnotherChangesTheTable()
+	{
+		using (Session session = AtTable(Table + @"
+on 10/87 -> 10/87 {""pifuList"":[{""image"":1,""name"":""Blue"",""gold"":100},{""image"":2,""name"":""Red"",""bHas"":1}]}
+on 50/20 -> 50/20 {""pifu"":2}"))
+		{
+			session.Run("call GameScene/Camera/UI ClickOnPiFu", "wait 2");
+			string list = session.Show("UIPiFu/tran_list");
+			session.Run("call UIPiFu/tran_list/pifu_obj0/but_buy ClickOnBuy", "call UIPiFu/tran_list/pifu_obj1/but_use ClickOnUse", "wait 2");
+
+			Assert.Equal(0, ((game.GUser.Msg_10_87)session.Received(10, 87)[0].Body).type);
+			Assert.Contains("lab_gold label=\"100\"", list);
+			Assert.Contains("tex_pifu texture=Texture/bg/2", list);
+			game.GUser.Msg_10_86 buy = (game.GUser.Msg_10_86)session.Received(10, 86)[0].Body, use = (game.GUser.Msg_10_86)session.Received(10, 86)[1].Body;
+			Assert.Equal(new[] { 1, 1, 2, 0 }, new[] { buy.pifu, buy.type, use.pifu, use.type });
+			Assert.Equal(2, ((game.GRoom.Msg_50_20)session.Received(50, 20)[0].Body).pifu);
+			Assert.Contains("tex_bg texture=Texture/bg/2", session.Show("GameScene/Camera/UI"));
+		}
+	}
 }
