@@ -175,8 +175,8 @@ namespace UnityHost
 
 		private void Tap(GameObject obj, Component component, MethodInfo method, string[] parts)
 		{
-			UIButton button = obj.GetComponents<UIButton>().FirstOrDefault();
-			if (button != null && !button.isEnabled)
+			// as in NGUI, a disabled button, or a switched-off collider, takes no tap
+			if (obj.GetComponents<UIButton>().Any(b => !b.isEnabled) || obj.GetComponents<Collider>().Any(c => !c.enabled))
 			{
 				output.WriteLine("disabled button at " + parts[0]);
 				return;
