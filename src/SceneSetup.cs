@@ -46,7 +46,9 @@ public class SceneSetup
             ui.transform.Find("UIFriend").gameObject.AddComponent<UIFriend>();
             ui.transform.Find("LowWorldChat").gameObject.AddComponent<LowWorldChat>();
             Transform top = ui.transform.Find("Container/Top/TopRoleInfo/RoleInfoTop");
-            top.Find("Dou").gameObject.AddComponent<GoldObj>().type = 1;
+            GoldObj dou = top.Find("Dou").gameObject.AddComponent<GoldObj>();
+            dou.type = 1;
+            dou.lab_addGold.gameObject.SetActive(false);
             top.Find("HuShengFu").gameObject.AddComponent<HuShengFuObj>();
             AddSiLiaoObj(ui);
         }
