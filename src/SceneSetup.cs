@@ -60,6 +60,9 @@ public class SceneSetup
             chat.obj_page1.SetActive(false);
             chat.obj_page2.SetActive(false);
             chat.obj_page3.SetActive(false);
+            // the history list begins empty: its rows are the row prefab's clones
+            chat.GameChatJiLuObjPrefab = (GameObject)Resources.Load("Prefabs/GameChatJiLuObj");
+            chat.listJiLuTran.DetachChildren();
             GameZhanTips zhanTips = room.ZhanTips.AddComponent<GameZhanTips>();
             zhanTips.lab_tips0.gameObject.SetActive(false);
             zhanTips.lab_tips1.gameObject.SetActive(false);
@@ -73,6 +76,9 @@ public class SceneSetup
                 play.head_prefab = (GameObject)Resources.Load("Prefabs/HeadObj");
                 play.site = i;
                 play.chat.SetActive(false);
+                // a red packet's words show on a label under it; no packet at first
+                play.obj_hongbao.transform.Find("lab_tell").gameObject.AddComponent<UILabel>();
+                play.obj_hongbao.SetActive(false);
             }
             GameTypeManager manager = ui.AddComponent<GameTypeManager>();
             UIMyRoom myRoom = manager.MyRoomObjs.AddComponent<UIMyRoom>();

@@ -47,6 +47,12 @@ namespace UnityEngine
             }
             return t;
         }
+        // Children become roots; the object is then a list whose children the code makes (a view's "empty").
+        public void DetachChildren()
+        {
+            foreach (Transform c in children.ToArray()) c.parent = null;
+            go.empty = true;
+        }
         internal Transform Child(string n)
         {
             foreach (Transform c in children) if (!c.go.destroyed && c.go.name == n) return c;

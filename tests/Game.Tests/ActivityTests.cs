@@ -32,6 +32,23 @@ on connect 2060 -> 11/0 {""sysGoods"":[{""id"":1508,""name"":""护身符"",""inf
 	}
 
 	[Fact]
+	public void RedDotsShowUnderTheMainIconsThatTheServerNames()
+	{
+		using (Session session = Session.LoggedIn(@"
+on connect 2060 -> 80/0 {""icons"":[{""id"":7,""showtype"":2},{""id"":52,""showtype"":2}]}"))
+		{
+			session.Server.Push("lobby", @"80/6 {""redpoints"":[52]}");
+			// a dot looks at the list once a second of real time
+			System.Threading.Thread.Sleep(1100);
+			session.Run("wait 1");
+
+			const string Icon = "MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut";
+			Assert.DoesNotContain("spx_redpoint", session.Show(Icon + "[1]"));
+			Assert.Contains("spx_redpoint sprite=redpoint", session.Show(Icon + "[2]"));
+		}
+	}
+
+	[Fact]
 	public void WindowShowsTheMenuAndAPageMarksRedDotsAndSwitchesActivity()
 	{
 		using (Session session = Session.LoggedIn(@"

@@ -195,6 +195,22 @@ on 60/30 -> 60/30 {""uid"":7,""name"":""Ann"",""tell"":""hello""}
 		}
 	}
 
+	[Fact]
+	public void ARedPacketShowsItsWordsAtTheSendersSeatAndInTheChatHistory()
+	{
+		using (Session session = AtTable(""))
+		{
+			Assert.DoesNotContain("obj_hongbao", session.Show(UI + "/tran_role1"));
+			session.Server.Push("room", "60/30 {\"uid\":8,\"name\":\"Bob\",\"tell\":\"lucky\",\"hbid\":55}");
+			session.Run("wait 1", "call " + UI + " ClickOnChat", "call " + UI + "/chat ClickOnPage3");
+
+			Assert.Contains("obj_hongbao\n    lab_tell label=\"lucky\"", session.Show(UI + "/tran_role1").Replace("\r", ""));
+			string row = session.Show(UI + "/chat/listJiLuTran/GameChatJiLuObj0").Replace("\r", "");
+			Assert.Contains("obj_hongBao\n    lab_tell label=\"lucky\"", row);
+			Assert.Contains("lab_name label=\"Bob\"", row);
+		}
+	}
+
 	// The last trick: our 203 follows Dan's lead, then the hand's result (no bottom cards to show).
 	const string Result = @"
 on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}

@@ -149,13 +149,16 @@ on 30/7 -> 30/7 {""chat"":{""uid"":7,""name"":""Ann"",""tell"":""hello""}}
 	}
 
 	[Fact]
-	public void LeavingAsksToConfirmAndTheRemovalClosesTheWindow()
+	public void AMemberHasNoManageButtonAndLeavingAsksToConfirmAndTheRemovalClosesTheWindow()
 	{
-		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily + @"
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily.Replace(@"""Ann"",""zhiwei"":1", @"""Ann"",""zhiwei"":4") + @"
 on 30/6 -> 30/11 {""type"":1,""uid"":7}
 "))
 		{
-			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our ClickOnQuitFamily", "wait 1");
+			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our/but_ZZManger ClickOnZZSet", "wait 1");
+			Assert.DoesNotContain(UnityEngine.EngineHost.Roots(), r => r.name == "UIFamilyManager");
+
+			session.Run("call " + Page + "/buts_our ClickOnQuitFamily", "wait 1");
 			Assert.Contains("FamilyQuitTips", session.Show("FamilyQuitTips"));
 
 			session.Run("call FamilyQuitTips ClickOnTrueQuitFamily", "wait 2");
@@ -172,7 +175,7 @@ on 30/19 -> 30/19 {""name"":""Lions""}
 on 30/22 -> 30/22 {""onlines"":[]}
 "))
 		{
-			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our ClickOnZZSet", "wait 1",
+			session.Run(Icon7, "wait 2", "call " + Page + "/buts_our/but_ZZManger ClickOnZZSet", "wait 1",
 				"type UIFamilyManager/mInput Lions", "call UIFamilyManager submit", "type UIFamilyManager/mInputQianMing roar",
 				"call UIFamilyManager submitQianMing", "call UIFamilyManager ClickOnAuto", "wait 1");
 			Assert.Contains("spx_auto sprite=icon_xuanon", session.Show("UIFamilyManager"));
