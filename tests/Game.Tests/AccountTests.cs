@@ -31,8 +31,8 @@ public class AccountTests
 	{
 		using (Session session = new Session(Session.Login + @"http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}", 20))
 		{
-			Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
-			session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
+			// the channel build asks its platform's own address
+			session.RunThroughProxy("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
 
 			game.GUser.Msg_10_2 login = (game.GUser.Msg_10_2)session.Received(10, 2)[0].Body;
 			Assert.Equal(88, login.phone);

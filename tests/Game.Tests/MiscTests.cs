@@ -188,17 +188,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""hushenTime"":2},""logicL
 	{
 		using (Session session = Session.LoggedIn(@"http handler=getMoreGames -> [{""name"":""Mahjong"",""tell"":""fun"",""iconurl"":""http://127.0.0.1/mj.png"",""downurl"":""http://dl.example/mj.apk""}]"))
 		{
-			// the player's http_proxy
-			System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
-			System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + session.Server.HttpPort);
-			try
-			{
-				session.Run("call MainScene/Camera/UI/MainMenu ClickOnMoreGame", "wait 2");
-			}
-			finally
-			{
-				System.Net.WebRequest.DefaultWebProxy = proxy;
-			}
+			session.RunThroughProxy("call MainScene/Camera/UI/MainMenu ClickOnMoreGame", "wait 2");
 			Assert.Contains("lab_name label=\"Mahjong\"", session.Show("UIMoreGame"));
 		}
 	}
@@ -348,8 +338,8 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""é
 		using (Session session = new Session(Session.Login + Goods.Replace("{pay}", "0") + @"
 http handler=login&plamid=20 -> {""code"":""1000"",""uid"":""88"",""token"":5}", 20))
 		{
-			Game.plamUrl = "http://127.0.0.1:" + session.Server.HttpPort + "/client/dxgame.action?";
-			session.Run("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
+			session.RunThroughProxy("call LoadScene/Camera/UI/plam_obj getLoginMessage abc", "wait 10");
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2");
 
 			Assert.Contains("currentActivity.uniPay 1 6 0", session.Printed("call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1"));
 			Assert.DoesNotContain("UIIosPay", session.Show("UIStore"));

@@ -70,6 +70,21 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann""},""logicList"":[{""url"":"
 		}
 	}
 
+	/// <summary>Runs the lines with the player's http_proxy at the stand-in's HTTP port: addresses the code names reach it.</summary>
+	public void RunThroughProxy(params string[] lines)
+	{
+		System.Net.IWebProxy proxy = System.Net.WebRequest.DefaultWebProxy;
+		System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + Server.HttpPort);
+		try
+		{
+			Run(lines);
+		}
+		finally
+		{
+			System.Net.WebRequest.DefaultWebProxy = proxy;
+		}
+	}
+
 	/// <summary>What `show PATH` prints now.</summary>
 	public string Show(string path)
 	{
