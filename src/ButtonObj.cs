@@ -12,7 +12,10 @@ public class ButtonObj : MonoBehaviour {
     }
 
     public void setText(string text) {
-        if (lab_text != null) {
+        if (lab_text == null) {
+            return;
+        }
+        if (!string.IsNullOrEmpty(text)) {
             lab_text.gameObject.SetActive(true);
             lab_text.text = text;
         }

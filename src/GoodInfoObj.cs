@@ -27,15 +27,15 @@ public class GoodInfoObj : MonoBehaviour
 
         // Good 1201 clears 50 losses, and its description is rebuilt from the current record. Win
         // rate is kept in hundredths of a percent: 30 wins and 20 losses give 6000, shown as
-        // "60.0".
+        // "60.00"; with no games played it is 0.
         if (goodId == 1201)
         {
             MRoleObj roleObj = Game.role.roleObj;
 
             int winNum = roleObj.winNum;
             int falseNum = roleObj.falseNum;
-            int bifen = (int)(((double)winNum / (double)(winNum + falseNum)) * 10000);
-            String bifenS = (bifen / 100) + "." + (bifen % 100);
+            int bifen = winNum + falseNum == 0 ? 0 : (int)(((double)winNum / (double)(winNum + falseNum)) * 10000);
+            String bifenS = (bifen / 100) + "." + (bifen % 100).ToString("00");
 
             int yuanbifen = bifen;
             // Losses left after clearing never go below 0.
@@ -43,8 +43,8 @@ public class GoodInfoObj : MonoBehaviour
             if (falseNum_0 < 0)
                 falseNum_0 = 0;
 
-            int bifen_0 = (int)(((float)winNum / (float)(winNum + falseNum_0)) * 10000);
-            String bifen0S = (bifen_0 / 100) + "." + (bifen_0 % 100);
+            int bifen_0 = winNum + falseNum_0 == 0 ? 0 : (int)(((float)winNum / (float)(winNum + falseNum_0)) * 10000);
+            String bifen0S = (bifen_0 / 100) + "." + (bifen_0 % 100).ToString("00");
             lab_tell.text = "可以清洗负场50场，您目前拥有负场" + falseNum + "场，胜率为" + bifenS + "%；清洗后的胜率为" + bifen0S + "%，剩余负场" + falseNum_0 + "场。";
 
             // If clearing 50 losses does not raise the whole percent, the text instead says how
@@ -54,9 +54,9 @@ public class GoodInfoObj : MonoBehaviour
                 if ((yuanbifen / 100) != 100)
                 {
                     int num_bifen = (yuanbifen / 100) + 1;
-                    // Solves wins/(wins+losses-x) = p/100 for x, with integer division: 60 wins,
-                    // 40 losses, p 61 gives 1.
-                    int num_falseNum = ((num_bifen - 100) * winNum + num_bifen * falseNum) / num_bifen;
+                    // Solves wins/(wins+losses-x) = p/100 for x, rounded up: 60 wins, 40 losses,
+                    // p 61 gives 2.
+                    int num_falseNum = ((num_bifen - 100) * winNum + num_bifen * falseNum + num_bifen - 1) / num_bifen;
 
                     lab_tell.text = "可以清洗负场50场，您目前拥有负场" + falseNum + "场，胜率为" + bifenS + "%；清洗后的胜率为" + bifen0S + "%，升级至" + num_bifen + "%需要清洗" + num_falseNum + "负场。";
                 }

@@ -43,14 +43,14 @@ public class MainInfo : IWindowHandler {
 		lab_pan.text = ( roleObj.winNum+roleObj.falseNum).ToString();
 		
 		// The win rate is stored in hundredths of a percent; 3 wins in 4 games gives 7500. With no
-		// games played the double division gives NaN, and the clamp below does not catch it.
-		int winRet = (int)((double)roleObj.winNum / (double)(roleObj.winNum+roleObj.falseNum) * 10000.0);
+		// games played it is 0.
+		int winRet = roleObj.winNum+roleObj.falseNum == 0 ? 0 : (int)((double)roleObj.winNum / (double)(roleObj.winNum+roleObj.falseNum) * 10000.0);
 		if (winRet < 0) {
 			winRet = 0;
 		}
 		
-		// The remainder is not zero-padded, so 1205 shows as "12.5" and not "12.05".
-		string strRet = (winRet / 100)+"."+(winRet %100);
+		// The remainder is zero-padded, so 1205 shows as "12.05".
+		string strRet = (winRet / 100)+"."+(winRet %100).ToString("00");
 		lab_winRet.text = strRet+"%";
 		
 		lab_zhan.text = roleObj.zhanNum.ToString();
@@ -252,12 +252,12 @@ public class MainInfo : IWindowHandler {
 	}
 	
 	public void ClickOnPhone(){
-		// With no phone on record the binding panel opens. With a phone, in-game-form accounts log
-		// out and return to LoginScene.
+		// With no phone on record the binding panel opens, except in the game scene. With a phone,
+		// in-game-form accounts log out and return to LoginScene.
 		if(Game.role.saveObj.phone==0&&Game.role.roleObj.phone==0){
 			if (Application.loadedLevelName.Equals("GameScene")) {
-				// This warning does not return, so binding still opens during a game.
 				DontDestroy.ShowTips("打牌界面不允许该操作，请您退回到主界面后再操作！");
+				return;
 			}
 			
 			infoMain.SetActive(false);
@@ -338,8 +338,8 @@ public class MainInfo : IWindowHandler {
 
 	public  void submit()
 	{		
-		// Input of two characters or fewer limits the age to 0–99. Negative or non-numeric input
-		// is left to int.Parse.
+		// Input of two characters or fewer limits the age to 0–99. Non-numeric input is left to
+		// int.Parse; a negative age gets the same tip.
 		if(mInput.value.Length <=2)
 		{
 			if(Game.role.roleObj.age.ToString() != mInput.value)
@@ -347,6 +347,10 @@ public class MainInfo : IWindowHandler {
 				
 				try{
 					int a = int.Parse(mInput.value);
+					if (a < 0) {
+						DontDestroy.ShowTips("请您输入0-99的数字年龄");
+						return;
+					}
 					HandleMessage.SendChangeAge(DontDestroy.game, a);
 					// The age is updated locally right after sending, without waiting for the
 					// server.

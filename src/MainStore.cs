@@ -182,7 +182,7 @@ public class MainStore : MonoBehaviour
 		{
 			listTran.gameObject.SetActive(false);
 			initMiaoSha();
-			this.type = type;
+			this.type = 4;
 			return;
 		}else
 		{

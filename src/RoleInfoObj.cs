@@ -12,7 +12,7 @@ public class RoleInfoObj : MonoBehaviour
     {
         Transform trann = transform.Find("RoleInfo/xiugaiinfo");
         // The edit-info entry is hidden once a phone number is bound.
-        if (trann != null && Game.role.roleObj.phone != 0)
+        if (trann != null && Game.role.roleObj != null && Game.role.roleObj.phone != 0)
         {
             trann.gameObject.SetActive(false);
         }

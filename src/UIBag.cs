@@ -15,7 +15,7 @@ public class UIBag:AbstractActivity ,ButtonListListener
     private bool isSuo;
 	/// <summary>
 	/// Static so the selection survives the bag being rebuilt. It is reset when a different bag
-	/// actId arrives.
+	/// actId arrives, or when the good is no longer in the bag.
 	/// </summary>
 	private static int curChoiseGoodId;//当前选择的物质
     private static int beforBagActid;//当前背包的id如果不一样 清除选择的物品
@@ -39,6 +39,8 @@ public class UIBag:AbstractActivity ,ButtonListListener
             tran_price.gameObject.SetActive(false);
             List < game.MGoodObj > goods=bagData.goods;
             isSuo = bagData.isSuo==1;
+            // A selection that is no longer in the bag (used up) is dropped.
+            if (!goods.Exists(g => g.id == curChoiseGoodId)) { curChoiseGoodId = 0; }
             foreach (game.MGoodObj good in goods)
             {
                 // With nothing selected, the first item becomes the selection. An empty list

@@ -178,7 +178,7 @@ public class MainHelp : MonoBehaviour
         {
             return;
         }
-        Application.OpenURL("http://www.game-portal.example/Ucenter/login.jsp?phone=" + Game.role.saveObj.phone + "&gameid=1&pw=" + Game.role.saveObj.pw);
+        Application.OpenURL("http://www.game-portal.example/Ucenter/login.jsp?phone=" + Game.role.saveObj.phone + "&gameid=1");
     }
     public void ClickOnPinJia()
     {
@@ -232,7 +232,7 @@ public class MainMenu : MonoBehaviour
         colorList.Add(color);
         color = new UnityEngine.Color(22f / 255f, 202f / 255f, 246f / 255f);
         colorList.Add(color);
-        color = new UnityEngine.Color(218f / 255f, 19f / 255f, 240f / 230f);
+        color = new UnityEngine.Color(218f / 255f, 19f / 255f, 240f / 255f);
         colorList.Add(color);
         color = new UnityEngine.Color(255f / 255f, 140f / 255f, 0f / 255f);
         colorList.Add(color);

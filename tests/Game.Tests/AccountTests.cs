@@ -252,7 +252,7 @@ on 10/88 -> 10/88 {""tips"":""修改一次需要100金币""}"))
 			string screen = session.Show(Profile);
 
 			Assert.Contains("lab_pan label=\"4\"", screen);
-			Assert.Contains("lab_winRet label=\"75.0%\"", screen);
+			Assert.Contains("lab_winRet label=\"75.00%\"", screen);
 			Assert.Contains("lab_zhan label=\"5\"", screen);
 			Assert.Contains("lab_chou label=\"2\"", screen);
 			Assert.Contains("lab_sex label=\"女\"", screen);

@@ -233,6 +233,23 @@ on 10/44 -> 10/44 {""newVersion"":190,""vername"":""v1.90""}
 		}
 	}
 
+	[Fact]
+	public void AccountCenterLinkOpensWithThePhoneButNotThePassword()
+	{
+		using (Session session = new Session(Session.Login + @"
+http username=13800000000 -> {""code"":""1000"",""data"":{""token"":55}}
+on 10/44 -> 10/44 {""newVersion"":190}
+"))
+		{
+			session.Run("type LoadScene/Camera/UI/login/phoneInput 13800000000", "type LoadScene/Camera/UI/login/pwInput secret1",
+				"call LoadScene/Camera/UI/login ClickOnLogin", "wait 10", "call MainScene/Camera/UI/MainMenu ClickOnHelp", "wait 1");
+			string opened = session.Printed("call UIHelp ClickOnUrl");
+
+			Assert.Contains("login.jsp?phone=13800000000&gameid=1", opened);
+			Assert.DoesNotContain(Game.role.saveObj.pw, opened);
+		}
+	}
+
 	const string Goods = @"
 on 10/20 -> 10/20 {""goods"":[{""id"":301,""name"":""60金币"",""price"":600,""type"":3,""img"":""g1""},{""id"":101,""name"":""喇叭"",""price"":20,""type"":0,""img"":""h1""}],""androidMyPay"":{pay}}
 ";
@@ -262,6 +279,22 @@ on 10/21 -> 10/11 {""huanLeDou"":4000,""gold"":80,""level"":5}
 	}
 
 	[Fact]
+	public void LossClearingCardStatesTheWinRateToTheHundredth()
+	{
+		using (Session session = Session.LoggedIn(@"
+on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""winNum"":1025,""falseNum"":1023}}
+on 10/20 -> 10/20 {""goods"":[{""id"":1201,""name"":""负场清洗卡"",""price"":50,""type"":0}]}
+"))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
+				"call UIStore/tran_second/UISecondBG/tran_titles/title1 ClickOnTitle", "wait 1",
+				"call UIStore/listTran/StoreObj0 ClickOnBuy", "wait 1");
+
+			Assert.Contains("胜率为50.04%；清洗后的胜率为51.30%", session.Show("UIStore/goodInfo"));
+		}
+	}
+
+	[Fact]
 	public void FlashSaleTabAsksForTheOfferAndCountsDown()
 	{
 		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0") + @"
@@ -277,6 +310,23 @@ on 10/22 -> 10/22 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""�
 			Assert.Contains("spx_miaoShaGood sprite=ms", screen);
 			Assert.Contains("lab_miaoShaTell label=\"限时秒杀\"", screen);
 			Assert.Contains("lab_miaoShaLenTime label=\"01:02:0", screen);
+		}
+	}
+
+	[Fact]
+	public void FlashSaleOnTheShorterTitleBarCountsDownAndTakesTheNewOffer()
+	{
+		using (Session session = Session.LoggedIn(Goods.Replace("{pay}", "0") + @"
+on 10/20 -> 10/20 {""miaosha"":{""lenTime"":3725,""goodImg"":""ms"",""tell"":""限时秒杀""}}
+on 10/22 -> 10/22 {""miaosha"":{""lenTime"":100,""goodImg"":""ms2"",""tell"":""新秒杀""}}
+", 5))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnStore", "wait 2",
+				"call UIStore/tran_second/UISecondBG/tran_titles/title4 ClickOnTitle", "wait 40");
+			Assert.Contains("lab_miaoShaLenTime label=\"01:02:0", session.Show("UIStore"));
+
+			session.Run("call UIStore ClickOnMiaoSha", "wait 1");
+			Assert.Contains("lab_miaoShaTell label=\"新秒杀\"", session.Show("UIStore"));
 		}
 	}
 
