@@ -57,10 +57,10 @@ public class GHttpDown
     }
     private void webClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
     {
-        // A completed file counts only if a total size was reported and every byte arrived.
-        // Otherwise the whole file is downloaded again. Start errors and short downloads share one
-        // errorCount, so together they allow 10 attempts.
-        if (max_size == 0 || down_size != max_size)
+        // A completed file counts only if it ended without error, a total size was reported and
+        // every byte arrived. Otherwise the whole file is downloaded again. Start errors and short
+        // downloads share one errorCount, so together they allow 10 attempts.
+        if (e.Error != null || e.Cancelled || max_size == 0 || down_size != max_size)
         {
             errorCount++;
             if (errorCount >= 10)
@@ -72,6 +72,7 @@ public class GHttpDown
             }
             else
             {
+                webClient.Dispose();
                 initWebClient(url, savePath);
             }
             return;

@@ -132,7 +132,7 @@ public class Role
             }
         }
         PlayerPrefs.SetInt("openVoice", saveObj.openVoice);
-        PlayerPrefs.SetInt("openVoice", saveObj.openMusic);
+        PlayerPrefs.SetInt("openMusic", saveObj.openMusic);
 
     }
 }

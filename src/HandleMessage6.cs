@@ -80,8 +80,8 @@ public partial class HandleMessage:MonoBehaviour {
 		if (listMsg.Count > 0) {
 			lock (this) {
 				game.GMsg.CMsg msg = listMsg [0];
-				doMsg (msg);
 				listMsg.Remove (msg);
+				doMsg (msg);
 			}
 		}
 	}

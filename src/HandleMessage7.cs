@@ -591,8 +591,7 @@ public partial class HandleMessage:MonoBehaviour
     }
 
     /// <summary>
-    /// Dictionary.Add throws if the name is already present, so a second copy of this message with
-    /// the same names fails partway.
+    /// A name sent again replaces its earlier entry.
     /// </summary>
     private static void ReveTextureDownData(game.GMsg.CMsg msg)
     {
@@ -600,7 +599,7 @@ public partial class HandleMessage:MonoBehaviour
         Game.role.textureDownData = body;
         foreach (game.MTextureDownObj obj in Game.role.textureDownData.downs)
         {
-            Game.role.textureDownMap.Add(obj.name, obj);
+            Game.role.textureDownMap[obj.name] = obj;
         }
     }
 

@@ -36,8 +36,8 @@ public class PlamLogin : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// Once a login has been accepted, retries stop for good.
-		if(bGetLoginMessage){
+		// Once a login has been accepted, retries stop for good; ids below 20 never ask.
+		if(bGetLoginMessage || Game.plamId < 20){
 			return;
 		}
 		long nowTime = System.DateTime.Now.Ticks;
@@ -161,7 +161,7 @@ public class PlamLogin : MonoBehaviour {
 					Game.role.loginRand=loginRand;
 					Game.role.userid=UID;
 					if(DontDestroy.game.socket.isConnected){
-						HandleMessage.SendLogin(DontDestroy.game,Game.plamId);
+						HandleMessage.SendLogin(DontDestroy.game,loginRand);
 					}else{
 						GameObject.Find("DontDestroy").GetComponent<DontDestroy>().initGame();
 					}

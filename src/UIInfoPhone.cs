@@ -98,7 +98,7 @@ public class UIInfoPhone : MonoBehaviour {
             if (rec != null)
             {
                 Dictionary<string, object> json = Json.Deserialize(rec) as Dictionary<string, object>;
-                string codestr = json["code"].ToString();
+                string codestr = json == null ? "" : json["code"].ToString();
                 Debug.Log("json1:" + codestr);
                 if (codestr.Equals("1001")) { DontDestroy.ShowTips("您输入手机号码或密码不合法."); }
                 else if (codestr.Equals("1002")) { DontDestroy.ShowTips("该手机号已经注册过了,您可以直接用该帐号登陆游戏?如果您忘记密码请去游戏官网找回."); }
@@ -133,7 +133,7 @@ public class UIInfoPhone : MonoBehaviour {
             string rec = GHttp.getStrByUrl(Game.plamUrl +"&handler=login&sid=1&username=" + phone + "&password=" + md5Pw);
             if (rec != null) {
                 Dictionary<string, object> json = Json.Deserialize(rec) as Dictionary<string, object>;
-                string codestr = json["code"].ToString();
+                string codestr = json == null ? "" : json["code"].ToString();
 
                 if (codestr.Equals("1000")) {
                     DontDestroy.ShowTips("帐号绑定成功,您可以用该帐号在任何设备上登陆您该角色!");
@@ -197,10 +197,10 @@ public class UIInfoPhone : MonoBehaviour {
         but_getRand.GetComponent<BoxCollider>().enabled = false;
 
         string rec = GHttp.getStrByUrl(Game.plamUrl + "&handler=requestCode&username=" + phoneStr);
+        but_getRand.GetComponent<BoxCollider>().enabled = true;
         if (rec != null) {
             Dictionary<string, object> json = Json.Deserialize(rec) as Dictionary<string, object>;
-            string codestr = json["code"].ToString();
-            but_getRand.GetComponent<BoxCollider>().enabled = true;
+            string codestr = json == null ? "" : json["code"].ToString();
             if (codestr.Equals("1001")) { DontDestroy.ShowTips("请您输入正确的11位手机号码."); }
             else if (codestr.Equals("1002")) { DontDestroy.ShowTips("抱歉,系统出错,请您稍候重试."); }
             else if (codestr.Equals("1000")) {

@@ -5,8 +5,8 @@ public class UIInfoUpdate : MonoBehaviour {
     public UIInput input;
     public UILabel lab_tips;
     public void ClickOnChange() {
-        if (!string.IsNullOrEmpty(input.value)) {
-            long phone = long.Parse(input.value);
+        long phone;
+        if (long.TryParse(input.value, out phone)) {
             HandleMessage.SendUpdatePhone(DontDestroy.game,phone,0);
             input.value = "";
             input.isSelected = false;

@@ -60,9 +60,9 @@ namespace net{
 			// ContentLength counts UTF-8 bytes to match what the writer sends. For example, "中"
 			// has a Length of 1 but takes 3 bytes.
 			request.ContentLength = Encoding.UTF8.GetByteCount(postDataStr);   
-			StreamWriter writer = new StreamWriter(request.GetRequestStream(), Encoding.GetEncoding("utf-8"));   
-			writer.Write(postDataStr);   
-			writer.Close();   
+			using (StreamWriter writer = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false))) {
+				writer.Write(postDataStr);
+			}
 			return "";
 		}   
 

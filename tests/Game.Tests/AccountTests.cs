@@ -18,6 +18,15 @@ public class AccountTests
 	}
 
 	[Fact]
+	public void AMenuUpdateOnTheLoginFormDoesNotHoldUpTheLogin()
+	{
+		using (Session session = Session.LoggedIn(@"on connect 2060 -> 80/53 {""icons"":[]}"))
+		{
+			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+		}
+	}
+
+	[Fact]
 	public void ServerAsksForANewClientAndDownloadOpensItsLink()
 	{
 		using (Session session = new Session(@"on connect 2060 -> 10/0 {""url"":""http://dl.example/new.apk"",""tell"":""请更新""}"))
@@ -370,6 +379,19 @@ on 10/20 -> 10/20 {""goods"":[{""id"":4,""name"":""VIP月卡"",""price"":30,""im
 			session.Server.Push("lobby", @"80/54 {""name"":""UIInfo""}");
 			session.Run("wait 1");
 			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
+		}
+	}
+
+	[Fact]
+	public void ATextureListSentAgainReplacesItsNames()
+	{
+		using (Session session = Session.LoggedIn(@"on 10/2 -> 10/91 {""downs"":[{""name"":""a""}]}"))
+		{
+			session.Server.Push("lobby", @"10/91 {""downs"":[{""name"":""a"",""nadd"":1},{""name"":""b""}]}");
+			session.Run("wait 1");
+
+			Assert.Equal(1, Game.role.textureDownMap["a"].nadd);
+			Assert.True(Game.role.textureDownMap.ContainsKey("b"));
 		}
 	}
 
