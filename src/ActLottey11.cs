@@ -27,8 +27,9 @@ public class ActLottey11 : AbstractActivity
 	private long runStartTime;
 
 	/// <summary>
-	/// Maps a pointer angle in (-180, 180] to a slot index using 30-degree sectors. For example, z
-	/// = -50 gives 11 and z = 170 gives 7. The band (-15, 15] falls through to 0.
+	/// Maps a pointer angle in (-180, 180] to a slot index using 30-degree sectors, as readBody's
+	/// angle table places the slots. For example, z = -50 gives 2 and z = 170 gives 6. The band
+	/// (-15, 15] falls through to 0.
 	/// </summary>
 	public int getIndexByZ(float z)
 	{
@@ -38,43 +39,43 @@ public class ActLottey11 : AbstractActivity
 		}
 		else if (z <= -45 && z > -75)
 		{
-			return 11;
+			return 2;
 		}
 		else if (z <= -75 && z > -105)
 		{
-			return 10;
+			return 3;
 		}
 		else if (z <= -105 && z > -135)
 		{
-			return 9;
+			return 4;
 		}
 		else if (z <= -135 && z > -165)
 		{
-			return 8;
+			return 5;
 		}
 		else if (z <= -165 || z > 165)
 		{
-			return 7;
+			return 6;
 		}
 		else if (z <= 165 && z > 135)
 		{
-			return 6;
+			return 7;
 		}
 		else if (z <= 135 && z > 105)
 		{
-			return 5;
+			return 8;
 		}
 		else if (z <= 105 && z > 75)
 		{
-			return 4;
+			return 9;
 		}
 		else if (z <= 75 && z > 45)
 		{
-			return 3;
+			return 10;
 		}
 		else if (z <= 45 && z > 15)
 		{
-			return 2;
+			return 11;
 		}
 		return 0;
 	}

@@ -96,7 +96,7 @@ public class ActivityRankObj : MonoBehaviour
             if(index == -1)
             {
                 spx_index.gameObject.SetActive(false);
-                lab_index.gameObject.SetActive(false);
+                lab_index.gameObject.SetActive(true);
                 lab_index.text = "未上榜";
             }
         }

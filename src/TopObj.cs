@@ -80,7 +80,7 @@ public class TopObj : MonoBehaviour {
                 return;
             }
         }
-        if (type == 1)
+        if (type == 1 && top.index > 0)
         {
             //周积分
             if (top.index <= 20)
@@ -107,7 +107,7 @@ public class TopObj : MonoBehaviour {
             }
            
         }else
-        if (type == 0)
+        if (type == 0 && top.index > 0)
         {
             //日积分
             if (top.index <= 20)
@@ -132,7 +132,7 @@ public class TopObj : MonoBehaviour {
             }
            
         }else
-        if (type == 2)
+        if (type == 2 && top.index > 0)
         {
             //月魅力
             if (top.index <= 3)

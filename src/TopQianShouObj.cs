@@ -44,6 +44,9 @@ public class TopQianShouObj : MonoBehaviour {
 			spx_self.gameObject.SetActive(false);
 		}
 
+		// Heads from an earlier init are removed, as the stars below are reused.
+		NGUITools.DestroyChildren(tran_head1);
+		NGUITools.DestroyChildren(tran_head2);
 		GameObject head1 = (GameObject)GameObject.Instantiate (prefab_head);
 		head1.transform.parent = tran_head1;
 		head1.GetComponent<HeadObj> ().init (qianshou.uid1, qianshou.sex1, qianshou.head1, qianshou.vipLevel1, "mainheadbg", qianshou.wxHeadUrl1, qianshou.headbg1);

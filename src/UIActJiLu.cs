@@ -35,7 +35,7 @@ public class UIActJiLu : MonoBehaviour
 		long now = DateTime.Now.Ticks;
 		// Ticks are 100 ns, so seconds * 10,000,000 converts the interval; for example 5 s means
 		// 50,000,000 ticks between requests.
-		if (now - beforTime < setUpdateTime * 10000000) {
+		if (now - beforTime < setUpdateTime * 10000000L) {
 			return;
 		}
 		beforTime = now;

@@ -118,12 +118,10 @@ public class UIQianDao : IWindowHandler{
 		but_qiandao.SetActive (true);
 		but_buqian.SetActive (false);
 		//根据今日来取值，取不到说明是新月份 开启
-		if(todayIndex < date.Length){
-			if(date[todayIndex].ToString ()=="0"){
-				but_qiandao.GetComponent<UIButton>().SetState(UIButtonColor.State.Normal,true);
-				but_buqian.SetActive (false);
-				return;
-			}
+		if(todayIndex >= date.Length || date[todayIndex].ToString ()=="0"){
+			but_qiandao.GetComponent<UIButton>().SetState(UIButtonColor.State.Normal,true);
+			but_buqian.SetActive (false);
+			return;
 		}
 		
 		but_qiandao.GetComponent<BoxCollider>().enabled = false;

@@ -99,6 +99,20 @@ on 80/2 -> 80/1 {""actId"":101,""actType"":1,""upType"":1,""upEvent"":3,""actbod
 	}
 
 	[Fact]
+	public void StoppingTheWheelDoublesTheSlotUnderThePointer()
+	{
+		string slots = Body<game.GActivity.MActLottey>(@"{""goods"":[{""id"":1508,""num"":2},{""id"":9,""num"":3}],""needGood"":{""id"":9,""num"":1}}");
+		using (Session session = Session.LoggedIn(Goods + Open(2, 102, slots)))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnHuoDong", "wait 2", "call UIActivity/tran_center/act/pa_but ClickOnPa", "wait 0.15",
+				"call UIActivity/tran_center/act/pa_but ClickOnPa");
+
+			// three frames at 450 degrees a second leave the pointer at -67.5, over slot 2 (-60)
+			Assert.StartsWith("obj_double", session.Show("UIActivity/tran_center/act/zhuanpan/List/LotteyObj2/GoodObj/kuang/obj_double"));
+		}
+	}
+
+	[Fact]
 	public void TaskRowsShowTheirStateAndAClaimRefreshesThePage()
 	{
 		string tasks = @"{""tasks"":[{""id"":1,""text"":""赢5局"",""goods"":[{""id"":1508,""num"":1}],""hasFinish"":5,""needFinish"":5,""hasGet"":HAS},{""id"":2,""text"":""打10局"",""hasFinish"":3,""needFinish"":10}]}";
@@ -193,6 +207,18 @@ on 80/4 -> 80/4 {""jilus"":[{""uid"":9,""name"":""Cat"",""time"":1700000060,""ji
 			Assert.Contains("lab_name label=\"Cat\"", records);
 			game.GActivity.Msg_80_4 asked = (game.GActivity.Msg_80_4)session.Received(80, 4)[0].Body;
 			Assert.Equal((107, 1700000000), (asked.actId, asked.lastTime));
+		}
+	}
+
+	[Fact]
+	public void RecordsWaitTheServersMinutesBeforeAskingAgain()
+	{
+		using (Session session = Session.LoggedIn(Open(7, 107, "", @",""jilus"":[{""uid"":8,""name"":""Bob"",""time"":1700000000,""jilu"":""赢了500""}],""jiluSetTime"":300")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu ClickOnHuoDong", "wait 30");
+
+			Assert.Contains("lab_jilu label=\"赢了500\"", session.Show("UIActivity/tran_center/act/jiluTran"));
+			Assert.Empty(session.Received(80, 4));
 		}
 	}
 

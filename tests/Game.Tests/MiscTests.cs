@@ -36,6 +36,18 @@ on 10/89 -> 10/89 {""type"":0,""titleImg"":""t_day"",""list"":[{""uid"":9,""name
 	}
 
 	[Fact]
+	public void LeaderboardShowsAnUnrankedOwnRowAndTheRows()
+	{
+		using (Session session = Session.LoggedIn(Top.Replace(@"""index"":2,""value"":40", @"""index"":0,""value"":40")))
+		{
+			session.Run("call MainScene/Camera/UI/MainMenu/tran_actMainIcons/MainIconServerBut ClickOnButton", "wait 1");
+
+			Assert.Contains("lab_value label=\"40积分\"", session.Show("UITop/tran_myTop"));
+			Assert.Contains("lab_name label=\"Bob\"", session.Show("UITop/listTran"));
+		}
+	}
+
+	[Fact]
 	public void PartnerRankingShowsPairsAndOwnPartner()
 	{
 		using (Session session = Session.LoggedIn(@"

@@ -92,6 +92,17 @@ on 10/20 -> 10/20 {""goods"":[{""id"":1,""name"":""60金币"",""price"":600,""im
 	}
 
 	[Fact]
+	public void SigningInIsOpenOnANewMonthsFirstDay()
+	{
+		using (Session session = Session.LoggedIn(@"on 10/39 -> 10/4 {""date"":"""",""curday"":20270101,""allhas"":12310,""shuangSet"":1020304}"))
+		{
+			session.Run("call UIQianDao/but_qiandao ClickOnQianDao", "wait 1");
+
+			Assert.Equal(0, ((game.GUser.Msg_10_4)session.Received(10, 4)[0].Body).type);
+		}
+	}
+
+	[Fact]
 	public void LoginAwardShowsSevenDaysUpToToday()
 	{
 		using (Session session = Session.LoggedIn(@"on 10/39 -> 10/7 {""has"":3,""list"":[100,200,300,400,500,600,700]}"))
