@@ -111,6 +111,7 @@ public class Family : MonoBehaviour
 			myObj = FamilyUtils.getFamilyObjByUid (mFamily, Game.role.roleObj.uid);
 			
 			but_ZZManger.SetActive(false);
+			but3.gameObject.SetActive(true);
 			// Ranks above 3, or no entry for the player, hide the requests tab; rank 1 also gets
 			// the manage button.
 			if (myObj == null || myObj.zhiwei > 3) {
@@ -143,7 +144,7 @@ public class Family : MonoBehaviour
 		if (family.hasXY == 0) {
 			xiaoYao.gameObject.SetActive (false);
 		} else {
-			// With hasXY set the icon is only given a texture; it is not set active here.
+			xiaoYao.gameObject.SetActive (true);
 			xiaoYao.setTextrueName ("xiaoyao");
 		}
 	}

@@ -10,24 +10,28 @@ public class FamilyPanel2 : MonoBehaviour
 
     public UIInput input;
 
+    private bool started;
+
     // Use this for initialization
     void Start()
     {
-        // Start fills the list with every chat the panel holds. ClickOnPanel2 then appends only
-        // the unseen tail.
+        // Start fills the list with every chat the panel holds, unseen ones too. ClickOnPanel2
+        // then appends only the unseen tail.
         for (int i = 0; i< Game.role.family.chats.Count; i++)
         {
             MFamilyChatObj chat = Game.role.family.chats[i];
 
             addChat(chat);
         }
+        started = true;
     }
 
     public void ClickOnPanel2()
     {
-        // When the unread count is larger than the list, nothing is appended, but the count is
-        // still cleared.
-        if (Game.role.familyChatNoSeeNum <= Game.role.family.chats.Count)
+        // The tab's first opening runs before Start, which adds the unseen chats itself, so
+        // nothing is appended then. When the unread count is larger than the list, nothing is
+        // appended either, but the count is still cleared.
+        if (started && Game.role.familyChatNoSeeNum <= Game.role.family.chats.Count)
         {
             for (int i = Game.role.family.chats.Count - Game.role.familyChatNoSeeNum; i < Game.role.family.chats.Count; i++)
             {

@@ -11,10 +11,13 @@ public class FamilyPanel4 : MonoBehaviour
 
     public GameObject lab_hasNo;
 
+    private bool started;
+
     // Use this for initialization
     void Start()
     {
         init();
+        started = true;
     }
 
     void init()
@@ -38,8 +41,9 @@ public class FamilyPanel4 : MonoBehaviour
     public void ClickOnPanel4()
     {
 
-        // The unseen tail is appended on top of the rows init already built.
-        if (Game.role.familyAskNoSeeNum <= Game.role.family.adds.Count)
+        // The unseen tail is appended on top of the rows init already built. The tab's first
+        // opening runs before Start, whose init adds the unseen requests itself.
+        if (started && Game.role.familyAskNoSeeNum <= Game.role.family.adds.Count)
         {
             for (int i = Game.role.family.adds.Count - Game.role.familyAskNoSeeNum; i < Game.role.family.adds.Count; i++)
             {
@@ -82,6 +86,7 @@ public class FamilyPanel4 : MonoBehaviour
         messageObj.transform.parent = listTran;
         messageObj.transform.localPosition = new Vector3(0, 0, 0);
         messageObj.transform.localScale = new Vector3(1, 1, 1);
+        lab_hasNo.SetActive(false);
 
         listTran.GetComponent<UIGrid>().repositionNow = true;
     }

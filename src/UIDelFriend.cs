@@ -33,15 +33,6 @@ public class UIDelFriend : MonoBehaviour {
 			ojb_tips.SetActive(false);
 		}
 		List<MFriendObj> list = Game.role.allFriends;
-		// Returns early when the list is empty or null, and still shows the base cap of 30.
-		if (list == null || list.Count == 0) {
-			lab_num.text = "0/30";
-			lab_none.SetActive(true);
-			return;
-		}else{
-			lab_none.SetActive(false);
-		}
-		
 		int un = 30;// 最大数量
 		// The cap rises only while VIP time remains: 30 + vipLev*20, so VIP 2 gives 70.
 		if(Game.role.roleObj.vipLenTime > 0)
@@ -49,6 +40,15 @@ public class UIDelFriend : MonoBehaviour {
 			un += Game.role.roleObj.vipLev*20;
 		}
 
+		// Returns early when the list is empty or null, showing 0 against the cap.
+		if (list == null || list.Count == 0) {
+			lab_num.text = "0/" + un;
+			lab_none.SetActive(true);
+			return;
+		}else{
+			lab_none.SetActive(false);
+		}
+		
 		lab_num.text = list.Count+"/"+un;
 		
 

@@ -22,15 +22,13 @@ public class UIFamilyCangKu : MonoBehaviour {
         {
             try
             {
-                // This check never triggers, because the outer IsNullOrEmpty check already rules
-                // out an empty string.
-                if (mInput.value.Length <= 0)
+                // Zero and negative numbers are turned back with a tip.
+                if (int.Parse(mInput.value) <= 0)
                 {
                     DontDestroy.ShowTips("请您输入大于0的数字");
                     return;
                 }
-                // Input that is not a number or overflows int goes to the catch. Zero and negative
-                // numbers are sent as they are.
+                // Input that is not a number or overflows int goes to the catch.
                 int num = int.Parse(mInput.value);
                 HandleMessage.SendFamilyJuanZeng(DontDestroy.game, num);
             }
@@ -46,16 +44,15 @@ public class UIFamilyCangKu : MonoBehaviour {
     {
         lab_dou.text = "欢乐豆:" + data.dou;
         lab_gold.text = "欢乐币:" + data.gold;
-        // The check hides the coin row when showGold is 1.
+        // showGet decides whether obj_tiqu is visible, unless showGold is 1, which hides the coin
+        // row with its withdraw button.
+        obj_tiqu.SetActive(data.showGet == 1);
         if (data.showGold == 1)
         {
             lab_gold.gameObject.SetActive(false);
             obj_tiqu.SetActive(false);
         }
 
-        // This line runs after the showGold branch, so showGet alone decides whether obj_tiqu is
-        // visible.
-        obj_tiqu.SetActive(data.showGet == 1);
         if (data.tips != null && !data.tips.Equals(""))
         {
             this.lab_tips.text = data.tips;

@@ -49,12 +49,13 @@ public class UIFriend : MonoBehaviour {
 	public void updateOnlineFriendList(int type, List<MFriendObj> list)
 	{
 		this.type = type;
-		// Old rows are cleared before the staggered coroutine adds the new ones. A coroutine from
-		// an earlier call is not stopped and can still add rows.
+		// Old rows are cleared before the staggered coroutine adds the new ones, and a coroutine
+		// from an earlier call is stopped so that it adds no more rows.
 		NGUITools.DestroyChildren(listTransfrom);
 
 		list = orderList (list);
 
+		StopAllCoroutines ();
 		StartCoroutine(addFriendObj (0.1f, list));
 	}
 
@@ -153,6 +154,9 @@ public class UIFriend : MonoBehaviour {
 
 	public void updateUIFriend()
 	{
+		// The same-tab guard is cleared so that the shown tab is built again.
+		int type = this.type;
+		this.type = -1;
 		if (type == 1) {
 			ClickOnTuiFriend ();
 		} else {

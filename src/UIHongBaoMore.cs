@@ -49,6 +49,7 @@ public class UIHongBaoMore : MonoBehaviour{
 				best_lessSet = setMore_;
 			}
 		}
+		NGUITools.DestroyChildren(tran_list);
 		for(int i=0;i<hb.gets.Count;i++){
 			game.MTopObj top = hb.gets[i];
 			GameObject go = (GameObject)GameObject.Instantiate(prefab_get);

@@ -42,6 +42,10 @@ public class UIHongBaoSet : MonoBehaviour{
 					DontDestroy.ShowTips("金额请您输入大于0的数字");
 					return;
 				}
+				if(vulue > (int.MaxValue - 99) / 100){
+					DontDestroy.ShowTips("金额太大！");
+					return;
+				}
 			}catch(Exception){
 				DontDestroy.ShowTips("金额请您输入大于0的数字");
 				return;
@@ -62,6 +66,10 @@ public class UIHongBaoSet : MonoBehaviour{
 					DontDestroy.ShowTips("红包个数请您输入大于0的数字");
 					return;
 				}
+				if(num > 99){
+					DontDestroy.ShowTips("红包个数最多99个");
+					return;
+				}
 			}catch(Exception){
 				DontDestroy.ShowTips("红包个数请您输入大于0的数字");
 				return;
@@ -76,8 +84,7 @@ public class UIHongBaoSet : MonoBehaviour{
 		}
 
 		// Amount and count share one int as amount*100 + count, e.g. 50 coins into 8 shares gives
-		// 5008; a count of 100 or more carries into the amount, and very large amounts overflow
-		// int.
+		// 5008; the checks above keep the count under 100 and the amount within int.
 		int value = vulue*100 + num;
 		sendMsg(value,tInput.value);
 		// Values are remembered only after a successful send.

@@ -59,13 +59,13 @@ public class UISiLiao : MonoBehaviour
         if (lists != null)
             getListLen = lists.Count;
 
-        // Surplus rows are destroyed so existing rows can be reused by index. Destroy is deferred,
-        // so childCount stays unchanged during this loop.
+        // Surplus rows at the end are destroyed so the leading rows can be reused by index. Destroy
+        // is deferred, so childCount stays unchanged during this loop.
         if (listTransform.childCount > getListLen)
         {
             for (int i = 0; i < listTransform.childCount - getListLen; i++)
             {
-                Destroy(listTransform.GetChild(i).gameObject);
+                Destroy(listTransform.GetChild(getListLen + i).gameObject);
             }
         }
 
@@ -105,7 +105,8 @@ public class UISiLiao : MonoBehaviour
 
     /// <summary>
     /// Reuses the row at index if it exists, otherwise builds a new one; index -1 always builds.
-    /// The list is capped at 50 by dropping the oldest row.
+    /// The list is capped at 50 by dropping the oldest row. Destroy is deferred, so rows dropped
+    /// earlier in the frame still count: the oldest row left is at childCount - 51.
     /// </summary>
     public void addMessage(GFriend.Msg_20_7_ body, int index)
     {
@@ -128,7 +129,7 @@ public class UISiLiao : MonoBehaviour
         obj.transform.localScale = new Vector3(1, 1, 1);
         if (listTransform.childCount > 50)
         {
-            Destroy(listTransform.GetChild(0).gameObject);
+            Destroy(listTransform.GetChild(listTransform.childCount - 51).gameObject);
         }
     }
 

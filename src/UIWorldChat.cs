@@ -136,7 +136,7 @@ public class UIWorldChat : IWindowHandler
 		if (list != null) {
 			if (listFamilyTransform.childCount > list.Count) {
 				for (int j=0; j<listFamilyTransform.childCount-list.Count; j++) {
-					GameObject obj = listFamilyTransform.GetChild (j).gameObject;
+					GameObject obj = listFamilyTransform.GetChild (list.Count + j).gameObject;
 					Destroy (obj);
 				}
 			}
@@ -159,9 +159,10 @@ public class UIWorldChat : IWindowHandler
 	{
 		List<game.GFriend.Msg_20_7_> list = Game.role.worldLiaoList;
 		if (list != null) {
-			if (listLabaTransform.childCount > list.Count) {
-				for (int j=0; j<listLabaTransform.childCount - list.Count; j++) {
-					GameObject obj = listLabaTransform.GetChild (j).gameObject;
+			int count = list.FindAll (m => m.uid > 1000000 && !m.tell.EndsWith ("】")).Count;
+			if (listLabaTransform.childCount > count) {
+				for (int j=0; j<listLabaTransform.childCount - count; j++) {
+					GameObject obj = listLabaTransform.GetChild (count + j).gameObject;
 					Destroy (obj);
 				}
 			}
@@ -190,7 +191,7 @@ public class UIWorldChat : IWindowHandler
 		Game.role.labaNoSeeNum = 0;
 		if (list != null && listTransform.childCount > list.Count) {
 			for (int j=0; j<listTransform.childCount-list.Count; j++) {
-				GameObject obj = listTransform.GetChild (j).gameObject;
+				GameObject obj = listTransform.GetChild (list.Count + j).gameObject;
 				Destroy (obj);
 			}
 		}

@@ -392,7 +392,7 @@ on 10/15 -> 10/15 tis ""管家小悠为您服务"""))
 	{
 		using (Session session = Session.LoggedIn(@"
 on 10/67 -> 10/67 {""roles"":[{""uid"":8,""name"":""Bob"",""level"":5},{""uid"":7,""name"":""Ann"",""level"":3},{""uid"":9,""name"":""Cid""},{""uid"":0}]}
-on 10/68 -> 10/2 {""role"":{""uid"":8,""name"":""Bob""}}
+on 10/68 -> 10/2 {""role"":{""uid"":8,""name"":""Bob""},""friends"":[{""uid"":11,""name"":""T1""},{""uid"":12,""name"":""T2""},{""uid"":13,""name"":""T3""},{""uid"":14,""name"":""T4""},{""uid"":1000025,""name"":""G1""}]}
 on 10/68 -> 10/68 {""tips"":""切换成功""}"))
 		{
 			session.Run("call MainScene/Camera/UI/MainMenu ClickOnInfo", "wait 1", "call UIInfo/Camera/UI/MainInfo ClickOnChangeRole", "wait 2");
@@ -409,6 +409,7 @@ on 10/68 -> 10/68 {""tips"":""切换成功""}"))
 			Assert.Equal(8, ((game.GUser.Msg_10_68)session.Received(10, 68)[0].Body).uid);
 			Assert.Null(UnityEngine.GameObject.Find("UIInfo"));
 			Assert.Contains("lab_name label=\"Bob\"", session.Show("MainScene"));
+			Assert.Contains("\"T1\"", session.Show("MainScene/Camera/UI/UIFriend"));
 		}
 	}
 }

@@ -120,6 +120,7 @@ on 30/13 -> 30/13 tis ""level rules""
 			Assert.Contains("lab_num label=\"1\"", session.Show(Page + "/familyMsgTips/askNoSeeObj"));
 
 			session.Run("call " + Page + " ClickOnBut3", "wait 1");
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(session.Show(Page + "/panel3"), "\"Dan\""));
 			session.Server.Push("lobby", @"30/5 {""add"":{""uid"":11,""name"":""Eve""}}");
 			session.Run("wait 5");
 			Assert.Contains("lab_name label=\"Eve\"", session.Show(Page + "/panel3"));
@@ -145,6 +146,21 @@ on 30/7 -> 30/7 {""chat"":{""uid"":7,""name"":""Ann"",""tell"":""hello""}}
 			session.Server.Push("lobby", @"30/7 {""chat"":{""uid"":8,""name"":""Bob"",""tell"":""yo""}}");
 			session.Run("wait 5");
 			Assert.Contains("lab_num label=\"1\"", session.Show(Page + "/familyMsgTips/chatNoSeeObj"));
+		}
+	}
+
+	[Fact]
+	public void ChatThatCameBeforeTheChatTabFirstOpensShowsOnce()
+	{
+		using (Session session = Session.LoggedIn(FamilyIcon + OwnFamily))
+		{
+			session.Run(Icon7, "wait 2");
+			session.Server.Push("lobby", @"30/7 {""chat"":{""uid"":8,""name"":""Bob"",""tell"":""yo""}}");
+			session.Run("wait 5", "call " + Page + " ClickOnBut1", "wait 1");
+			string chat = session.Show(Page + "/panel1");
+
+			Assert.Matches("\"hi all\"(.|\n)*\"yo\"", chat);
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(chat, "\"yo\""));
 		}
 	}
 

@@ -40,6 +40,17 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 		return GameObject.Find(list).transform.GetChild(index).gameObject;
 	}
 
+	/// <summary>Script lines that answer the main scene's 10/39 with n messages, reply formatted with i.</summary>
+	static string History(int n, string reply)
+	{
+		return string.Concat(Enumerable.Range(0, n).Select(i => "on 10/39 -> " + string.Format(reply, i) + "\n"));
+	}
+
+	static int Count(string screen, string text)
+	{
+		return screen.Split(text).Length - 1;
+	}
+
 	[Fact]
 	public void J56_FriendListsShowMyAndRecommendedFriendsAndFollowTheRefresh()
 	{
@@ -57,6 +68,19 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 			Assert.Matches("\"T2\"(.|\n)*\"T1\"(.|\n)*\"T[34]\"(.|\n)*\"T[34]\"", recommended);
 			Assert.Contains("\"T5\"", refreshed);
 			Assert.DoesNotContain("\"T2\"", refreshed);
+		}
+	}
+
+	[Fact]
+	public void J56_SwitchingTabsWhileRowsAreStillAddedShowsOnlyTheNewTab()
+	{
+		using (Session session = Open(""))
+		{
+			session.Run("call " + Friends + " ClickOnTuiFriend", "call " + Friends + " ClickOnMyFriend", "wait 3");
+			string mine = session.Show(Friends);
+
+			Assert.Contains("\"F2\"", mine);
+			Assert.DoesNotContain("\"T1\"", mine);
 		}
 	}
 
@@ -185,6 +209,23 @@ on 20/7 -> 20/7 {""uid"":1000022,""name"":""F2"",""type"":200,""tell"":""hi F2""
 	}
 
 	[Fact]
+	public void J63_AfterTheHistoryIsTrimmedReopeningThePrivateTabShowsItsMessagesOnce()
+	{
+		string chats = string.Join(",", Enumerable.Range(0, 50).Select(i => "{\"uid\":1000031,\"name\":\"Cat\",\"type\":10,\"tell\":\"p" + i + "\"}"));
+		using (Session session = Open("on 20/8 -> 20/8 {\"chats\":[" + chats + "]}"))
+		{
+			session.Run("call MainScene/Camera/UI/SiLiaoObj ClickOnSiLiao", "wait 3");
+			session.Server.Push("lobby", @"20/7 {""uid"":1000031,""name"":""Cat"",""type"":10,""tell"":""new""}");
+			session.Run("wait 3", "call UIWorldChat/obj_title1 ClickOnTitle1", "call UIWorldChat/obj_title4 ClickOnTitle4", "wait 3");
+			string list = session.Show(SiLiao + "/listTransform");
+
+			Assert.Contains("label=\"p6\"", list);
+			Assert.DoesNotContain("label=\"p5\"", list);
+			Assert.Equal(1, Count(list, "label=\"new\""));
+		}
+	}
+
+	[Fact]
 	public void J64_ServerButtonsOnASystemRowSendTheirLabels()
 	{
 		using (Session session = Open(@"
@@ -284,6 +325,38 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 	}
 
 	[Fact]
+	public void J69_AfterTheHistoryIsTrimmedReopeningTheAllTabShowsItsMessagesOnce()
+	{
+		using (Session session = Open(History(95, @"20/7 {{""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""w{0}""}}")))
+		{
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3");
+			session.Server.Push("lobby", @"20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""new""}");
+			session.Run("wait 3", "call UIWorldChat/obj_title2 ClickOnTitle2", "call UIWorldChat/obj_title1 ClickOnTitle1", "wait 3");
+			string list = session.Show("UIWorldChat/listTransform");
+
+			Assert.Contains("label=\"w6\"", list);
+			Assert.DoesNotContain("label=\"w5\"", list);
+			Assert.Equal(1, Count(list, "label=\"new\""));
+		}
+	}
+
+	[Fact]
+	public void J69_ReopeningTheHornTabAfterTheHistoryIsTrimmedShowsOnlyItsHornMessages()
+	{
+		using (Session session = Open(History(6, @"20/7 {{""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""h{0}""}}")
+			+ History(89, @"20/7 {{""uid"":5,""name"":""Sys"",""type"":100,""tell"":""s{0}""}}")))
+		{
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat/obj_title2 ClickOnTitle2");
+			session.Server.Push("lobby", @"20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""h6""}");
+			session.Run("wait 3", "call UIWorldChat/obj_title1 ClickOnTitle1", "call UIWorldChat/obj_title2 ClickOnTitle2", "wait 3");
+			string list = session.Show("UIWorldChat/listLabaTransform");
+
+			Assert.Equal(1, Count(list, "label=\"h6\""));
+			Assert.DoesNotContain("label=\"h5\"", list);
+		}
+	}
+
+	[Fact]
 	public void J70_TheHornButtonAsksForTheRulesAndTheCountFollowsBalanceUpdates()
 	{
 		using (Session session = Open(@"
@@ -332,6 +405,22 @@ on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""
 	}
 
 	[Fact]
+	public void J72_AfterTheFamilyHistoryIsTrimmedReopeningTheFamilyTabShowsItsMessagesOnce()
+	{
+		using (Session session = Open(History(50, @"20/16 {{""msg"":{{""uid"":1000041,""name"":""Dan"",""tell"":""f{0}""}}}}")))
+		{
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat/obj_title3 ClickOnTitle3");
+			session.Server.Push("lobby", @"20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""new""}}");
+			session.Run("wait 3", "call UIWorldChat/obj_title1 ClickOnTitle1", "call UIWorldChat/obj_title3 ClickOnTitle3", "wait 3");
+			string list = session.Show("UIWorldChat/listFamilyTransform");
+
+			Assert.Contains("label=\"f6\"", list);
+			Assert.DoesNotContain("label=\"f5\"", list);
+			Assert.Equal(1, Count(list, "label=\"new\""));
+		}
+	}
+
+	[Fact]
 	public void J73_AMiniMessageShowsInTheGameScene()
 	{
 		using (Session session = Open(@"
@@ -362,6 +451,21 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""lucky"",""hb
 			Assert.Equal(10002, sent.hongbao);
 			Assert.Contains("lab_hbTell label=\"lucky\"", row);
 			Assert.DoesNotContain("lab_message", row);
+		}
+	}
+
+	[Fact]
+	public void J74_ARedPacketOf100SharesOrAnAmountPastTheIntIsNotSent()
+	{
+		using (Session session = Open(""))
+		{
+			session.Run("call MainScene/Camera/UI/LowWorldChat ClickOnLaba", "wait 3", "call UIWorldChat ClickOnBiaoQing",
+				"call UIBiaoQing/listPTTran/biaoqing3 ClickOnBiaoQing", "wait 3",
+				"type UIHongBaoSet/vInput 100", "type UIHongBaoSet/nInput 100", "call UIHongBaoSet ClickOnOK", "wait 1",
+				"type UIHongBaoSet/vInput 30000000", "type UIHongBaoSet/nInput 2", "call UIHongBaoSet ClickOnOK", "wait 3");
+
+			Assert.Empty(session.Received(20, 7));
+			Assert.NotNull(GameObject.Find("UIHongBaoSet"));
 		}
 	}
 
