@@ -68,6 +68,7 @@ public class GameInfoButManager : MonoBehaviour, ABLoadHandler
 
     /// <summary>
     /// Only bundle "zt" is handled; the prefab is looked up by the animation name from the message.
+    /// With no bundle or no such animation the manager deletes itself.
     /// </summary>
     public void LoadFinish(AssetBundle ab, string name) {
         Debug.Log(">>>>>>LoadFinish>>>>>>>>1>>>>" + ab + "," + name);
@@ -90,6 +91,10 @@ public class GameInfoButManager : MonoBehaviour, ABLoadHandler
                     }
                 }
             }
+        }
+        if (moveObj == null)
+        {
+            Destroy(gameObject);
         }
     }
 

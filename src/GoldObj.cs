@@ -10,6 +10,7 @@ public class GoldObj : MonoBehaviour
 
     private int showAdd = 0;
     private int addGold = 0;
+    private Color? addColor = null;
 	/// <summary>
 	/// Picks the icon for the currency shown: texture 10 for gold, 8 when type is 1.
 	/// </summary>
@@ -74,7 +75,7 @@ public class GoldObj : MonoBehaviour
 
     /// <summary>
     /// Calls during an animation restart the float and sum their amounts: +50 then -20 credits 30
-    /// once. The red colour set for a negative amount is never reset.
+    /// once. A negative amount is shown in red, others in the label's own colour.
     /// </summary>
     public void ShowAddGold(int gold)
     {
@@ -82,6 +83,8 @@ public class GoldObj : MonoBehaviour
         lab_addGold.gameObject.SetActive(true);
         lab_addGold.transform.localPosition = new Vector3(0, 0, 0);
         lab_addGold.text = "+" + gold;
+        if (addColor == null) addColor = lab_addGold.color;
+        lab_addGold.color = addColor.Value;
         if (gold < 0)
         {
             lab_addGold.text = gold+"";

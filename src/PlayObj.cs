@@ -408,7 +408,7 @@ public class PlayObj : MonoBehaviour
 
 	/// <summary>
 	/// Always stores cards; while earlier cards are shown they are drawn only after more than 10
-	/// seconds, which also ends that view.
+	/// seconds, which also ends that view and clears its cards.
 	/// </summary>
 	public void chuPai(List<int> cards)
 	{
@@ -419,8 +419,9 @@ public class PlayObj : MonoBehaviour
 		}
 		else if ((int)((DateTime.Now.Ticks - this.beforSeeTime) / 10000000L) > 10)
 		{
-			this.doChuPai(cards);
 			this.bSeeBefor = false;
+			this.clearPai(false);
+			this.doChuPai(cards);
 		}
 	}
 

@@ -291,7 +291,7 @@ public class UIGameAI{
             {
 
                 int curi = room.list[i];
-                if (!retCards.Contains(curi))
+                if (retCards.FindAll(c => c == curi).Count < room.list.FindAll(c => c == curi).Count)
                 {
 
                     retCards.Add(curi);
@@ -325,8 +325,7 @@ public class UIGameAI{
 									}
 							}
 					}
-            // These point cards are added without a count check, so the result can exceed the led
-            // count.
+            // Point cards go first while the partner is winning, up to the led count.
             if (bOtherFen)
             {
 
@@ -343,6 +342,11 @@ public class UIGameAI{
                     {
 
                         retCards.Add(curi);
+                        if (retCards.Count >= firstChuList.Count)
+                        {
+
+                            return retCards;
+                        }
                     }
                 }
             }
@@ -464,8 +468,8 @@ public class UIGameAI{
                 for (int i = 0; i < firstChuList.Count; i++)
                 {
 
-                    // Card values use base 100 elsewhere; this tests the remainder modulo 10.
-                    if (firstChuList[i] % 10 == 13)
+                    // The rank is the remainder modulo 100, e.g. 213 is the 13 of suit 2.
+                    if (firstChuList[i] % 100 == 13)
                     {
 
                         bChuHaveBalls = true;
@@ -497,7 +501,7 @@ public class UIGameAI{
                         for (int j = sameHuaCards.Count - 1; j > 0; j--)
                         {
 
-                            curCard = sameHuaCards[i];
+                            curCard = sameHuaCards[j];
                             if (!retCards.Contains(curCard))
                             {
 

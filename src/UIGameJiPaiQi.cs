@@ -103,11 +103,12 @@ public class UIGameJiPaiQi : MonoBehaviour {
 				return changeNum;
 		}
 		/// <summary>
-		/// Maps "0" to 2 and "1" to 1, so only labels showing 0 or 1 contribute to the sum.
+		/// Maps "0" or an empty label (zero left) to 2 and "1" to 1, so only labels showing 0 or 1
+		/// contribute to the sum.
 		/// </summary>
 		private int getNumByLeble(UILabel lab){
 				string text = lab.text;
-				if(text == "0"){
+				if(text == "0" || text == ""){
 						return 2;
 				}else if(text == "1"){
 						return 1;

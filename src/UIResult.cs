@@ -148,8 +148,7 @@ public class UIResult : MonoBehaviour
 							things++;
 						}
 						// things gains 100 only when the last six rows are all wins and none has
-						// the hundreds digit set; the loop reaches Count - 7 + 1, so the check at
-						// Count - 7 is never hit.
+						// the hundreds digit set; the check is on the loop's last row, Count - 6.
 						if (Game.role.roleJiLu.jilvs.Count >= 6)
 						{
 							for (int i = Game.role.roleJiLu.jilvs.Count - 1; i > Game.role.roleJiLu.jilvs.Count - 7; i--)
@@ -159,7 +158,7 @@ public class UIResult : MonoBehaviour
 								{
 									break;
 								}
-								if (i == Game.role.roleJiLu.jilvs.Count - 7)
+								if (i == Game.role.roleJiLu.jilvs.Count - 6)
 								{
 									things += 100;
 								}

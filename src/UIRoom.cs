@@ -134,8 +134,8 @@ public class UIRoom : MonoBehaviour {
     /// </summary>
     /// <param name="body"></param>
     public void reconnRoom(Msg_50_15_ body) {
-        // The room may be null when reconnection fails; init then treats it like a failed quick
-        // join, and the lines after this block still read body.room.
+        // The room may be null when reconnection fails; the lines after this block then read
+        // body.room only where it is set.
         if (body.room != null) {
             init(3, body.room);
             setVSPlay();
@@ -154,7 +154,7 @@ public class UIRoom : MonoBehaviour {
         // Up to and including state 4, with no more than 25 cards in hand, the player is still in
         // trump bidding or bottom snatching, so the bid menu comes back; state 4 puts it in its
         // second mode.
-        if (body.room.gameState <= 4 && body.mycards.Count <= 25) {
+        if (body.room != null && body.room.gameState <= 4 && body.mycards.Count <= 25) {
             xianMenu.SetActive(true);
             XianMenu menu = xianMenu.GetComponent<XianMenu>();
             menu.init();
@@ -202,7 +202,7 @@ public class UIRoom : MonoBehaviour {
                     if (chu.lenTime >= 0) {
                         play.clock.SetActive(true);
                         play.clock.GetComponent<Clock>().init(chu.lenTime);
-                        if (chu.uid == Game.role.roleObj.uid && body.room.gameState == 5 && list.Count > 0) {
+                        if (chu.uid == Game.role.roleObj.uid && body.room != null && body.room.gameState == 5 && list.Count > 0) {
                             but_chupai.SetActive(true);
                             but_chupai.GetComponent<UIButton>().isEnabled = false;
                             bChuPaiTiShi = false;
@@ -288,11 +288,11 @@ public class UIRoom : MonoBehaviour {
             but_ready.SetActive(true);
             but_change.transform.localPosition = new Vector3(-140, 0);
             but_change.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
-			// With at least three players seated the ready button is enabled, and showReadyTime
-			// lets Update enable it again after 3 seconds.
+			// With at least three players seated the ready button is disabled, and showReadyTime
+			// lets Update enable it after 3 seconds.
 			if (mRoom.roles.Count >= 3)
 			{
-				but_ready.GetComponent<UIButton>().isEnabled = true;
+				but_ready.GetComponent<UIButton>().isEnabled = false;
 				showReadyTime = 3;
 			}
         }

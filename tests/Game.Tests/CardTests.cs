@@ -163,6 +163,36 @@ on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":
 	}
 
 	[Fact]
+	public void HintGivesThePartnersTrickOnlyAsManyPointCardsAsWereLed()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":9,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":9,""nextUid"":10,""clear"":1,""cards"":[107,107],""biger"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""cards"":[103,103],""time"":20}
+"))
+		{
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 1");
+
+			Assert.Equal(new[] { 105, 110 }, System.Linq.Enumerable.OrderBy(((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards, c => c));
+		}
+	}
+
+	[Fact]
+	public void HintShortInTheLedSuitMakesUpWithTheLowestPair()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/4 {""cards"":[303,404,404,403,403,204,204,203,203],""gameState"":5}
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[309,308,307],""biger"":1,""time"":20}
+"))
+		{
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 1");
+
+			Assert.Equal(new[] { 203, 203, 303 }, System.Linq.Enumerable.OrderBy(((game.AlteRix.Msg_60_8)session.Received(60, 8)[0].Body).cards, c => c));
+		}
+	}
+
+	[Fact]
 	public void TableChatAndEmotesAreSentAndShownAtTheSeat()
 	{
 		using (Session session = AtTable(@"
@@ -248,6 +278,22 @@ on 60/8 -> 60/20 {""results"":[{""uid"":7,""cards"":[203],""addDou"":200,""addJi
 	}
 
 	[Fact]
+	public void ASeventhWinInARowMarksTheRecordsRow()
+	{
+		using (Session session = Playing(Result + @"
+on 10/60 -> 10/60 {""jilu"":{""jilvs"":[{""win"":1},{""win"":1},{""win"":1},{""win"":1},{""win"":1},{""win"":1}]}}
+"))
+		{
+			session.Run("call " + UI + " ClickOnJiLu", "wait 1", "call UIRoleJiLu ClickOnClose", "wait 1");
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai");
+			ShowResult(session);
+
+			session.Run("call " + UI + " ClickOnJiLu", "wait 1");
+			Assert.Contains("spx_qilian", session.Show("UIRoleJiLu/tran_list/jilu0"));
+		}
+	}
+
+	[Fact]
 	public void RatingAPlayerSendsItAndBeingRatedShowsATip()
 	{
 		using (Session session = Playing(Result))
@@ -307,6 +353,31 @@ on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":
 
 			session.Run("call " + UI + " ReleaseOnBefor", "wait 1");
 			Assert.DoesNotContain("he6", session.Show(UI + "/tran_role1"));
+		}
+	}
+
+	[Fact]
+	public void APlayMoreThanTenSecondsIntoTheLastTrickViewReplacesIt()
+	{
+		using (Session session = Playing(@"
+on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
+on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
+on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""cards"":[203],""time"":20}
+on 60/8 -> 60/8 {""uid"":8,""nextUid"":9,""cards"":[206],""time"":20}
+on 60/8 -> 60/8 {""uid"":9,""nextUid"":10,""cards"":[204],""time"":20}
+on 60/8 -> 60/8 {""uid"":10,""nextUid"":8,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
+"))
+		{
+			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 3");
+			session.Run("call " + UI + " PressOnBefor", "wait 1");
+			// the view's 10 seconds are real time
+			System.Threading.Thread.Sleep(11000);
+			session.Server.Push("room", "60/8 {\"uid\":8,\"nextUid\":9,\"cards\":[207],\"time\":20}");
+			session.Run("wait 1");
+
+			string seat = session.Show(UI + "/tran_role1/chuList");
+			Assert.Contains("spx_num sprite=he7", seat);
+			Assert.DoesNotContain("he6", seat);
 		}
 	}
 

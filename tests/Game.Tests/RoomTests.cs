@@ -275,6 +275,20 @@ on 50/23 -> 50/23 {""gameType"":3}"))
 	}
 
 	[Fact]
+	public void AReconnectReplyWithNoRoomKeepsTheTable()
+	{
+		using (Session session = AtTable(Table + "on 50/14 -> 50/15 {\"chus\":[{\"uid\":8,\"lenTime\":10}]}"))
+		{
+			UIRoom.game.socket.close();
+			System.Threading.Thread.Sleep(8000);
+			session.Run("wait 5");
+
+			Assert.Single(session.Received(50, 14));
+			Assert.Contains("lab_time label=\"10\"", session.Show(Seats + "1"));
+		}
+	}
+
+	[Fact]
 	public void AcceptingARoomInvitationJoinsTheFriendsRoom()
 	{
 		using (Session session = Session.LoggedIn(@"
