@@ -349,9 +349,16 @@ on 20/1 -> 20/1 {""role"":{""uid"":8,""name"":""Bob""}}
 		{
 			string url = "http://127.0.0.1:" + session.Server.HttpPort + "/img?h=a/";
 			session.Server.Load("on 20/1 -> 20/1 {\"role\":{\"uid\":8,\"name\":\"Bob\",\"wxHeadUrl\":\"" + url + "132\"}}\nhttp h=a/0 -> big");
-			session.Run(Icon7, "wait 2", "call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther/tran_head/prefab_head(Clone) ClickOnHead", "wait 10");
+			session.Run(Icon7, "wait 2", "call " + Bob + " ClickOnHead", "wait 2", "call UISeeOther/tran_head/prefab_head(Clone) ClickOnHead");
 
-			Assert.Contains("texObj texture=" + url + "0", session.Show("UISeeWXHead"));
+			// The download runs in real time: a new process's first one can take a second.
+			string screen = "";
+			for (int i = 0; i < 100 && !screen.Contains("texObj texture="); i++)
+			{
+				session.Run("wait 1");
+				screen = session.Show("UISeeWXHead");
+			}
+			Assert.Contains("texObj texture=" + url + "0", screen);
 		}
 	}
 }
