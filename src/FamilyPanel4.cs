@@ -43,7 +43,7 @@ public class FamilyPanel4 : MonoBehaviour
 
         // The unseen tail is appended on top of the rows init already built. The tab's first
         // opening runs before Start, whose init adds the unseen requests itself.
-        if (started && Game.role.familyAskNoSeeNum <= Game.role.family.adds.Count)
+        if (started && Game.role.family != null && Game.role.familyAskNoSeeNum <= Game.role.family.adds.Count)
         {
             for (int i = Game.role.family.adds.Count - Game.role.familyAskNoSeeNum; i < Game.role.family.adds.Count; i++)
             {

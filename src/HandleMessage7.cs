@@ -1265,8 +1265,11 @@ public partial class HandleMessage:MonoBehaviour
            // Platform 30 reports uid and level to the Android activity through JNI.
            if (Game.plamId == 30)
             {
-                AndroidJavaObject up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-                up.GetStatic<AndroidJavaObject>("currentActivity").Call("uniSubmitRoleData", Game.role.roleObj.uid, Game.role.roleLevel);
+                using (AndroidJavaObject up = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+                using (AndroidJavaObject activity = up.GetStatic<AndroidJavaObject>("currentActivity"))
+                {
+                    activity.Call("uniSubmitRoleData", Game.role.roleObj.uid, Game.role.roleLevel);
+                }
             }
         }
     }

@@ -13,14 +13,24 @@ public class LoadingManager : MonoBehaviour
 
     private int key;
 
+    /// <summary>
+    /// The spinner's place beside the tips, put back when tips follow a call without them.
+    /// </summary>
+    private Vector3 tipsPosition;
+
+    void Awake()
+    {
+        tipsPosition = loading.transform.localPosition;
+    }
+
     void Start()
     {
 
     }
 
     /// <summary>
-    /// Resets the timeout on each call. An empty tip hides the backdrop and centres the spinner. A
-    /// time of 0 or below keeps the 5 second default.
+    /// Resets the timeout on each call. An empty tip hides the backdrop and centres the spinner, and
+    /// a tip shows them as the prefab has them. A time of 0 or below keeps the 5 second default.
     /// </summary>
     private void init(int keys, string tips , int time)
     {
@@ -43,6 +53,11 @@ public class LoadingManager : MonoBehaviour
         {
             tex_bg.enabled = false;
             loading.transform.localPosition = new Vector3(0, 0,0);
+        }
+        else
+        {
+            tex_bg.enabled = true;
+            loading.transform.localPosition = tipsPosition;
         }
 
         loadTime = 5;

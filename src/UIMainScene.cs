@@ -487,12 +487,9 @@ public class MainScene : MonoBehaviour
         setRoleExp();
         if (Game.version>Game.role.curSevVersion)
         {
-            if (Game.plamId<10)
+            if (Game.plamId<10 || Game.plamId >= 20)
             {
-                if (Game.plamId >= 20)
-                {
-                    obj_moregame.SetActive(false);
-                }
+                obj_moregame.SetActive(false);
             }
         }
         HandleMessage.SendEnterMainScene();

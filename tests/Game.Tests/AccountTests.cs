@@ -48,6 +48,8 @@ public class AccountTests
 			Assert.Equal(5, login.rand);
 			Assert.Equal(20, login.plamId);
 			Assert.Contains("lab_name label=\"Ann\"", session.Show("MainScene"));
+			// the server's version (0) is older than the build's: the more-games entry is hidden
+			Assert.Contains("no active object", session.Show("MainScene/Camera/UI/obj_moregame"));
 		}
 	}
 
