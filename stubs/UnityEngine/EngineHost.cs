@@ -219,11 +219,7 @@ namespace UnityEngine
                     if (words[i] == "inactive") inactive.Add(go);
                     else if (words[i] == "empty") go.empty = true;
                     else if (words[i].Contains("=")) fields.Add(new KeyValuePair<GameObject, string>(go, words[i]));
-                    else
-                    {
-                        Type type = ComponentType(words[i]);
-                        added.Add(go.FindComponent(type) ?? Add(go, type, false));
-                    }
+                    else added.Add(go.FindComponent(ComponentType(words[i])) ?? Add(go, ComponentType(words[i]), false));
                 }
             }
             foreach (KeyValuePair<GameObject, string> field in fields) SetField(root, field.Key, field.Value);

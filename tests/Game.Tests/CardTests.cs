@@ -332,16 +332,19 @@ on 10/60 -> 10/60 {""jilu"":{""jilvs"":[{""win"":1},{""win"":1},{""win"":1},{""w
 		}
 	}
 
-	[Fact]
-	public void HoldingLastTrickShowsTheFinishedTrick()
-	{
-		using (Session session = Playing(@"
+	/// <summary>Dan leads, Ann plays the hint, Bob and Cid follow: the trick that Dan's next lead finishes.</summary>
+	const string Trick = @"
 on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
 on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
 on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""cards"":[203],""time"":20}
 on 60/8 -> 60/8 {""uid"":8,""nextUid"":9,""cards"":[206],""time"":20}
 on 60/8 -> 60/8 {""uid"":9,""nextUid"":10,""cards"":[204],""time"":20}
-on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
+";
+
+	[Fact]
+	public void HoldingLastTrickShowsTheFinishedTrick()
+	{
+		using (Session session = Playing(Trick + @"on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
 "))
 		{
 			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 3");
@@ -359,13 +362,7 @@ on 60/8 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[210],""biger"":
 	[Fact]
 	public void APlayMoreThanTenSecondsIntoTheLastTrickViewReplacesIt()
 	{
-		using (Session session = Playing(@"
-on 60/4 -> 60/8 {""uid"":0,""nextUid"":10,""clear"":1,""time"":20}
-on 60/4 -> 60/8 {""uid"":10,""nextUid"":7,""clear"":1,""cards"":[205],""biger"":1,""time"":20}
-on 60/8 -> 60/8 {""uid"":7,""nextUid"":8,""cards"":[203],""time"":20}
-on 60/8 -> 60/8 {""uid"":8,""nextUid"":9,""cards"":[206],""time"":20}
-on 60/8 -> 60/8 {""uid"":9,""nextUid"":10,""cards"":[204],""time"":20}
-on 60/8 -> 60/8 {""uid"":10,""nextUid"":8,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
+		using (Session session = Playing(Trick + @"on 60/8 -> 60/8 {""uid"":10,""nextUid"":8,""clear"":1,""cards"":[210],""biger"":1,""time"":20}
 "))
 		{
 			session.Run("call " + UI + "/but_tishi ClickOnTiShi", "call " + UI + "/but_chupai ClickOnChuPai", "wait 3");
