@@ -20,7 +20,7 @@ public class ActEveryTask : AbstractActivity
         {
             game.Task myTask = msgEveryTask.tasks[i];
 
-            GameObject uiTask = Instantiate(TaskObjPrefab) as GameObject;
+            GameObject uiTask = Instantiate(TaskObjPrefab);
             uiTask.transform.parent = listTran;
 			uiTask.transform.localScale = new Vector3 (0.8f, 0.8f, 1);
             if (uiTask != null)

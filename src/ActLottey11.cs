@@ -185,7 +185,7 @@ public class ActLottey11 : AbstractActivity
 
 					// The wheel stops only once speed is at most 70 and the truncated angle equals
 					// stopZ. Otherwise it keeps turning and tries again on a later pass.
-					if (initSpeed<=70 && (int)ret==(int)stopZ)
+					if (initSpeed<=70 && (int)ret==stopZ)
 					{
 						isRun = false;
 						pa_but.GetComponent<BoxCollider>().enabled = true;

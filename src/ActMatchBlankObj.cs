@@ -81,12 +81,12 @@ public class ActMatchBlankObj : MonoBehaviour,LenTimeHandler
 			// isBaoMing 1 means already signed up, so the sign-up button is disabled.
 			if(matchObj.isBaoMing ==1)
 			{
-				((BoxCollider)tran_but.GetComponent<BoxCollider>()).enabled = false;
+				tran_but.GetComponent<BoxCollider>().enabled = false;
 				tran_but.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled,true);
 				lab_but.gameObject.SetActive(true);
 				lab_but.text = "已报名";
 			}else{
-				((BoxCollider)tran_but.GetComponent<BoxCollider>()).enabled = true;
+				tran_but.GetComponent<BoxCollider>().enabled = true;
 				tran_but.GetComponent<UIButton>().SetState(UIButtonColor.State.Normal,true);
 				lab_but.gameObject.SetActive(false);
 				obj_baoming.SetActive(true);
@@ -102,12 +102,12 @@ public class ActMatchBlankObj : MonoBehaviour,LenTimeHandler
 			// While the match runs, only players who signed up can press the go button.
 			if(matchObj.isBaoMing == 1)
 			{
-				((BoxCollider)tran_but.GetComponent<BoxCollider>()).enabled = true;
+				tran_but.GetComponent<BoxCollider>().enabled = true;
 				tran_but.GetComponent<UIButton>().SetState(UIButtonColor.State.Normal,true);
 				lab_but.text = "前往";
 			}else{
 				lab_but.text = "未报名";
-				((BoxCollider)tran_but.GetComponent<BoxCollider>()).enabled = false;
+				tran_but.GetComponent<BoxCollider>().enabled = false;
 				tran_but.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled,true);
 			}
 		}

@@ -41,7 +41,7 @@ public class RoleDaDangObj : MonoBehaviour
         Transform tran = tran_head.Find("headObj");
         if (tran == null)
         {
-            headObj = (GameObject)Instantiate(obj_headPrefab);
+            headObj = Instantiate(obj_headPrefab);
             headObj.transform.parent = tran_head;
             headObj.name = "headObj";
         }else

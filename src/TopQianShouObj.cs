@@ -47,13 +47,13 @@ public class TopQianShouObj : MonoBehaviour {
 		// Heads from an earlier init are removed, as the stars below are reused.
 		NGUITools.DestroyChildren(tran_head1);
 		NGUITools.DestroyChildren(tran_head2);
-		GameObject head1 = (GameObject)GameObject.Instantiate (prefab_head);
+		GameObject head1 = GameObject.Instantiate (prefab_head);
 		head1.transform.parent = tran_head1;
 		head1.GetComponent<HeadObj> ().init (qianshou.uid1, qianshou.sex1, qianshou.head1, qianshou.vipLevel1, "mainheadbg", qianshou.wxHeadUrl1, qianshou.headbg1);
 		head1.transform.localScale = new Vector3(1,1,1);
 		head1.transform.localPosition = new Vector3(0,0,0);
 
-		GameObject head2 = (GameObject)GameObject.Instantiate (prefab_head);
+		GameObject head2 = GameObject.Instantiate (prefab_head);
 		head2.transform.parent = tran_head2;
 		head2.GetComponent<HeadObj> ().init (qianshou.uid2, qianshou.sex2, qianshou.head2, qianshou.vipLevel2, "mainheadbg", qianshou.wxHeadUrl2, qianshou.headbg2);
 		head2.transform.localScale = new Vector3(1, 1, 1);
@@ -86,7 +86,7 @@ public class TopQianShouObj : MonoBehaviour {
 			{
 				starObj = tran.gameObject;
 			}else{
-				starObj = (GameObject)GameObject.Instantiate(prefab_star);
+				starObj = GameObject.Instantiate(prefab_star);
 			}
 			starObj.name = "start"+i;
 			starObj.transform.parent = tranStarList;

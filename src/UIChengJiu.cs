@@ -114,7 +114,7 @@ public class UIChengJiu : MonoBehaviour {
 		if (type == 0 && old != null) {
 			GameObject.Destroy(old.gameObject);
 		}
-		GameObject obj = (GameObject)GameObject.Instantiate (prefab_cj);
+		GameObject obj = GameObject.Instantiate (prefab_cj);
 		obj.transform.parent = parent;
 		obj.transform.localScale = new Vector3(1, 1, 1);
 		obj.transform.localPosition = new Vector3(x, y, 0);

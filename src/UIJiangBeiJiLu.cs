@@ -26,7 +26,7 @@ public class UIJiangBeiJiLu : MonoBehaviour{
 			Transform tran = tran_list.Find(childName);
 			GameObject go = null;
 			if(tran == null){
-				go = (GameObject)GameObject.Instantiate(prefab_BeiJu);
+				go = GameObject.Instantiate(prefab_BeiJu);
 			}else{
 				go = tran.gameObject;
 			}

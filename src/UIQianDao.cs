@@ -80,7 +80,7 @@ public class UIQianDao : IWindowHandler{
 			Transform tran = listStartXY.Find(childName);
 			GameObject go = null;
 			if(tran == null){
-				go = (GameObject)GameObject.Instantiate(prefab_qiandao);
+				go = GameObject.Instantiate(prefab_qiandao);
 			}else{
 				go = tran.gameObject;
 			}

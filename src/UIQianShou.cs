@@ -35,7 +35,7 @@ public class UIQianShou : MonoBehaviour
 		NGUITools.DestroyChildren(tran_list);
 		for (int i = 0; i < data.tops.Count; i++)
 		{
-			GameObject obj = (GameObject)Instantiate(prefab_top);
+			GameObject obj = Instantiate(prefab_top);
 			obj.name = "top" + i;
 			obj.transform.parent = tran_list;
 			obj.GetComponent<TopQianShouObj>().init(data.tops[i], null);
@@ -61,7 +61,7 @@ public class UIQianShou : MonoBehaviour
 		lab_gameNum.text = data.qianshou.gameNum.ToString();
 
 		NGUITools.DestroyChildren(tran_head);
-		GameObject headObj = (GameObject)Instantiate(prefab_head);
+		GameObject headObj = Instantiate(prefab_head);
 		headObj.name = "headObj";
 		headObj.transform.parent = tran_head;
 		headObj.GetComponent<HeadObj>().init(other.uid, other.sex, other.head, other.vipLevel, "mainheadbg", other.wxHeadUrl, other.headbg);
@@ -73,7 +73,7 @@ public class UIQianShou : MonoBehaviour
 		int startVec = -30 * (data.qianshou.starNum - 1);
 		for (int i = 0; i < data.qianshou.starNum; i++)
 		{
-			GameObject starObj = (GameObject)Instantiate(prefab_star);
+			GameObject starObj = Instantiate(prefab_star);
 			starObj.name = "start" + i;
 			starObj.transform.parent = tranStarList;
 			starObj.transform.localScale = new Vector3(1, 1, 1);

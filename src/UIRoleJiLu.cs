@@ -26,7 +26,7 @@ public class UIRoleJiLu : MonoBehaviour
 		NGUITools.DestroyChildren(tran_list);
 		for (int i = jilu.jilvs.Count - 1; i >= 0; i--)
 		{
-			GameObject obj = (GameObject)Instantiate(prefab_jilu);
+			GameObject obj = Instantiate(prefab_jilu);
 			obj.name = "jilu" + (jilu.jilvs.Count - 1 - i);
 			obj.transform.parent = tran_list;
 			obj.GetComponent<RoleJiLuObj>().init(jilu.jilvs[i]);
@@ -45,7 +45,7 @@ public class UIRoleJiLu : MonoBehaviour
 		// daDanList too is oldest first, at most ten.
 		for (int i = daDanList.Count - 1; i >= 0; i--)
 		{
-			GameObject obj = (GameObject)Instantiate(prefab_daDang);
+			GameObject obj = Instantiate(prefab_daDang);
 			obj.transform.parent = tran_daDangList;
 			obj.GetComponent<RoleDaDangObj>().init(daDanList[i]);
 			obj.transform.localScale = new Vector3(1, 1, 1);

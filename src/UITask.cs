@@ -13,7 +13,7 @@ public class UITask : MonoBehaviour
 
 		for (int i=0; i<Game.role.taskList.Count; i++) {
 			game.Task logic = Game.role.taskList [i];
-			GameObject obj = Instantiate (TaskObjPrefab) as GameObject;
+			GameObject obj = Instantiate (TaskObjPrefab);
 			obj.transform.parent = listTran;
 			obj.transform.localScale = new Vector3 (1, 1, 1);
 			if (obj != null) {
