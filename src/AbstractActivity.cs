@@ -63,9 +63,9 @@ public abstract class AbstractActivity : MonoBehaviour,ActivityHandler,ButtonLis
 		}
 		// No countdown is created when lenTime is zero or negative.
 		if(lenTimeTran!=null && body.lenTime>0){
-			UILenTime obj = CommonUtils.copyPrefabObj(lenTimeTran,"lentime",true).GetComponent<UILenTime>();
-			obj.setTips("倒计时:{0}");
-			obj.setTime(body.lenTime); //设置倒计时时间
+			UILenTime lenTime = CommonUtils.copyPrefabObj(lenTimeTran,"lentime",true).GetComponent<UILenTime>();
+			lenTime.setTips("倒计时:{0}");
+			lenTime.setTime(body.lenTime); //设置倒计时时间
 		}
 		if(awardsTran!=null && body.awards.Count>0){
 			GoodListObj.showUI(awardsTran,130,body.awards);
@@ -76,9 +76,9 @@ public abstract class AbstractActivity : MonoBehaviour,ActivityHandler,ButtonLis
 	}
 
 	private void setGoButTran(string goBut){
-		ButtonObj obj = CommonUtils.copyPrefabObj(goButTran,"button",true).GetComponent<ButtonObj>();
-		obj.setBg(goBut);
-		obj.init(this,0);
+		ButtonObj button = CommonUtils.copyPrefabObj(goButTran,"button",true).GetComponent<ButtonObj>();
+		button.setBg(goBut);
+		button.init(this,0);
 	}
 
 	private void setMiniRank(int actId,MMiniRankObj mMiniRankObj){

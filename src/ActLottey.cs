@@ -34,8 +34,8 @@ public class ActLottey : AbstractActivity {
 
 	public override void readBody()
 	{
-		int actType = this.data.upType;
-		if (actType == 0)
+		int upType = this.data.upType;
+		if (upType == 0)
 		{
 			game.GActivity.MActLottey lottey = ProtoBuf.Serializer.deserialize<game.GActivity.MActLottey>(this.data.actbody);
 			for (int i = 0; i < lottey.goods.Count; i++)
@@ -52,10 +52,10 @@ public class ActLottey : AbstractActivity {
             obj_double.SetActive(false);
             setIsFree(lottey.isFree == 1);
 		}
-		else if (actType == 1)
+		else if (upType == 1)
 		{
             // upEvent must be 0 to 11. Each step is 30 degrees.
-            int[] ints = new int[] 
+            int[] slotAngles = new int[] 
             { 
                 0, 
                 30, 
@@ -70,7 +70,7 @@ public class ActLottey : AbstractActivity {
                 300,
                 330,
             };
-            int stopZ = ints[data.upEvent];
+            int stopZ = slotAngles[data.upEvent];
             msg = ProtoBuf.Serializer.deserialize<game.GActivity.MActLottey>(this.data.actbody);//转盘的奖励
 
             Debug.Log("_____actlottey___readbody_________stopZ:" + stopZ + ",stopIndex:" + data.upEvent);

@@ -86,8 +86,8 @@ public class ActLottey11 : AbstractActivity
 	/// </summary>
 	public override void readBody()
 	{
-		int actType = this.data.upType;
-		if (actType == 0)
+		int upType = this.data.upType;
+		if (upType == 0)
 		{
 			game.GActivity.MActLottey lottey = Serializer.deserialize<game.GActivity.MActLottey>(this.data.actbody);
 			for (int i = 0; i < lottey.goods.Count; i++)
@@ -104,12 +104,12 @@ public class ActLottey11 : AbstractActivity
 			obj_double.SetActive(false);
 			setIsFree(lottey.isFree==1);
 		}
-		else if (actType == 1)
+		else if (upType == 1)
 		{
 			isRun = true;
 			// upEvent indexes this table and must be 0 to 11. The angles step 30 degrees clockwise
 			// to -150, then jump to 180 and step down to 30.
-			int[] ints = new int[]
+			int[] slotAngles = new int[]
 			{
 				0,//1数字1
 				-30,//2数字2
@@ -124,7 +124,7 @@ public class ActLottey11 : AbstractActivity
                 60,//11数字11
                 30,//12数字12
             };
-			stopZ = ints[data.upEvent];
+			stopZ = slotAngles[data.upEvent];
 			// The deceleration window opens when the pointer comes near this angle.
 			eddSpeedZ = stopZ;
 			msg = Serializer.deserialize<game.GActivity.MActLottey>(this.data.actbody);//转盘的奖励
