@@ -16,8 +16,8 @@ public class ActMonthCard:AbstractActivity
 		//刷新界面
 		if (this.data.upType == 0)
 		{
-			MActMonthCard matchData=ProtoBuf.Serializer.deserialize<game.GActivity.MActMonthCard>(this.data.actbody);
-			showUI(matchData);
+			MActMonthCard cardData=ProtoBuf.Serializer.deserialize<game.GActivity.MActMonthCard>(this.data.actbody);
+			showUI(cardData);
 		}
 	}
 	
@@ -26,14 +26,14 @@ public class ActMonthCard:AbstractActivity
 	/// <summary>
 	/// 刷新ui列表
 	/// </summary>
-	void showUI(MActMonthCard matchData)
+	void showUI(MActMonthCard cardData)
 	{
 		// Clearing first keeps repeated updates from stacking duplicate rows.
 		NGUITools.DestroyChildren(listTran);
-		foreach(MMonthCardObj matchObj in matchData.months)
+		foreach(MMonthCardObj monthCard in cardData.months)
 		{
-			GameObject uiMatch= CommonUtils.copyPrefabObj(listTran,"ActMonthCardBlankObj",false,1);
-			uiMatch.GetComponent<ActMonthCardBlankObj>().init(this,matchObj);
+			GameObject cardRow= CommonUtils.copyPrefabObj(listTran,"ActMonthCardBlankObj",false,1);
+			cardRow.GetComponent<ActMonthCardBlankObj>().init(this,monthCard);
 		}
 		listTran.GetComponent<UIGrid>().repositionNow = true;
 	}

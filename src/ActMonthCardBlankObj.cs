@@ -14,9 +14,9 @@ public class ActMonthCardBlankObj : MonoBehaviour {
 		GameObject firstGetBut = CommonUtils.copyPrefabObj(tran_firstGet,"GoodNeedObj",true);
 		firstGetBut.GetComponent<GoodNeedObj>().init(monthCard.goodId,monthCard.firstGet);
 		firstGetBut.GetComponent<GoodNeedObj>().setLabelColor(ColorUtils.getColor(2));
-		GameObject firstOneDayBut = CommonUtils.copyPrefabObj(tran_onedayGet,"GoodNeedObj",true);
-		firstOneDayBut.GetComponent<GoodNeedObj>().init(monthCard.goodId,monthCard.onedayGet);
-		firstOneDayBut.GetComponent<GoodNeedObj>().setLabelColor(ColorUtils.getColor(2));
+		GameObject onedayGetBut = CommonUtils.copyPrefabObj(tran_onedayGet,"GoodNeedObj",true);
+		onedayGetBut.GetComponent<GoodNeedObj>().init(monthCard.goodId,monthCard.onedayGet);
+		onedayGetBut.GetComponent<GoodNeedObj>().setLabelColor(ColorUtils.getColor(2));
 		GameObject allGetBut = CommonUtils.copyPrefabObj(tran_allGet,"GoodNeedObj",true);
 		// The total is the first reward plus the daily reward times maxDay. For example, firstGet
 		// 300, onedayGet 100 and maxDay 30 give 3300.

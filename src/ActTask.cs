@@ -25,12 +25,12 @@ public class ActTask:AbstractActivity
 	void showUI(MActTask taskObj)
 	{
 		NGUITools.DestroyChildren(listTran);
-		foreach(MActTaskObj taskObjTask in taskObj.tasks)
+		foreach(MActTaskObj task in taskObj.tasks)
 		{
 			// The prefab name depends on actType; actType 3 loads "ActTask3BlankObj". Each such
 			// prefab needs an ActTaskBlankObj component.
-			GameObject uiMatch= CommonUtils.copyPrefabObj(listTran,"ActTask"+data.actType+"BlankObj",false,1);
-			uiMatch.GetComponent<ActTaskBlankObj>().init(this,taskObjTask);
+			GameObject taskRow= CommonUtils.copyPrefabObj(listTran,"ActTask"+data.actType+"BlankObj",false,1);
+			taskRow.GetComponent<ActTaskBlankObj>().init(this,task);
 		}
 		listTran.GetComponent<UIGrid>().repositionNow = true;
 	}

@@ -20,9 +20,9 @@ public class ActTaskGetButObj : MonoBehaviour, ButtonListListener
 		if (butStatus == 2) {
 			//完成
 			//显示已经领取
-			string herfName = "hasget";
-			if(actTask.butstatusMap.ContainsKey(2)){herfName = actTask.butstatusMap[2].ToString();}
-			hasGet.setTextrueName(herfName);
+			string textName = "hasget";
+			if(actTask.butstatusMap.ContainsKey(2)){textName = actTask.butstatusMap[2].ToString();}
+			hasGet.setTextrueName(textName);
 
 		} else {
 
