@@ -60,20 +60,20 @@ public class ActTopBuilder : MonoBehaviour {
 		// The rows were all placed at the origin, so the grid must lay them out again.
 		tranList.GetComponent<UIGrid>().repositionNow = true;
 		
-		GameObject objClone2 = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
-		objClone2.transform.parent = tranMyRank;
+		GameObject myRankClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
+		myRankClone.transform.parent = tranMyRank;
 		// The title image name is built from the rank type, so rankType 2 loads "topname2".
 		name.setTextrueName("topname"+msg.rankType);
 		if(msg.rankType==2){
-			objClone2.GetComponent<ActivityRankObj>().initByFamilyRank(msg.myTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByFamilyRank(msg.myTop);
 		}else if(msg.rankType==3){
-			objClone2.GetComponent<ActivityRankObj>().initByQSRank(msg.myQsTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByQSRank(msg.myQsTop);
 		}else{
-			objClone2.GetComponent<ActivityRankObj>().initByRoleRank(msg.myTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByRoleRank(msg.myTop);
 		}
 		
-		objClone2.transform.localScale = new Vector3(1f,1f,1f);
-		objClone2.transform.localPosition = new Vector3(0f, 0f, 0f);
+		myRankClone.transform.localScale = new Vector3(1f,1f,1f);
+		myRankClone.transform.localPosition = new Vector3(0f, 0f, 0f);
 	}
 	public void ClickOnDesc(){
 		HandleMessage.SendDoActRankThing(DontDestroy.game,actId,2);

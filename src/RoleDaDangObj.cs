@@ -55,12 +55,12 @@ public class RoleDaDangObj : MonoBehaviour
 
     private string getTime(int num)
     {
-        string tt = "" + num;
+        string padded = "" + num;
         if (num < 10)
         {
-            tt = "0" + num;
+            padded = "0" + num;
         }
-        return tt;
+        return padded;
     }
     public void ClickOnName()
     {

@@ -130,12 +130,12 @@ public class RoleJiLuObj : MonoBehaviour
     /// </summary>
     private string getTime(int num)
     {
-        string he = "" + num;
+        string padded = "" + num;
         if (num < 10)
         {
-            he = "0"+num;
+            padded = "0"+num;
         }
-        return he;
+        return padded;
     }
     //喝酒
     public void ClickOnDouble()

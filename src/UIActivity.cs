@@ -174,7 +174,7 @@ public class UIActivity : IWindowHandler, MenuListoner
 
 
 
-	public void ClickOnMenu(int thing)
+	public void ClickOnMenu(int actId)
 	{
 		// Loading state 1 shows loading screen 8001 while the server answers the request sent
 		// below.
@@ -183,7 +183,7 @@ public class UIActivity : IWindowHandler, MenuListoner
 		}
 		// The menu passes the clicked activity id; the request reuses the actType of the currently
 		// stored message.
-		HandleMessage.SendOpenActUI (DontDestroy.game, data.actType, thing);
+		HandleMessage.SendOpenActUI (DontDestroy.game, data.actType, actId);
 	}
 
 

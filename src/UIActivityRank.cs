@@ -8,10 +8,10 @@ public class UIActivityRank : IWindowHandler {
 
 	public static void showUI(game.GActivity.Msg_80_3_ msg)
 	{
-		GameObject obj1 = GameObject.Find("UIActivityRank");
-		if(obj1!=null)
+		GameObject oldRank = GameObject.Find("UIActivityRank");
+		if(oldRank!=null)
 		{
-			GameObject.Destroy(obj1);
+			GameObject.Destroy(oldRank);
 		}
 
 		GameObject obj = (GameObject)GameObject.Instantiate(Resources.Load("Prefabs/UIActivityRank"));

@@ -7,7 +7,7 @@ public class UIJiangBeiJiLu : MonoBehaviour{
 	/// <summary>
 	/// Default texts indexed by body.type, used only when the server gives no desc.
 	/// </summary>
-	private String[] tmp={"日榜冠军纪录：每天晚上24点更新当天的积分冠军并加入纪录","周榜冠军纪录：每周日晚上24点更新该周的积分冠军并加入纪录","人气王纪录：每月末最后一天更新当月的人气王并加入纪录","守卫纪录：每小时的第38分钟更新守卫士并加入纪录"};
+	private String[] defaultTells={"日榜冠军纪录：每天晚上24点更新当天的积分冠军并加入纪录","周榜冠军纪录：每周日晚上24点更新该周的积分冠军并加入纪录","人气王纪录：每月末最后一天更新当月的人气王并加入纪录","守卫纪录：每小时的第38分钟更新守卫士并加入纪录"};
 	public Transform tran_list;
 	public GameObject prefab_BeiJu;
 	public UISprite spx_title;
@@ -15,8 +15,8 @@ public class UIJiangBeiJiLu : MonoBehaviour{
 	public void init(game.GUser.Msg_10_89_ body){
 		if (body.desc != "") {
 			lab_tell.text = body.desc;
-		}else if(body.type < tmp.Length){
-			lab_tell.text = tmp[body.type];
+		}else if(body.type < defaultTells.Length){
+			lab_tell.text = defaultTells[body.type];
 		}
 		for(int i=0;i<body.list.Count;i++){
 			game.MTopObj top = body.list[i];

@@ -40,10 +40,10 @@ public class UIQianDao : IWindowHandler{
 		lab_jiang3.text = "送1万豆、"+ body.shuangSet/100%100 +"张双倍积分卡";
 		lab_jiang4.text = "送1万豆、"+ body.shuangSet%100 +"张双倍积分卡";
 		string date = body.date;
-		int allday = body.curday;
+		int today = body.curday;
 		// allhas packs total*1000 + monthDays*10 + first weekday, e.g. 12310 is 12 total days, 31
 		// days, starting on weekday 0; doQianDao adds 1000 per day.
-		int toatlLiShi=body.allhas/1000;
+		int totalLiShi=body.allhas/1000;
 		int firstDay = body.allhas%10;//这个月的第一天是周几
 		int monthDays = body.allhas/10%100;
 		//第一行
@@ -60,18 +60,18 @@ public class UIQianDao : IWindowHandler{
 		for(int i=0;i<monthDays;i++){
 			bool bQian = false;
 			if(i<date.Length){
-				int cc =int.Parse(date[i].ToString());
-				if(cc==1){
+				int dayMark =int.Parse(date[i].ToString());
+				if(dayMark==1){
 					bQian = true;
 					hasSignInday++;
-				}else if(cc == 0 && i+1 < allday%100){
+				}else if(dayMark == 0 && i+1 < today%100){
 					keBuQianNum ++;
 				}
 			}
 			bool bToday = false;
 			//判断是为0 并且 是比today小的，那个增加一个不签到，最后一个是不签到的减去一个天数
 			
-			if(i+1==allday%100){
+			if(i+1==today%100){
 				bToday = true;
 				todayIndex = i;
 			}
@@ -109,7 +109,7 @@ public class UIQianDao : IWindowHandler{
 			gou_4.SetActive (true);
 		}
 		lab_curDay.text = body.curday/10000+"年"+body.curday/100%100+"月"+body.curday%100+"日";
-		lab_lishiDay.text = toatlLiShi+"";
+		lab_lishiDay.text = totalLiShi+"";
 		
 		lab_keBuQianNum.text = keBuQianNum+"";
 
@@ -182,8 +182,8 @@ public class UIQianDao : IWindowHandler{
 
 		bool bDone = false;
 		for(int i=0;i<body.date.Length;i++){
-			String tmp = body.date[i].ToString();
-			if(tmp=="0"){
+			String dayMark = body.date[i].ToString();
+			if(dayMark=="0"){
 				// A make-up fills only the earliest missed day before today; a normal sign fills
 				// only today.
 				if((bBuQian && i<todayIndex && !bDone)||(!bBuQian && i==todayIndex)){
@@ -193,7 +193,7 @@ public class UIQianDao : IWindowHandler{
 					continue;
 				}
 			}
-			newDate+=tmp;
+			newDate+=dayMark;
 		}
 		body.date = newDate;
 		init (body);

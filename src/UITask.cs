@@ -12,12 +12,12 @@ public class UITask : MonoBehaviour
 		}
 
 		for (int i=0; i<Game.role.taskList.Count; i++) {
-			game.Task logic = Game.role.taskList [i];
+			game.Task task = Game.role.taskList [i];
 			GameObject obj = Instantiate (TaskObjPrefab);
 			obj.transform.parent = listTran;
 			obj.transform.localScale = new Vector3 (1, 1, 1);
 			if (obj != null) {
-				obj.GetComponent<TaskObj> ().init (logic);
+				obj.GetComponent<TaskObj> ().init (task);
 			}
 		}
 		listTran.GetComponent<UIGrid> ().repositionNow = true;
