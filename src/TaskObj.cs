@@ -92,13 +92,13 @@ public class TaskObj : MonoBehaviour
             spx_finish.SetActive(false);
             // Each init adds a new progress bar under obj_finish without removing older ones, so
             // init is expected once per row.
-            GameObject tmp = Instantiate(prefab_jindu);
-            tmp.transform.parent = obj_finish.transform;
-            tmp.GetComponent<UISprite>().width = 300;
-            tmp.GetComponent<UISprite>().height = 50;
-            tmp.transform.localScale = new Vector3(1f, 1f, 1f);
-            tmp.transform.localPosition = new Vector3(0f, 0f, 0f);
-            tmp.GetComponent<JinDuObj>().setJinDu(task.finishNum, task.reqNum,true);
+            GameObject jinduBar = Instantiate(prefab_jindu);
+            jinduBar.transform.parent = obj_finish.transform;
+            jinduBar.GetComponent<UISprite>().width = 300;
+            jinduBar.GetComponent<UISprite>().height = 50;
+            jinduBar.transform.localScale = new Vector3(1f, 1f, 1f);
+            jinduBar.transform.localPosition = new Vector3(0f, 0f, 0f);
+            jinduBar.GetComponent<JinDuObj>().setJinDu(task.finishNum, task.reqNum,true);
         }
     }
 

@@ -33,24 +33,24 @@ public class TopJiangBeiObj : MonoBehaviour {
             lab_index.text = tit[index];
         }
         //头像
-        GameObject tmp = null;
+        GameObject headObj = null;
         // The head object is found by name so repeated init calls update it instead of stacking
         // copies.
         Transform headObjTran = tranRole.Find("headObj");
         if (headObjTran == null)
         {
-            tmp = Instantiate(obj_headPrefab);
-            tmp.transform.parent = tranRole;
-            tmp.name = "headObj";
+            headObj = Instantiate(obj_headPrefab);
+            headObj.transform.parent = tranRole;
+            headObj.name = "headObj";
         }
         else
         {
-            tmp = headObjTran.gameObject;
+            headObj = headObjTran.gameObject;
         }
 
-        tmp.GetComponent<HeadObj>().init(top.uid,top.sex,top.head,top.viplevel,"mainheadbg",top.wxHeadUrl, top.headbg);
-        tmp.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-        tmp.transform.localPosition = new Vector3(0f, 0f, 0f);
+        headObj.GetComponent<HeadObj>().init(top.uid,top.sex,top.head,top.viplevel,"mainheadbg",top.wxHeadUrl, top.headbg);
+        headObj.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
+        headObj.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 
     public void ClickOnName()

@@ -171,21 +171,21 @@ public class TopObj : MonoBehaviour {
         //头像
         if (type != 5)
         {
-            GameObject tmp = null;
+            GameObject headObj = null;
             Transform headObjTran = tran_head.Find("headObj");
             if (headObjTran == null)
             {
-                tmp = Instantiate(obj_headPrefab);
-                tmp.transform.parent = tran_head;
-                tmp.name = "headObj";
+                headObj = Instantiate(obj_headPrefab);
+                headObj.transform.parent = tran_head;
+                headObj.name = "headObj";
             }
             else
             {
-                tmp = headObjTran.gameObject;
+                headObj = headObjTran.gameObject;
             }
-            tmp.GetComponent<HeadObj>().init(top.uid,top.sex,top.head,top.viplevel,"mainheadbg", top.wxHeadUrl, top.headbg);
-            tmp.transform.localScale = new Vector3(0.9f, 0.9f, 1f);
-            tmp.transform.localPosition = new Vector3(0f, 0f, 0f);
+            headObj.GetComponent<HeadObj>().init(top.uid,top.sex,top.head,top.viplevel,"mainheadbg", top.wxHeadUrl, top.headbg);
+            headObj.transform.localScale = new Vector3(0.9f, 0.9f, 1f);
+            headObj.transform.localPosition = new Vector3(0f, 0f, 0f);
             if (!string.IsNullOrEmpty(top.familyName))
             {
                 lab_family.gameObject.SetActive(true);
