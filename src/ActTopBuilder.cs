@@ -19,11 +19,11 @@ public class ActTopBuilder : MonoBehaviour {
 		// Rank type 3 reads its rows from qsTops and the viewer's row from myQsTop. Type 2 uses
 		// the family layout, and every other type uses the role layout.
 		if(msg.rankType==3){
-			foreach(MQianShouTopObj tempObj in msg.qsTops){
+			foreach(MQianShouTopObj qsTop in msg.qsTops){
 				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
 				objClone.transform.parent = tranList;
 				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
-				obj.initByQSRank(tempObj);
+				obj.initByQSRank(qsTop);
 				// Only the first row shows the record option.
 				if(msg.hasJilv==1&&i==0){
 					obj.setShowJilu();
@@ -35,14 +35,14 @@ public class ActTopBuilder : MonoBehaviour {
 				i++;
 			}
 		}else{
-			foreach(MTopObj tempObj in msg.tops){
+			foreach(MTopObj top in msg.tops){
 				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
 				objClone.transform.parent = tranList;
 				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
 				if(msg.rankType==2){
-					obj.initByFamilyRank(tempObj);
+					obj.initByFamilyRank(top);
 				}else{
-					obj.initByRoleRank(tempObj);
+					obj.initByRoleRank(top);
 				}
 				if(msg.hasJilv==1&&i==0){
 					obj.setShowJilu();

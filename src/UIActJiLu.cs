@@ -56,12 +56,12 @@ public class UIActJiLu : MonoBehaviour
 		this.list.AddRange (list);
 		
 		UnityEngine.Object prefab = Resources.Load ("Prefabs/ActJiLuObj");
-		foreach (MActJiLuObj obj in list) {
+		foreach (MActJiLuObj entry in list) {
 			GameObject gobj = Instantiate (prefab) as GameObject;
 			gobj.transform.parent = listTran;
 			gobj.transform.localPosition = new Vector3 (0, 0, 0);
 			gobj.transform.localScale = new Vector3 (1, 1, 1);
-			gobj.GetComponent<ActJiLuObj>().init(obj.time,obj.name,obj.jilu,obj.uid);
+			gobj.GetComponent<ActJiLuObj>().init(entry.time,entry.name,entry.jilu,entry.uid);
 		}
 		listTran.GetComponent<UIGrid>().repositionNow = true;
 	}
