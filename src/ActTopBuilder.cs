@@ -19,11 +19,11 @@ public class ActTopBuilder : MonoBehaviour {
 		// Rank type 3 reads its rows from qsTops and the viewer's row from myQsTop. Type 2 uses
 		// the family layout, and every other type uses the role layout.
 		if(msg.rankType==3){
-			foreach(MQianShouTopObj tempObj in msg.qsTops){
+			foreach(MQianShouTopObj qsTop in msg.qsTops){
 				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
 				objClone.transform.parent = tranList;
 				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
-				obj.initByQSRank(tempObj);
+				obj.initByQSRank(qsTop);
 				// Only the first row shows the record option.
 				if(msg.hasJilv==1&&i==0){
 					obj.setShowJilu();
@@ -35,14 +35,14 @@ public class ActTopBuilder : MonoBehaviour {
 				i++;
 			}
 		}else{
-			foreach(MTopObj tempObj in msg.tops){
+			foreach(MTopObj top in msg.tops){
 				GameObject objClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
 				objClone.transform.parent = tranList;
 				ActivityRankObj obj = objClone.GetComponent<ActivityRankObj>();
 				if(msg.rankType==2){
-					obj.initByFamilyRank(tempObj);
+					obj.initByFamilyRank(top);
 				}else{
-					obj.initByRoleRank(tempObj);
+					obj.initByRoleRank(top);
 				}
 				if(msg.hasJilv==1&&i==0){
 					obj.setShowJilu();
@@ -60,20 +60,20 @@ public class ActTopBuilder : MonoBehaviour {
 		// The rows were all placed at the origin, so the grid must lay them out again.
 		tranList.GetComponent<UIGrid>().repositionNow = true;
 		
-		GameObject objClone2 = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
-		objClone2.transform.parent = tranMyRank;
+		GameObject myRankClone = (GameObject)Instantiate (Resources.Load ("Prefabs/ActivityRankObj"));
+		myRankClone.transform.parent = tranMyRank;
 		// The title image name is built from the rank type, so rankType 2 loads "topname2".
 		name.setTextrueName("topname"+msg.rankType);
 		if(msg.rankType==2){
-			objClone2.GetComponent<ActivityRankObj>().initByFamilyRank(msg.myTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByFamilyRank(msg.myTop);
 		}else if(msg.rankType==3){
-			objClone2.GetComponent<ActivityRankObj>().initByQSRank(msg.myQsTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByQSRank(msg.myQsTop);
 		}else{
-			objClone2.GetComponent<ActivityRankObj>().initByRoleRank(msg.myTop);
+			myRankClone.GetComponent<ActivityRankObj>().initByRoleRank(msg.myTop);
 		}
 		
-		objClone2.transform.localScale = new Vector3(1f,1f,1f);
-		objClone2.transform.localPosition = new Vector3(0f, 0f, 0f);
+		myRankClone.transform.localScale = new Vector3(1f,1f,1f);
+		myRankClone.transform.localPosition = new Vector3(0f, 0f, 0f);
 	}
 	public void ClickOnDesc(){
 		HandleMessage.SendDoActRankThing(DontDestroy.game,actId,2);

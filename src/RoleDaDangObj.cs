@@ -41,7 +41,7 @@ public class RoleDaDangObj : MonoBehaviour
         Transform tran = tran_head.Find("headObj");
         if (tran == null)
         {
-            headObj = (GameObject)Instantiate(obj_headPrefab);
+            headObj = Instantiate(obj_headPrefab);
             headObj.transform.parent = tran_head;
             headObj.name = "headObj";
         }else
@@ -55,12 +55,12 @@ public class RoleDaDangObj : MonoBehaviour
 
     private string getTime(int num)
     {
-        string tt = "" + num;
+        string padded = "" + num;
         if (num < 10)
         {
-            tt = "0" + num;
+            padded = "0" + num;
         }
-        return tt;
+        return padded;
     }
     public void ClickOnName()
     {
