@@ -201,7 +201,7 @@ namespace UnityEngine
         /// Builds a prefab's template from its resource: one line an object, "PATH [Component ...] [field=VALUE ...]
         /// [inactive] [empty]", PATH under the root ("." the root itself). A field names the object at another PATH (its
         /// GameObject, Transform or component of the field's type) or holds a plain value. The components are
-        /// added first, then the fields set, then what the lines leave null is filled as rule 4 says.
+        /// added first, then the fields set, then what the lines leave null is filled as for any added component.
         /// </summary>
         internal static void Build(GameObject root, string[] lines)
         {
@@ -260,7 +260,7 @@ namespace UnityEngine
             throw new ArgumentException("no component class " + name);
         }
 
-        // Rule 4: null public/[SerializeField] fields of GameObject, Transform or Component type get what the prefab gave.
+        // Null public/[SerializeField] fields of GameObject, Transform or Component type get what the prefab gave.
         static void Fill(Component c)
         {
             Type own = c.GetType();

@@ -28,7 +28,7 @@ namespace UnityEngine
         public Transform GetChild(int index) { return children[index]; }
         internal bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
-        // Rule 3: the child at path, adding blank children along it where missing; under a view's "empty" object,
+        // The child at path, adding blank children along it where missing; under a view's "empty" object,
         // whose children the code makes, a missing child is null as in Unity.
         public Transform Find(string n)
         {

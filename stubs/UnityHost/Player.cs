@@ -150,7 +150,7 @@ namespace UnityHost
 				return;
 			}
 			// Every active object at the path, in order: a blank child that Transform.Find made under the
-			// same name (rule 3) holds no button, so the tap goes to the first object that has the method,
+			// same name holds no button, so the tap goes to the first object that has the method,
 			// else to the first whose parents have it.
 			foreach (bool parents in new[] { false, true })
 			{
