@@ -6,7 +6,7 @@ using game.GUser;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Friends, private chat, world chat and red packets (J56-J77), from the program's start.</summary>
+/// <summary>Friends, private chat, world chat and red packets, from the program's start.</summary>
 public class FriendTests
 {
 	// Login with six friends: the first four become the recommended list, the other two my friends.
@@ -52,7 +52,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 	}
 
 	[Fact]
-	public void J56_FriendListsShowMyAndRecommendedFriendsAndFollowTheRefresh()
+	public void FriendListsShowMyAndRecommendedFriendsAndFollowTheRefresh()
 	{
 		using (Session session = Open(""))
 		{
@@ -72,7 +72,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 	}
 
 	[Fact]
-	public void J56_SwitchingTabsWhileRowsAreStillAddedShowsOnlyTheNewTab()
+	public void SwitchingTabsWhileRowsAreStillAddedShowsOnlyTheNewTab()
 	{
 		using (Session session = Open(""))
 		{
@@ -85,7 +85,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 	}
 
 	[Fact]
-	public void J57_AddingAFriendByNameSendsTheNameAndTheNewFriendIsListed()
+	public void AddingAFriendByNameSendsTheNameAndTheNewFriendIsListed()
 	{
 		using (Session session = Open(@"on 20/6 -> 20/4 {""role"":{""uid"":1000023,""name"":""Bob"",""level"":4}}"))
 		{
@@ -98,7 +98,7 @@ on 10/2 -> 10/2 {""role"":{""uid"":7,""name"":""Ann"",""labaNum"":4,""vipLev"":2
 	}
 
 	[Fact]
-	public void J58_AgreeingToAFriendRequestSendsType4AndListsTheFriend()
+	public void AgreeingToAFriendRequestSendsType4AndListsTheFriend()
 	{
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""add me""}]}
@@ -117,7 +117,7 @@ on 20/1 -> 20/4 {""role"":{""uid"":1000031,""name"":""Cat"",""level"":4}}"))
 	}
 
 	[Fact]
-	public void J59_RemovingAFriendSendsType5AndTheRowGoes()
+	public void RemovingAFriendSendsType5AndTheRowGoes()
 	{
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3},{""uid"":1000022,""name"":""F2"",""level"":9}]}
@@ -137,7 +137,7 @@ on 20/1 -> 20/5 {""uid"":1000021}"))
 	}
 
 	[Fact]
-	public void J60_ManagingFriendsListsThemWithTheVipCapacityAndAsksForTheCapRules()
+	public void ManagingFriendsListsThemWithTheVipCapacityAndAsksForTheCapRules()
 	{
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3,""state"":1},{""uid"":1000022,""name"":""F2"",""level"":9,""state"":3}],""roleFriend"":{""friends"":[{""uid"":1000021,""beizhu"":""old pal""}]}}"))
@@ -153,7 +153,7 @@ on 10/57 -> 10/57 {""friends"":[{""uid"":1000021,""name"":""F1"",""level"":3,""s
 	}
 
 	[Fact]
-	public void J61_ANoteOnAFriendIsSentAndShownOnItsRow()
+	public void ANoteOnAFriendIsSentAndShownOnItsRow()
 	{
 		using (Session session = Open(@"
 on 10/57 -> 10/57 {""friends"":[{""uid"":1000024,""name"":""F4"",""level"":3}]}"))
@@ -170,7 +170,7 @@ on 10/57 -> 10/57 {""friends"":[{""uid"":1000024,""name"":""F4"",""level"":3}]}"
 	}
 
 	[Fact]
-	public void J62_ChatFromAFriendRowAsksForHistoryAndShowsItWithTheFriendAsTarget()
+	public void ChatFromAFriendRowAsksForHistoryAndShowsItWithTheFriendAsTarget()
 	{
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""head"":103,""type"":10,""tell"":""hello""}]}"))
@@ -187,7 +187,7 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""head"":103,""typ
 	}
 
 	[Fact]
-	public void J63_PrivateMessagesAreSentToTheTargetAndIncomingOnesRaiseTheBadge()
+	public void PrivateMessagesAreSentToTheTargetAndIncomingOnesRaiseTheBadge()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/7 {""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""psst""}
@@ -209,7 +209,7 @@ on 20/7 -> 20/7 {""uid"":1000022,""name"":""F2"",""type"":200,""tell"":""hi F2""
 	}
 
 	[Fact]
-	public void J63_AfterTheHistoryIsTrimmedReopeningThePrivateTabShowsItsMessagesOnce()
+	public void AfterTheHistoryIsTrimmedReopeningThePrivateTabShowsItsMessagesOnce()
 	{
 		string chats = string.Join(",", Enumerable.Range(0, 50).Select(i => "{\"uid\":1000031,\"name\":\"Cat\",\"type\":10,\"tell\":\"p" + i + "\"}"));
 		using (Session session = Open("on 20/8 -> 20/8 {\"chats\":[" + chats + "]}"))
@@ -226,7 +226,7 @@ on 20/7 -> 20/7 {""uid"":1000022,""name"":""F2"",""type"":200,""tell"":""hi F2""
 	}
 
 	[Fact]
-	public void J64_ServerButtonsOnASystemRowSendTheirLabels()
+	public void ServerButtonsOnASystemRowSendTheirLabels()
 	{
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":5,""name"":""Sys"",""type"":5,""tell"":""gift"",""buts"":""Take&Drop""}]}"))
@@ -242,7 +242,7 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":5,""name"":""Sys"",""type"":5,""tell"":""gi
 	}
 
 	[Fact]
-	public void J65_PickingAnOnlineFriendMakesThemTheTarget()
+	public void PickingAnOnlineFriendMakesThemTheTarget()
 	{
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[]}
@@ -260,7 +260,7 @@ on 10/56 -> 10/56 {""type"":1,""onlines"":[{""uid"":1000022,""name"":""F2"",""le
 	}
 
 	[Fact]
-	public void J66_ClearingPrivateHistoryEmptiesTheListAndTellsTheServer()
+	public void ClearingPrivateHistoryEmptiesTheListAndTellsTheServer()
 	{
 		using (Session session = Open(@"
 on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":10,""tell"":""hello""}]}"))
@@ -274,7 +274,7 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":10,""tell
 	}
 
 	[Fact]
-	public void J67_APrivateMessageNoticeShowsInTheCornerAndOpensTheSendersProfile()
+	public void APrivateMessageNoticeShowsInTheCornerAndOpensTheSendersProfile()
 	{
 		using (Session session = Open(@"on 10/39 -> 10/50 {""uid"":1000031,""name"":""Cat"",""tips"":""psst""}"))
 		{
@@ -290,7 +290,7 @@ on 20/8 -> 20/8 {""chats"":[{""uid"":1000031,""name"":""Cat"",""type"":10,""tell
 	}
 
 	[Fact]
-	public void J68_TheChatWindowShowsWorldHistoryAndUnreadCountsWithoutAsking()
+	public void TheChatWindowShowsWorldHistoryAndUnreadCountsWithoutAsking()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""world hi""}
@@ -308,7 +308,7 @@ on 10/39 -> 20/7 {""uid"":1000031,""name"":""Cat"",""type"":1,""tell"":""psst""}
 	}
 
 	[Fact]
-	public void J69_WorldMessagesAreSentWithUid0AndShowInTheWindowAndTheTicker()
+	public void WorldMessagesAreSentWithUid0AndShowInTheWindowAndTheTicker()
 	{
 		using (Session session = Open(@"
 on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
@@ -325,7 +325,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 	}
 
 	[Fact]
-	public void J69_AfterTheHistoryIsTrimmedReopeningTheAllTabShowsItsMessagesOnce()
+	public void AfterTheHistoryIsTrimmedReopeningTheAllTabShowsItsMessagesOnce()
 	{
 		using (Session session = Open(History(95, @"20/7 {{""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""w{0}""}}")))
 		{
@@ -341,7 +341,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 	}
 
 	[Fact]
-	public void J69_ReopeningTheHornTabAfterTheHistoryIsTrimmedShowsOnlyItsHornMessages()
+	public void ReopeningTheHornTabAfterTheHistoryIsTrimmedShowsOnlyItsHornMessages()
 	{
 		using (Session session = Open(History(6, @"20/7 {{""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""h{0}""}}")
 			+ History(89, @"20/7 {{""uid"":5,""name"":""Sys"",""type"":100,""tell"":""s{0}""}}")))
@@ -357,7 +357,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""me too""}"))
 	}
 
 	[Fact]
-	public void J70_TheHornButtonAsksForTheRulesAndTheCountFollowsBalanceUpdates()
+	public void TheHornButtonAsksForTheRulesAndTheCountFollowsBalanceUpdates()
 	{
 		using (Session session = Open(@"
 on 10/15 -> 10/15 tis ""horn tip""
@@ -372,7 +372,7 @@ on 10/15 -> 10/11 {""labaNum"":9}"))
 	}
 
 	[Fact]
-	public void J71_MentioningAPlayerFromHistoryAppendsTheirNameToTheHornInput()
+	public void MentioningAPlayerFromHistoryAppendsTheirNameToTheHornInput()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""world hi""}
@@ -390,7 +390,7 @@ on 10/39 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""mine""}"))
 	}
 
 	[Fact]
-	public void J72_FamilyLinesCountAsUnreadThenShowOnTheFamilyTab()
+	public void FamilyLinesCountAsUnreadThenShowOnTheFamilyTab()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""}}"))
@@ -405,7 +405,7 @@ on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""
 	}
 
 	[Fact]
-	public void J72_AfterTheFamilyHistoryIsTrimmedReopeningTheFamilyTabShowsItsMessagesOnce()
+	public void AfterTheFamilyHistoryIsTrimmedReopeningTheFamilyTabShowsItsMessagesOnce()
 	{
 		using (Session session = Open(History(50, @"20/16 {{""msg"":{{""uid"":1000041,""name"":""Dan"",""tell"":""f{0}""}}}}")))
 		{
@@ -421,7 +421,7 @@ on 10/39 -> 20/16 {""msg"":{""uid"":1000041,""name"":""Dan"",""tell"":""fam hi""
 	}
 
 	[Fact]
-	public void J73_AMiniMessageShowsInTheGameScene()
+	public void AMiniMessageShowsInTheGameScene()
 	{
 		using (Session session = Open(@"
 on 50/1 -> 50/1 {}
@@ -434,7 +434,7 @@ on 10/38 -> 20/18 {""type"":""系统"",""name"":""Sys"",""text"":""mini hello""}
 	}
 
 	[Fact]
-	public void J74_ARedPacketInWorldChatSendsAmountAndCountAndShowsAsAPacketRow()
+	public void ARedPacketInWorldChatSendsAmountAndCountAndShowsAsAPacketRow()
 	{
 		using (Session session = Open(@"
 on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""lucky"",""hbuid"":77}"))
@@ -455,7 +455,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""lucky"",""hb
 	}
 
 	[Fact]
-	public void J74_ARedPacketOf100SharesOrAnAmountPastTheIntIsNotSent()
+	public void ARedPacketOf100SharesOrAnAmountPastTheIntIsNotSent()
 	{
 		using (Session session = Open(""))
 		{
@@ -470,7 +470,7 @@ on 20/7 -> 20/7 {""uid"":7,""name"":""Ann"",""type"":100,""tell"":""lucky"",""hb
 	}
 
 	[Fact]
-	public void J76_OpeningAndGrabbingARedPacketShowsTheWinnings()
+	public void OpeningAndGrabbingARedPacketShowsTheWinnings()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""lucky"",""hbuid"":77}
@@ -492,7 +492,7 @@ on 10/37 -> 10/37 {""gold"":430,""getGold"":30}"))
 	}
 
 	[Fact]
-	public void J77_WhoGrabbedWhatMarksTheLuckiestAndLeastLucky()
+	public void WhoGrabbedWhatMarksTheLuckiestAndLeastLucky()
 	{
 		using (Session session = Open(@"
 on 10/39 -> 20/7 {""uid"":1000041,""name"":""Dan"",""type"":100,""tell"":""lucky"",""hbuid"":77}
