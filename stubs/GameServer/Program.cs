@@ -13,7 +13,7 @@ namespace GameServer
 	{
 		public static void Main(string[] args)
 		{
-			int lobby = 2060, room = 2065, http = 8080;
+			int lobby = Server.ClientLobbyPort, room = Server.ClientRoomPort, http = 8080;
 			string script = null;
 			for (int i = 0; i + 1 < args.Length; i += 2)
 			{

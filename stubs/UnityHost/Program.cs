@@ -14,7 +14,7 @@ namespace UnityHost
 		public static void Main(string[] args)
 		{
 			string host = "127.0.0.1";
-			int port = 2060;
+			int port = Game.ServerPort;
 			string plamUrl = "http://127.0.0.1:8080/client/user.action?";
 			int plamId = Game.plamId;
 			RuntimePlatform platform = RuntimePlatform.WindowsPlayer;
