@@ -34,7 +34,7 @@ public class GoodInfoObj : MonoBehaviour
 
             int winNum = roleObj.winNum;
             int falseNum = roleObj.falseNum;
-            int bifen = winNum + falseNum == 0 ? 0 : (int)(((double)winNum / (double)(winNum + falseNum)) * 10000);
+            int bifen = winNum + falseNum == 0 ? 0 : (int)(((double)winNum / (winNum + falseNum)) * 10000);
             String bifenS = (bifen / 100) + "." + (bifen % 100).ToString("00");
 
             int yuanbifen = bifen;
@@ -43,7 +43,7 @@ public class GoodInfoObj : MonoBehaviour
             if (falseNum_0 < 0)
                 falseNum_0 = 0;
 
-            int bifen_0 = winNum + falseNum_0 == 0 ? 0 : (int)(((float)winNum / (float)(winNum + falseNum_0)) * 10000);
+            int bifen_0 = winNum + falseNum_0 == 0 ? 0 : (int)(((float)winNum / (winNum + falseNum_0)) * 10000);
             String bifen0S = (bifen_0 / 100) + "." + (bifen_0 % 100).ToString("00");
             lab_tell.text = "可以清洗负场50场，您目前拥有负场" + falseNum + "场，胜率为" + bifenS + "%；清洗后的胜率为" + bifen0S + "%，剩余负场" + falseNum_0 + "场。";
 

@@ -44,7 +44,7 @@ public class MainInfo : IWindowHandler {
 		
 		// The win rate is stored in hundredths of a percent; 3 wins in 4 games gives 7500. With no
 		// games played it is 0.
-		int winRet = roleObj.winNum+roleObj.falseNum == 0 ? 0 : (int)((double)roleObj.winNum / (double)(roleObj.winNum+roleObj.falseNum) * 10000.0);
+		int winRet = roleObj.winNum+roleObj.falseNum == 0 ? 0 : (int)((double)roleObj.winNum / (roleObj.winNum+roleObj.falseNum) * 10000.0);
 		if (winRet < 0) {
 			winRet = 0;
 		}

@@ -228,7 +228,7 @@ public class MainStore : MonoBehaviour
 				x = 300;
 			}
 			int y = 150 - (i / 2) * 220;
-			objA.transform.localPosition = new Vector3((float)x, (float)y, 0.0f);
+			objA.transform.localPosition = new Vector3(x, y, 0.0f);
 
 			objA.GetComponent<StoreObj>().init(this, selectList[i]);
 			objA.transform.localScale = new Vector3(1, 1, 1);

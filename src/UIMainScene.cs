@@ -296,7 +296,7 @@ public class MainMenu : MonoBehaviour
     }
     void setMeiNv()
     {
-        float len = (float)Screen.width / (float)Screen.height;
+        float len = (float)Screen.width / Screen.height;
         if (len > 1.7f)
         {
             obj_meinv.SetActive(true);
@@ -469,7 +469,7 @@ public class MainScene : MonoBehaviour
     public UITexture tex_bg;
     void Awake()
     {
-        float len = (float)Screen.width/ (float)Screen.height;
+        float len = (float)Screen.width/ Screen.height;
         float a = 16f / 9f;
         if (len>a)
         {
