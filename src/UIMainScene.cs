@@ -263,8 +263,8 @@ public class MainMenu : MonoBehaviour
         }
         if (Game.role.roleObj.curPiFu!= 0)
         {
-            string ul = TextureManager.FileDir_BG + "bg" + Game.role.roleObj.curPiFu + ".png";
-            TextureUtils.setTextureByUrl(null, null, ul, 2);
+            string url = TextureManager.FileDir_BG + "bg" + Game.role.roleObj.curPiFu + ".png";
+            TextureUtils.setTextureByUrl(null, null, url, 2);
         }
 
         setServerMainIcons();
@@ -296,8 +296,8 @@ public class MainMenu : MonoBehaviour
     }
     void setMeiNv()
     {
-        float len = (float)Screen.width / Screen.height;
-        if (len > 1.7f)
+        float aspect = (float)Screen.width / Screen.height;
+        if (aspect > 1.7f)
         {
             obj_meinv.SetActive(true);
         }
@@ -432,13 +432,13 @@ public class MainMenu : MonoBehaviour
         {
             return;
         }
-        UIXuanQu tempXQ = null;
+        UIXuanQu firstXQ = null;
         for (int i = 0; i < tran_xuanQu.childCount; ++i)
         {
             UIXuanQu xq = tran_xuanQu.GetChild(i).GetComponent<UIXuanQu>();
-            if (tempXQ == null)
+            if (firstXQ == null)
             {
-                tempXQ = xq;
+                firstXQ = xq;
             }
             if (xq.gameObject.activeSelf && xq.getGameType() == Game.role.saveObj.beforqu)
             {
@@ -446,7 +446,7 @@ public class MainMenu : MonoBehaviour
                 return;
             }
         }
-        tempXQ.ChoiseXuanQu("正在根据您上次选区纪录匹配房间中..");
+        firstXQ.ChoiseXuanQu("正在根据您上次选区纪录匹配房间中..");
     }
     public void ClickOnAddGold()
     {
@@ -469,9 +469,9 @@ public class MainScene : MonoBehaviour
     public UITexture tex_bg;
     void Awake()
     {
-        float len = (float)Screen.width/ Screen.height;
-        float a = 16f / 9f;
-        if (len>a)
+        float aspect = (float)Screen.width/ Screen.height;
+        float wideAspect = 16f / 9f;
+        if (aspect>wideAspect)
         {
             if (Screen.width > tex_bg.width)
             {
@@ -800,8 +800,8 @@ public class MainSet : IWindowHandler
             PlayerPrefs.SetInt("set_yinxiao", 1);
         }
         float value = slider.sliderValue;
-        int e=(int)(value * 100);
-        PlayerPrefs.SetInt("set_soundvalue",e);
+        int soundValue=(int)(value * 100);
+        PlayerPrefs.SetInt("set_soundvalue",soundValue);
         Destroy(GameObject.Find("UISet"));
     }
     public void ClickOnQuitCancel()
