@@ -92,20 +92,20 @@ public class MainTop : MonoBehaviour
 		// Rows named TopObj+i are reused across tabs so the grid keeps a stable order.
 		for (int i = 0; i < tempList.Count; i++)
 		{
-			string tltle = "TopObj" + i;
-			Transform tranA = listTran.Find(tltle);
-			GameObject objA = null;
-			if (tranA == null)
+			string rowName = "TopObj" + i;
+			Transform rowTran = listTran.Find(rowName);
+			GameObject row = null;
+			if (rowTran == null)
 			{
-				objA = (GameObject)Instantiate(TopObjPrefab);
+				row = (GameObject)Instantiate(TopObjPrefab);
 			}else
 			{
-				objA = tranA.gameObject;
-				objA.transform.localScale = new Vector3(1, 1, 1);
+				row = rowTran.gameObject;
+				row.transform.localScale = new Vector3(1, 1, 1);
 			}
-			objA.name = tltle;
-			objA.transform.parent = listTran;
-			objA.SetActive(true);
+			row.name = rowName;
+			row.transform.parent = listTran;
+			row.SetActive(true);
 
 			string tempHeadBgName = null;
 			bool first = false;
@@ -120,8 +120,8 @@ public class MainTop : MonoBehaviour
 				first = true;
 			}
 
-			objA.GetComponent<TopObj>().init(type, tempList[i], tempHeadBgName, first);
-			objA.transform.localScale = new Vector3(1, 1, 1);
+			row.GetComponent<TopObj>().init(type, tempList[i], tempHeadBgName, first);
+			row.transform.localScale = new Vector3(1, 1, 1);
 		}
 		// Leftover rows from a longer list are hidden, not destroyed, so they can be reused.
 		if (tempList.Count < listTran.childCount)
@@ -129,10 +129,10 @@ public class MainTop : MonoBehaviour
 			for (int i = tempList.Count; i < listTran.childCount; i++)
 			{
 				string objName = "TopObj" + i;
-				Transform tempObj = listTran.Find(objName);
-				if (tempObj != null)
+				Transform rowTran = listTran.Find(objName);
+				if (rowTran != null)
 				{
-					tempObj.gameObject.SetActive(false);
+					rowTran.gameObject.SetActive(false);
 				}
 			}
 		}
@@ -163,11 +163,11 @@ public class MainTop : MonoBehaviour
 		{
 			return;
 		}
-		GameObject objA = (GameObject)Instantiate(Resources.Load("Prefabs/UITop"));
-		objA.name = "UITop";
-		objA.transform.localScale = new Vector3(1, 1, 1);
-		objA.transform.localPosition = new Vector3(0, 0, 0);
-		objA.GetComponent<MainTop>().init(0);
+		GameObject window = (GameObject)Instantiate(Resources.Load("Prefabs/UITop"));
+		window.name = "UITop";
+		window.transform.localScale = new Vector3(1, 1, 1);
+		window.transform.localPosition = new Vector3(0, 0, 0);
+		window.GetComponent<MainTop>().init(0);
 	}
 
 	public static void ShowTop()
