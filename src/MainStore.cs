@@ -88,38 +88,38 @@ public class MainStore : MonoBehaviour
 				but_miaosha.GetComponent<UIButton>().SetState(UIButtonColor.State.Disabled,true);
 			}
 		}
-		string text = "";
+		string timeText = "";
 		// Formats as HH:MM:SS; e.g. 3725 seconds gives 01:02:05. Hours are not wrapped, so 100
 		// hours prints 100.
 		int hour = len / 3600;
 		if (hour < 10)
 		{
-			text += "0"+ hour;
+			timeText += "0"+ hour;
 		}else
 		{
-			text += ""+hour;
+			timeText += ""+hour;
 		}
 		int min = (len/60)%60;
-		text += ":";
+		timeText += ":";
 		if (min < 10)
 		{
-			text += "0" + min;
+			timeText += "0" + min;
 		}
 		else
 		{
-			text += "" + min;
+			timeText += "" + min;
 		}
 		int second = (len%60);
-		text += ":";
+		timeText += ":";
 		if (second < 10)
 		{
-			text += "0" + second;
+			timeText += "0" + second;
 		}
 		else
 		{
-			text += "" + second;
+			timeText += "" + second;
 		}
-		lab_miaoShaLenTime.text = text;
+		lab_miaoShaLenTime.text = timeText;
 	}
 
 	public void ClickOnMiaoSha()
@@ -192,11 +192,11 @@ public class MainStore : MonoBehaviour
 
 		goodInfo.SetActive(false);
 		List<MGoodObj> selectList = new List<MGoodObj>();
-		foreach (MGoodObj obj in Game.role.goodList)
+		foreach (MGoodObj good in Game.role.goodList)
 		{
-			if (obj.type == type)
+			if (good.type == type)
 			{
-				selectList.Add(obj);
+				selectList.Add(good);
 			}
 		}
 		// Destroy is deferred to the end of the frame, so old children still count in childCount
@@ -216,10 +216,10 @@ public class MainStore : MonoBehaviour
 		{
 			string objName = "StoreObj" + i;
 			Transform storeObj = listTran.Find(objName);
-			GameObject objA = (GameObject)Instantiate(StoreObjPrefab);
-			objA.name = objName;
-			objA.transform.parent = listTran;
-			objA.SetActive(true);
+			GameObject tile = (GameObject)Instantiate(StoreObjPrefab);
+			tile.name = objName;
+			tile.transform.parent = listTran;
+			tile.SetActive(true);
 			// Two columns at x -350 and 300, rows 220 apart from y 150; e.g. item 3 sits at (300,
 			// -70).
 			int x = -350;
@@ -228,10 +228,10 @@ public class MainStore : MonoBehaviour
 				x = 300;
 			}
 			int y = 150 - (i / 2) * 220;
-			objA.transform.localPosition = new Vector3(x, y, 0.0f);
+			tile.transform.localPosition = new Vector3(x, y, 0.0f);
 
-			objA.GetComponent<StoreObj>().init(this, selectList[i]);
-			objA.transform.localScale = new Vector3(1, 1, 1);
+			tile.GetComponent<StoreObj>().init(this, selectList[i]);
+			tile.transform.localScale = new Vector3(1, 1, 1);
 			// Opens the detail popup for the good requested through ShowStore(type, goodId); the
 			// id is used once and then cleared.
 			if (saveInfoGoodId != 0 && saveInfoGoodId == selectList[i].id)
@@ -241,8 +241,8 @@ public class MainStore : MonoBehaviour
 		}
 		saveInfoGoodId = 0;
 		this.type = type;
-		UISecondBG what = GetComponentInChildren<UISecondBG>();
-		if (what != null)
+		UISecondBG secondBg = GetComponentInChildren<UISecondBG>();
+		if (secondBg != null)
 		{
 			// Maps good type back to the title tab; this must stay the inverse of ClickOnTitle.
 			int index = 0;
@@ -266,7 +266,7 @@ public class MainStore : MonoBehaviour
 			{
 				index = 3;
 			}
-			what.setTitle(index);
+			secondBg.setTitle(index);
 		}
 	}
 
