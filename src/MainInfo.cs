@@ -158,9 +158,9 @@ public class MainInfo : IWindowHandler {
 		// Back from the main panel closes the window. From a sub-panel it rebuilds the main panel
 		// and hides every sub-panel.
 		if (infoMain.activeSelf) {
-			GameObject mmObj =GameObject.Find ("MainScene/Camera/UI/MainMenu");
-			if(mmObj!=null){
-				mmObj.GetComponent<MainMenu>().updateMainInfo();
+			GameObject menuObj =GameObject.Find ("MainScene/Camera/UI/MainMenu");
+			if(menuObj!=null){
+				menuObj.GetComponent<MainMenu>().updateMainInfo();
 			}
 			Object.Destroy (UIInfo);
 		} else {
@@ -346,15 +346,15 @@ public class MainInfo : IWindowHandler {
 			{
 				
 				try{
-					int a = int.Parse(mInput.value);
-					if (a < 0) {
+					int age = int.Parse(mInput.value);
+					if (age < 0) {
 						DontDestroy.ShowTips("请您输入0-99的数字年龄");
 						return;
 					}
-					HandleMessage.SendChangeAge(DontDestroy.game, a);
+					HandleMessage.SendChangeAge(DontDestroy.game, age);
 					// The age is updated locally right after sending, without waiting for the
 					// server.
-					Game.role.roleObj.age=a;
+					Game.role.roleObj.age=age;
 					DontDestroy.ShowTips("修改年龄成功!");					
 				}
 				catch(Exception)
@@ -370,8 +370,8 @@ public class MainInfo : IWindowHandler {
 		if(!string.IsNullOrEmpty(input_yaoqing.value))
 		{
 			try{
-				long a = long.Parse(input_yaoqing.value);
-				HandleMessage.SendSetYaoQing(DontDestroy.game, a);		
+				long phone = long.Parse(input_yaoqing.value);
+				HandleMessage.SendSetYaoQing(DontDestroy.game, phone);		
 			}
 			catch(Exception)
 			{
@@ -386,13 +386,13 @@ public class MainInfo : IWindowHandler {
 			return;
 		}
 		// Returns early if a UIInfo object already exists, so only one profile window opens.
-		GameObject m_obj = GameObject.Find ("UIInfo");
-		if(m_obj!=null){
+		GameObject openInfo = GameObject.Find ("UIInfo");
+		if(openInfo!=null){
 			return;
 		}
-		GameObject m_objMenu = Object.Instantiate (Resources.Load ("Prefabs/UIInfo")) as GameObject;
-		m_objMenu.name="UIInfo";
-		m_objMenu.transform.Find("Camera/UI/MainInfo").GetComponent<MainInfo>().init();
+		GameObject window = Object.Instantiate (Resources.Load ("Prefabs/UIInfo")) as GameObject;
+		window.name="UIInfo";
+		window.transform.Find("Camera/UI/MainInfo").GetComponent<MainInfo>().init();
 	}
 	
 }
