@@ -32,21 +32,21 @@ public class UIXiaoHua : MonoBehaviour
 		obj_none.SetActive (false);
 		if (tran_list.childCount == 0) {
 			for (int i = 0; i < Game.role.xiaoHuaList.Count + 1; i++) {
-				game.MXiaoHuaObj logic = null;
-				int num = 0;
-				GameObject prefab = Instantiate (xiaohua_prefab) as GameObject;				
-				prefab.transform.parent = tran_list;
+				game.MXiaoHuaObj xiaoHua = null;
+				int zanNum = 0;
+				GameObject entry = Instantiate (xiaohua_prefab) as GameObject;				
+				entry.transform.parent = tran_list;
 				if (i < Game.role.xiaoHuaList.Count) {
-					logic = Game.role.xiaoHuaList [i];
-					num = logic.zhan;
+					xiaoHua = Game.role.xiaoHuaList [i];
+					zanNum = xiaoHua.zhan;
 					if (Game.role.xiaoHuaZhanList != null &&
 						i < Game.role.xiaoHuaZhanList.Count) {
-						num = Game.role.xiaoHuaZhanList [i];
+						zanNum = Game.role.xiaoHuaZhanList [i];
 					}
 				}
-				prefab.GetComponent<XiaoHuaObj> ().init (logic, num);
-				prefab.transform.localScale = new Vector3 (1, 1, 1);
-				prefab.transform.localPosition = new Vector3 (0, 0, 0);
+				entry.GetComponent<XiaoHuaObj> ().init (xiaoHua, zanNum);
+				entry.transform.localScale = new Vector3 (1, 1, 1);
+				entry.transform.localPosition = new Vector3 (0, 0, 0);
 			}
 			tran_list.GetComponent<UIGrid> ().repositionNow = true;
 		}
@@ -92,12 +92,12 @@ public class UIXiaoHua : MonoBehaviour
 			return;
 		}
 
-		GameObject prefab = Instantiate (Resources.Load ("Prefabs/UIXiaoHua")) as GameObject;
-		prefab.name = "UIXiaoHua";	
-		UIXiaoHua mt = prefab.GetComponent<UIXiaoHua>();
-		mt.init (0);
-		prefab.transform.localPosition = new Vector3 (0, 0, 0);
-		prefab.transform.localScale = new Vector3 (1, 1, 1);
+		GameObject window = Instantiate (Resources.Load ("Prefabs/UIXiaoHua")) as GameObject;
+		window.name = "UIXiaoHua";	
+		UIXiaoHua xiaoHua = window.GetComponent<UIXiaoHua>();
+		xiaoHua.init (0);
+		window.transform.localPosition = new Vector3 (0, 0, 0);
+		window.transform.localScale = new Vector3 (1, 1, 1);
 	}
 
 	public void OnSubmit ()
