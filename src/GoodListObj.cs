@@ -14,12 +14,12 @@ public class GoodListObj : MonoBehaviour
     private void init(Dictionary<int, int> goodMap , float size)
     {
         tranList.transform.localScale = new Vector3(size, size, 1f);
-        foreach (KeyValuePair<int, int> obj in goodMap)
+        foreach (KeyValuePair<int, int> entry in goodMap)
         {
             GameObject goodObj = (GameObject)Instantiate(Resources.Load("Prefabs/GoodObj"));
             goodObj.transform.parent = tranList;
 
-            goodObj.GetComponent<GoodObj>().setId(obj.Key, obj.Value);
+            goodObj.GetComponent<GoodObj>().setId(entry.Key, entry.Value);
             goodObj.transform.localScale = new Vector3(1f, 1f, 1f);
             goodObj.transform.localPosition = new Vector3(0f, 0f, 0f);
 
@@ -55,9 +55,9 @@ public class GoodListObj : MonoBehaviour
 	{
 		Dictionary<int, int> map = new Dictionary<int, int> ();
 
-		foreach (MGoodObj obj in goods) {
+		foreach (MGoodObj good in goods) {
 			// Dictionary.Add throws on a duplicate id, so the goods list must not repeat an id.
-			map.Add(obj.id, obj.num);		
+			map.Add(good.id, good.num);		
 		}
 		
 		showUI(parent, goodBGSize, map);

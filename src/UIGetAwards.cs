@@ -10,7 +10,7 @@ public class UIGetAwards : MonoBehaviour {
 	
 	public Transform guang;
 
-	private float ret;
+	private float angle;
 	
 	void Start()
 	{
@@ -21,11 +21,11 @@ public class UIGetAwards : MonoBehaviour {
 	{
 		// Turns at 10 degrees per second and wraps from -180 back to 180, which gives the same
 		// angle, so there is no visible jump.
-		ret-= 10*Time.deltaTime;
-		if (ret <= (-180)) {
-			ret = 180;
+		angle-= 10*Time.deltaTime;
+		if (angle <= (-180)) {
+			angle = 180;
 		}
-		guang.localRotation = Quaternion.Euler (0, 0, ret);
+		guang.localRotation = Quaternion.Euler (0, 0, angle);
 	}
 
 	private void init(Dictionary<int, int> map)

@@ -39,9 +39,9 @@ public class UIGoodInfoTips : MonoBehaviour {
 	public static void showUI(Transform parent, int goodId, int num)
 	{
 		// An open tooltip under the same parent is refilled, which also restarts its 3 s timer.
-		Transform good = parent.Find ("UIGoodInfoTips");
-		if (good != null) {
-			good.GetComponent<UIGoodInfoTips> ().init (goodId, num);
+		Transform openTips = parent.Find ("UIGoodInfoTips");
+		if (openTips != null) {
+			openTips.GetComponent<UIGoodInfoTips> ().init (goodId, num);
 			return;
 		}
 

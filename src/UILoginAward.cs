@@ -28,20 +28,20 @@ public class UILoginAward : MonoBehaviour{
 
 			int x = -400;
 			int y = 00;
-			int index2=i;
+			int column=i;
 			// Four on the first row from x=-400, three on the second from x=-265, 270 apart.
 			if(i>=4){
 				x = -265;
 				y = -280;
-				index2=i-4;
+				column=i-4;
 			}
 
-			GameObject obj1 = (GameObject)GameObject.Instantiate(LoginAwardObjPrefab);
-			obj1.transform.parent = listTran;
-			obj1.transform.localPosition = new Vector3 (x+index2*(270), y, 0);
-			obj1.transform.localScale = new Vector3 (1,1,1);
+			GameObject awardObj = (GameObject)GameObject.Instantiate(LoginAwardObjPrefab);
+			awardObj.transform.parent = listTran;
+			awardObj.transform.localPosition = new Vector3 (x+column*(270), y, 0);
+			awardObj.transform.localScale = new Vector3 (1,1,1);
 
-			obj1.transform.GetComponent<LoginAwradObj> ().init (res, i,loginAward.list[i],bSel);
+			awardObj.transform.GetComponent<LoginAwradObj> ().init (res, i,loginAward.list[i],bSel);
 		}
 	}
 
