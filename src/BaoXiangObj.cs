@@ -46,8 +46,8 @@ public class BaoXiangObj : MonoBehaviour, LenTimeHandler
             // For a time box everything above the tens digit is the remaining time, e.g. 12021
             // gives 120.
             int time = (boxset/100);
-            GameObject tobj = CommonUtils.copyPrefabObj(tranLenTime, "lentime", true, 1);
-            lenTimeObj = tobj.GetComponent<UILenTime>();
+            GameObject lenTimeGo = CommonUtils.copyPrefabObj(tranLenTime, "lentime", true, 1);
+            lenTimeObj = lenTimeGo.GetComponent<UILenTime>();
             // The countdown starts paused and runs only while a game is on, through setGameing.
             lenTimeObj.setPause(true);
             lenTimeObj.setShowDayAndHour(false);

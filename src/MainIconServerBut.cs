@@ -12,7 +12,7 @@ public class MainIconServerBut : MonoBehaviour
 	public Transform tran_redpoint;
 
 
-	private RedpointObj  redponit;
+	private RedpointObj  redpoint;
 
 	public TextureObj tex_icon;
 

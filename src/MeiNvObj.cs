@@ -74,18 +74,18 @@ public class MeiNvObj : MonoBehaviour
 			return;
 		}
 		
-		long temp = System.DateTime.Now.Ticks;
+		long now = System.DateTime.Now.Ticks;
 
 		// Ticks are 100 ns: 100000000 is 10 s shown, 300000000 is 30 s hidden.
-		if (obj_qipao.activeSelf && temp - setTime > 100000000)
+		if (obj_qipao.activeSelf && now - setTime > 100000000)
 		{
-			setTime = temp;
+			setTime = now;
 			obj_qipao.SetActive(false);
-		}else if (obj_qipao.activeSelf == false && temp - setTime > 300000000)
+		}else if (obj_qipao.activeSelf == false && now - setTime > 300000000)
 		{
 			obj_qipao.SetActive(true);
 			setTell();
-			setTime = temp;
+			setTime = now;
 		}
 	}
 }

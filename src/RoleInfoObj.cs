@@ -10,11 +10,11 @@ public class RoleInfoObj : MonoBehaviour
 
     void Start()
     {
-        Transform trann = transform.Find("RoleInfo/xiugaiinfo");
+        Transform editInfo = transform.Find("RoleInfo/xiugaiinfo");
         // The edit-info entry is hidden once a phone number is bound.
-        if (trann != null && Game.role.roleObj != null && Game.role.roleObj.phone != 0)
+        if (editInfo != null && Game.role.roleObj != null && Game.role.roleObj.phone != 0)
         {
-            trann.gameObject.SetActive(false);
+            editInfo.gameObject.SetActive(false);
         }
         init();
     }

@@ -61,29 +61,29 @@ public class UIBag:AbstractActivity ,ButtonListListener
             goodList.GetComponent<UIGrid>().repositionNow = true;
             // Must run after the cells exist, because ClickOnGood searches goodList's children.
             this.ClickOnGood(curChoiseGoodId); 
-            int idex = 0;
+            int index = 0;
             // Each button's index is its position in bagData.buttons and is sent back as the
             // action.
             foreach (string bt in bagData.buttons)
             {
                 GameObject butObj = CommonUtils.copyPrefabObj(buttonsTran,"button",false,1);
-                butObj.GetComponent<ButtonObj>().init(this, idex);
+                butObj.GetComponent<ButtonObj>().init(this, index);
                 butObj.GetComponent<ButtonObj>().setText(bt);
-                idex++;
+                index++;
             }
     }
 	public void ClickOnGood(int goodId)
 	{
-		BagComGoodObj[] comobj = goodList.GetComponentsInChildren<BagComGoodObj>();
-		foreach (BagComGoodObj com in comobj) 
+		BagComGoodObj[] cells = goodList.GetComponentsInChildren<BagComGoodObj>();
+		foreach (BagComGoodObj cell in cells) 
 		{
-			if (com.good.id == goodId) 
+			if (cell.good.id == goodId) 
 			{
 				curChoiseGoodId = goodId;
-				com.setChoise(true);
+				cell.setChoise(true);
 				// Rebuilds the large preview in curGoodTran. The preview never shows the lock.
 				GameObject uiBagObj = CommonUtils.copyPrefabObj(this.curGoodTran,"BagComGoodObj",true,1.5f);
-				uiBagObj.GetComponent<BagComGoodObj>().init(this, com.good);
+				uiBagObj.GetComponent<BagComGoodObj>().init(this, cell.good);
                 uiBagObj.GetComponent<BagComGoodObj>().setSuo(false);
 				if (SysData.sysGoodMap.ContainsKey(goodId)) 
 				{
@@ -93,7 +93,7 @@ public class UIBag:AbstractActivity ,ButtonListListener
 			} 
 			else 
 			{
-				com.setChoise(false);
+				cell.setChoise(false);
 			}
 		}
 	}

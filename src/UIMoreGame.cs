@@ -15,8 +15,8 @@ public class UIMoreGame : IWindowHandler{
 	public void init(string json){
 		var itemData = MiniJSON.Json.Deserialize(json) as Dictionary<string, object>;
 		Debug.Log(((List<object>)itemData ["array"]).Count);
-		foreach (var array in (List<object>)itemData ["array"]) {
-			var item = array as Dictionary<string, object>;
+		foreach (var entry in (List<object>)itemData ["array"]) {
+			var item = entry as Dictionary<string, object>;
 			GameObject go = (GameObject)GameObject.Instantiate(obj_prefab);
 			go.transform.parent = listTran;
 			go.transform.localScale = new Vector3 (1, 1, 1);
