@@ -25,12 +25,12 @@ public class HeadObj : MonoBehaviour
     public void init(long uid, int sex, int head, int viplevel, string bg, string wxHeadUrl, int headbg)
     {
         this.uid = uid;
-        string headJPG = "icon_nv";
+        string headName = "icon_nv";
         if (sex == 1)
         {
-            headJPG = "icon_nan";
+            headName = "icon_nan";
         }
-        spx_head.spriteName = headJPG + head;
+        spx_head.spriteName = headName + head;
 
         if (viplevel > 0)
         {
