@@ -43,9 +43,9 @@ public class PlamLogin : MonoBehaviour {
 		long nowTime = System.DateTime.Now.Ticks;
 		// Ticks are 100 ns, so dividing by 10,000,000 gives whole seconds; 150,000,000 ticks is 15
 		// s.
-		long ms = (nowTime-beforTime)/10000000;
+		long seconds = (nowTime-beforTime)/TimeSpan.TicksPerSecond;
 		// Asks the platform again every 15 seconds until a login succeeds.
-		if (ms<15)
+		if (seconds<15)
 			return;
 		beforTime = nowTime;
 		sendUniLogin ();		
@@ -75,16 +75,16 @@ public class PlamLogin : MonoBehaviour {
 						UITiChu.ShowTiChu("获取用户数据失败，请您退出游戏重试！");
 						return;
 					}
-					long loingId=long.Parse(uid);
+					long loginId=long.Parse(uid);
 					// The uid is kept as the saved phone, so the next start sees the same account.
-					if(Game.role.saveObj.phone!=loingId){
-						PlayerPrefs.SetString( "data_phone",loingId.ToString()); 
-						Game.role.saveObj.phone =loingId;
+					if(Game.role.saveObj.phone!=loginId){
+						PlayerPrefs.SetString( "data_phone",loginId.ToString()); 
+						Game.role.saveObj.phone =loginId;
 					}
 					LoadingManager.ShowLoading( 1002, "登录验证完成,登录游戏中..", 10);
 					int loginRand=int.Parse(dic["token"].ToString());
 					Game.role.loginRand=loginRand;
-					Game.role.userid=loingId;
+					Game.role.userid=loginId;
 					// With a live socket the login message is sent at once; otherwise initGame
 					// sets up the connection first.
 					if(DontDestroy.game.socket.isConnected){
@@ -108,18 +108,18 @@ public class PlamLogin : MonoBehaviour {
 	public static long GetMd5Num(string ConvertString)
 	{
 		MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-		string aa =BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.Default.GetBytes(ConvertString)),4,8);
-		aa =aa.Replace ("-","");
-		aa =aa.Replace ("A","1");
-		aa =aa.Replace ("B","2");
-		aa =aa.Replace ("C","3");
-		aa =aa.Replace ("D","4");
-		aa =aa.Replace ("E","5");
-		aa =aa.Replace ("F","6");
+		string digits =BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.Default.GetBytes(ConvertString)),4,8);
+		digits =digits.Replace ("-","");
+		digits =digits.Replace ("A","1");
+		digits =digits.Replace ("B","2");
+		digits =digits.Replace ("C","3");
+		digits =digits.Replace ("D","4");
+		digits =digits.Replace ("E","5");
+		digits =digits.Replace ("F","6");
 		long ret=0;
 		try {
 			// Sixteen decimal digits always fit in a long. If parsing fails anyway, 0 is returned.
-			ret=long.Parse(aa);
+			ret=long.Parse(digits);
 		}catch(Exception){
 		}
 		return ret;
