@@ -63,7 +63,7 @@ public class UILoading : MonoBehaviour {
 	private void updateLoadCountAdd(){
 		// When loadAllCount is 0, the division gives NaN or infinity, but load3Count >= 0 still
 		// ends loading.
-		slider.value = (float)load3Count/(float)loadAllCount;
+		slider.value = (float)load3Count/loadAllCount;
 		if (load3Count>=loadAllCount) {
 			if(!loadOK){
 				doLogin();
