@@ -90,10 +90,10 @@ public class LoadingManager : MonoBehaviour
             long newTime = System.DateTime.Now.Ticks;
             // Timeout is checked at most once a second. Elapsed seconds are counted from the last
             // init and must exceed loadTime, so 5 closes after about 6 s.
-            int timeLen = (int)((newTime - oldTime) / 10000000);
+            int timeLen = (int)((newTime - oldTime) / TimeSpan.TicksPerSecond);
             if (timeLen >= 1)
             {
-                timeLen = (int)((newTime - startTime) / 10000000);
+                timeLen = (int)((newTime - startTime) / TimeSpan.TicksPerSecond);
                 if (timeLen > loadTime)
                 {
                     StopLoading();

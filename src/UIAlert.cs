@@ -89,7 +89,7 @@ public class UIAlert : MonoBehaviour {
 				continue;
 			}
 			// Age in milliseconds: one tick is 100 ns, so dividing by 10,000 gives ms.
-			long time = (now - map[key])/10000;
+			long time = (now - map[key])/System.TimeSpan.TicksPerMillisecond;
 			// The label rises for the first second and is destroyed after 2.5 s. In between, the
 			// previous notice is removed so that two settled labels never overlap.
 			if(time <1000)
