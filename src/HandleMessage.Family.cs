@@ -27,7 +27,7 @@ public partial class HandleMessage:MonoBehaviour
                 ReveFamilyChat(msg);
                 break;
             case 8:
-                ReveUpadteLingTime(msg);
+                ReveUpdateLingTime(msg);
                 break;
             case 9:
                 ReveDongTai(msg);
@@ -215,7 +215,7 @@ public partial class HandleMessage:MonoBehaviour
         UIFamilyZhan.initData();
     }
 
-    static void ReveUpadteLingTime(game.GMsg.CMsg msg)
+    static void ReveUpdateLingTime(game.GMsg.CMsg msg)
     {
         game.GFamily.Msg_30_8_ body = ProtoBuf.Serializer.deserialize<game.GFamily.Msg_30_8_>(msg.msgbody);
         int lingquHour = body.lingquHour;

@@ -31,7 +31,7 @@ public partial class HandleMessage:MonoBehaviour
                 ReveAddActJiLu(msg);
                 break;
             case 5:
-                ReveMainIconEvnet(msg);
+                ReveMainIconEvent(msg);
                 break;
             case 6:
                 ReveRedpoints(msg);
@@ -43,7 +43,7 @@ public partial class HandleMessage:MonoBehaviour
                 ReveGameBaoXiangSet(msg);
                 break;
             case 52:
-                RaveGJTell(msg);
+                ReveGJTell(msg);
                 break;
             case 53:
                 ReveUpdateMenuButs(msg);
@@ -150,7 +150,7 @@ public partial class HandleMessage:MonoBehaviour
         }
     }
 
-    static void RaveGJTell(game.GMsg.CMsg msg)
+    static void ReveGJTell(game.GMsg.CMsg msg)
     {
         game.GActivity.Msg_80_52_ body = ProtoBuf.Serializer.deserialize<game.GActivity.Msg_80_52_>(msg.msgbody);
         MeiNvObj.tell = body.tell;
@@ -209,7 +209,7 @@ public partial class HandleMessage:MonoBehaviour
         ui.GetComponent<UIActivity>().updateMenuListRedpoint(body);
     }
 
-    static void ReveMainIconEvnet(game.GMsg.CMsg msg)
+    static void ReveMainIconEvent(game.GMsg.CMsg msg)
     {
         game.GActivity.Msg_80_5_ body = ProtoBuf.Serializer.deserialize<game.GActivity.Msg_80_5_>(msg.msgbody);
         MainIconServerBut.HandlerServerButEvent(body.openuiid);
