@@ -178,13 +178,13 @@ public partial class HandleMessage:MonoBehaviour {
 		game.GFriend.Msg_20_16_ body = ProtoBuf.Serializer.deserialize<game.GFriend.Msg_20_16_> (msg.msgbody);
 		if (Game.role.roleObj.familyId != 0) {//家族聊天,,,,
 			game.GFamily.Msg_30_7_ pack = new game.GFamily.Msg_30_7_();
-			game.GFamily.MFamilyChatObj obj = new game.GFamily.MFamilyChatObj ();
-			obj.uid = body.msg.uid;
-			obj.name = body.msg.name;
-			obj.tell = body.msg.tell;
-			obj.hbuid = body.msg.hbuid;
-			obj.time = body.msg.time;
-			pack.chat = obj;
+			game.GFamily.MFamilyChatObj chat = new game.GFamily.MFamilyChatObj ();
+			chat.uid = body.msg.uid;
+			chat.name = body.msg.name;
+			chat.tell = body.msg.tell;
+			chat.hbuid = body.msg.hbuid;
+			chat.time = body.msg.time;
+			pack.chat = chat;
 			addFamilyChatObj (pack);
 		}
 		Game.role.familyLiaoList.Add (body.msg);
@@ -271,9 +271,9 @@ public partial class HandleMessage:MonoBehaviour {
 	static void ReveDelFriend(game.GMsg.CMsg msg){
 		game.GFriend.Msg_20_5_ body = ProtoBuf.Serializer.deserialize<game.GFriend.Msg_20_5_> (msg.msgbody);
 		if (Game.role.friends != null) {
-			foreach (game.MFriendObj obj in Game.role.friends) {
-				if (obj.uid == body.uid) {
-					Game.role.friends.Remove (obj);
+			foreach (game.MFriendObj friend in Game.role.friends) {
+				if (friend.uid == body.uid) {
+					Game.role.friends.Remove (friend);
 					if (Application.loadedLevelName.Equals ("MainScene")) {
 						UIFriend friendui = GameObject.Find ("MainScene").GetComponentInChildren<UIFriend> ();
 						friendui.updateShowFriendList ();
@@ -293,8 +293,8 @@ public partial class HandleMessage:MonoBehaviour {
 			Game.role.friends = new List<game.MFriendObj> ();
 		}
 		if (body.role != null) {
-			foreach (game.MFriendObj obj in Game.role.friends) {
-				if (obj.uid == body.role.uid) {
+			foreach (game.MFriendObj friend in Game.role.friends) {
+				if (friend.uid == body.role.uid) {
 					return;
 				}
 			}
@@ -388,13 +388,13 @@ public partial class HandleMessage:MonoBehaviour {
 
 	private static void setMiniMsgObj(game.GFriend.Msg_20_7_ body, string type) {
 		if (body.uid > 1000000L && !body.tell.EndsWith ("】")) {
-			string eqel = body.tell;
+			string text = body.tell;
 			if (body.hbuid > 0L) {
-				eqel = "[E0CA41][红包][-]" + eqel;
-			} else if (eqel.StartsWith ("/")) {
-				eqel = "[表情]" + eqel.Replace ("/", "");
+				text = "[E0CA41][红包][-]" + text;
+			} else if (text.StartsWith ("/")) {
+				text = "[表情]" + text.Replace ("/", "");
 			}
-			MiniMsgObj.addMsg (type, body.name, eqel);
+			MiniMsgObj.addMsg (type, body.name, text);
 		}
 	}
 }
