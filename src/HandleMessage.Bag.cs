@@ -40,14 +40,14 @@ public partial class HandleMessage:MonoBehaviour
     static void ReveSysData(game.GMsg.CMsg msg)
     {
         game.GBag.Msg_11_0_ body = ProtoBuf.Serializer.deserialize<game.GBag.Msg_11_0_>(msg.msgbody);
-        foreach (game.MGoodObj obj in body.sysGoods)
+        foreach (game.MGoodObj good in body.sysGoods)
         {
-            if (SysData.sysGoodMap.ContainsKey(obj.id))
+            if (SysData.sysGoodMap.ContainsKey(good.id))
             {
-                SysData.sysGoodMap[obj.id] = obj;
+                SysData.sysGoodMap[good.id] = good;
                 continue;
             }
-            SysData.sysGoodMap.Add(obj.id, obj);
+            SysData.sysGoodMap.Add(good.id, good);
         }
 
         // Whole packet is stored only for type 0 with a non-zero version; that version is later
