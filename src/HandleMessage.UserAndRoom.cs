@@ -436,8 +436,7 @@ public partial class HandleMessage:MonoBehaviour
         game.GUser.Msg_10_2 msg = new game.GUser.Msg_10_2();
         msg.uid = Game.role.saveObj.uid;
         msg.version = Game.version;
-        int plamId = Game.plamId;
-        msg.plamId = plamId;
+        msg.plamId = Game.plamId;
         msg.bYinShen = Game.role.saveObj.bYinShen;
         msg.serverId = Game.role.saveObj.sreverId;
         sendMsg(game, 10, 2, msg);
@@ -597,9 +596,9 @@ public partial class HandleMessage:MonoBehaviour
     {
         game.GUser.Msg_10_91_ body = ProtoBuf.Serializer.deserialize<game.GUser.Msg_10_91_>(msg.msgbody);
         Game.role.textureDownData = body;
-        foreach (game.MTextureDownObj obj in Game.role.textureDownData.downs)
+        foreach (game.MTextureDownObj down in Game.role.textureDownData.downs)
         {
-            Game.role.textureDownMap[obj.name] = obj;
+            Game.role.textureDownMap[down.name] = down;
         }
     }
 
@@ -829,10 +828,10 @@ public partial class HandleMessage:MonoBehaviour
         {
             for (int i = 0; i < Game.role.logics.Count; i++)
             {
-                game.MLogicObj obj = Game.role.logics[i];
+                game.MLogicObj logic = Game.role.logics[i];
                 if (i < onlines.Count)
                 {
-                    obj.online = onlines[i];
+                    logic.online = onlines[i];
                 }
             }
             if (Application.loadedLevelName.Equals("MainScene"))
@@ -1137,13 +1136,13 @@ public partial class HandleMessage:MonoBehaviour
     {
         game.GUser.Msg_10_31_ body = ProtoBuf.Serializer.deserialize<game.GUser.Msg_10_31_>(msg.msgbody);
         // The task window opens by itself only on the first task list.
-        bool tempFlag = false;
+        bool firstList = false;
         if (Game.role.taskList == null)
         {
-            tempFlag = true;
+            firstList = true;
         }
         Game.role.taskList = body.tasks;
-        if (GameObject.Find("UITask") == null && tempFlag)
+        if (GameObject.Find("UITask") == null && firstList)
         {
             (Instantiate(Resources.Load("Prefabs/UITask")) as GameObject).name = "UITask";
         }
@@ -1523,11 +1522,11 @@ public partial class HandleMessage:MonoBehaviour
                 }
                 else
                 {
-                    GameObject go2 = GameObject.Find("UIGameWait");
-                    if (go2 != null)
+                    GameObject waitObj = GameObject.Find("UIGameWait");
+                    if (waitObj != null)
                     {
-                        UIGameWait com2 = go2.GetComponent<UIGameWait>();
-                        com2.setUpdate(body.type, body.tips, body.num);
+                        UIGameWait uiWait = waitObj.GetComponent<UIGameWait>();
+                        uiWait.setUpdate(body.type, body.tips, body.num);
                     }
                 }
             }
@@ -1538,9 +1537,9 @@ public partial class HandleMessage:MonoBehaviour
     {
         if (Application.loadedLevelName.Equals("GameScene"))
         {
-            GameObject go1 = GameObject.Find("GameScene/Camera/UI");
+            GameObject go = GameObject.Find("GameScene/Camera/UI");
 
-            GameTypeManager manager = go1.GetComponent<GameTypeManager>();
+            GameTypeManager manager = go.GetComponent<GameTypeManager>();
             // Follows a successful check with 50_11, but only while the room panel is open.
             if (manager.MyRoomObjs.activeSelf)
             {
@@ -1644,13 +1643,13 @@ public partial class HandleMessage:MonoBehaviour
 
             List<game.GRoom.MPlayObj> role = body.role;
             LoadingManager.StopLoading();
-            foreach (game.GRoom.MPlayObj obj in role)
+            foreach (game.GRoom.MPlayObj play in role)
             {
                 // -1 is written into ready before seating each entering player.
-                obj.ready = -1;
+                play.ready = -1;
                 GameObject go = GameObject.Find("GameScene/Camera/UI");
                 UIRoom com = go.GetComponent<UIRoom>();
-                com.setPlay(obj, true);
+                com.setPlay(play, true);
             }
         }
     }
