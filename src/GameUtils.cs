@@ -7,15 +7,15 @@ public class GameUtils {
 
     public static int getUserCardNum(UIRoom room, int card)
     {
-        int num = 0;
+        int count = 0;
         foreach (int item in room.list)
         {
             if (card == item)
             {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     /// <summary>
