@@ -108,13 +108,13 @@ public class UIInfoPhone : MonoBehaviour {
                     GameObject uiObj = GameObject.Find("LoadScene/Camera/UI");
 
                     Dictionary<string, object> datajson = json["data"] as Dictionary<string, object>;
-                    string phonestr = datajson["username"].ToString();
+                    string username = datajson["username"].ToString();
                     int rand = int.Parse(datajson["token"].ToString());
 
-                    Game.role.saveObj.phone = long.Parse(phonestr);
+                    Game.role.saveObj.phone = long.Parse(username);
                     Game.role.roleObj.phone = Game.role.saveObj.phone;
                     Game.role.saveObj.pw = md5Pw;
-                    PlayerPrefs.SetString("data_phone", phonestr);
+                    PlayerPrefs.SetString("data_phone", username);
                     PlayerPrefs.SetString("data_pw", md5Pw);
 
                     // 设置 随机数
