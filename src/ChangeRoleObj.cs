@@ -36,10 +36,10 @@ public class ChangeRoleObj : MonoBehaviour {
         }
         lab_winret.text = "胜率："+obj.winNum+"%";
 
-        GameObject sprite = GameObject.Instantiate(prefab_head);
-        sprite.transform.parent = tran_head;
-        sprite.transform.localPosition = new Vector3(0,0,0);
-        sprite.transform.localScale = new Vector3(1.2f,1.2f,1);
+        GameObject head = GameObject.Instantiate(prefab_head);
+        head.transform.parent = tran_head;
+        head.transform.localPosition = new Vector3(0,0,0);
+        head.transform.localScale = new Vector3(1.2f,1.2f,1);
         int viplevel = 0;
         if (obj.viplen > 0)
         {
@@ -50,7 +50,7 @@ public class ChangeRoleObj : MonoBehaviour {
         {
             wxHeadUrl = Game.role.wxHeadUrl;
         }
-        sprite.transform.GetComponent<HeadObj>().init(obj.uid, obj.sex, obj.head, viplevel, "mainheadbg",wxHeadUrl,obj.headbg);
+        head.transform.GetComponent<HeadObj>().init(obj.uid, obj.sex, obj.head, viplevel, "mainheadbg",wxHeadUrl,obj.headbg);
 
 
         if (obj.uid == 0) {

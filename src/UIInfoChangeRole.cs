@@ -26,14 +26,14 @@ public class UIInfoChangeRole : MonoBehaviour {
 		cur= -250-(msg.roles.Count-2)*250;
 		for(int i=0;i<msg.roles.Count;i++){
 
-			game.MChangeRoleObj obj = msg.roles[i];
-			if(obj.uid==0){
+			game.MChangeRoleObj role = msg.roles[i];
+			if(role.uid==0){
 				hasAdd=true;
 			}
 			GameObject instantiatedObject;
 			instantiatedObject = Object.Instantiate(changeRole_prefab) as GameObject;
 			instantiatedObject.transform.parent=tranList;
-			instantiatedObject.GetComponent<ChangeRoleObj>().init(this, obj);
+			instantiatedObject.GetComponent<ChangeRoleObj>().init(this, role);
 			instantiatedObject.transform.localScale = new Vector3(1,1,1);
 			int curpox=i*500;
 			instantiatedObject.transform.localPosition = new Vector3(cur+curpox,60,0);
