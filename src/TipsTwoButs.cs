@@ -8,17 +8,17 @@ public class TipsTwoButs : MonoBehaviour {
 
     private long id;
     private int type;
-    GameObject tun;
+    GameObject caller;
     private string url;
 
 	/// <summary>
 	/// type picks the OK action; a non-empty url always takes priority over type.
 	/// </summary>
-	private void init(GameObject tun, int type, string tips, long id, string url,string okSpriteName)
+	private void init(GameObject caller, int type, string tips, long id, string url,string okSpriteName)
     {
         this.lab_tell.text = tips;
         this.type = type;
-        this.tun = tun;
+        this.caller = caller;
         this.id = id;
         this.url = url;
         if (!string.IsNullOrEmpty(okSpriteName))
@@ -27,7 +27,7 @@ public class TipsTwoButs : MonoBehaviour {
         }
     }
 
-    public static void ShowTips(GameObject tun, int type, string tips, long id, string url,string okSpriteName)
+    public static void ShowTips(GameObject caller, int type, string tips, long id, string url,string okSpriteName)
     {
         // Reuses an open dialog by name, so a second call replaces the first dialog's text and
         // action instead of stacking a new one.
@@ -37,7 +37,7 @@ public class TipsTwoButs : MonoBehaviour {
             tran_root = Instantiate(Resources.Load("Prefabs/" + "UITipsTwoButs")) as GameObject;
             tran_root.name = "UITipsTwoButs";
         }
-        tran_root.GetComponent<TipsTwoButs>().init(tun, type, tips, id, url, okSpriteName);
+        tran_root.GetComponent<TipsTwoButs>().init(caller, type, tips, id, url, okSpriteName);
         tran_root.transform.localScale = new Vector3(1f, 1f, 1f);
         tran_root.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
@@ -50,17 +50,17 @@ public class TipsTwoButs : MonoBehaviour {
         }else
         if (type == 1)
         {
-            // Types 1, 2, 3 and 7 need tun to carry the matching component; other types ignore
-            // tun.
-            tun.GetComponent<FamilyObj>().ClickOnTiChuOk();
+            // Types 1, 2, 3 and 7 need caller to carry the matching component; other types ignore
+            // caller.
+            caller.GetComponent<FamilyObj>().ClickOnTiChuOk();
         }else
         if (type == 2)
         {
-            tun.GetComponent<FamilyObj>().ClickOnYiJiaoOk();
+            caller.GetComponent<FamilyObj>().ClickOnYiJiaoOk();
         }else
         if (type == 3)
         {
-            tun.GetComponent<LoadLogin>().ClickOnYiJiaoOk();
+            caller.GetComponent<LoadLogin>().ClickOnYiJiaoOk();
         }else
         if (type == 4)
         {
@@ -80,7 +80,7 @@ public class TipsTwoButs : MonoBehaviour {
         if (type == 7)
         {
             //分手
-            tun.GetComponent<UIQianShou>().ClickFenShouOk();
+            caller.GetComponent<UIQianShou>().ClickFenShouOk();
         }else
         if (type == 8)
         {
