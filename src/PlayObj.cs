@@ -146,13 +146,13 @@ public class PlayObj : MonoBehaviour
 		{
 			// Marker depth comes from bigDepth, set in doChuPai to the base depth plus card count
 			// so it sits above every card in the row.
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.bigerPrefab);
-			gameObject.SetActive(true);
-			gameObject.transform.parent = transform;
-			gameObject.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
-			gameObject.transform.localPosition = new Vector3(40f, 70f, 0f);
-			gameObject.name = "biger";
-			gameObject.GetComponent<UISprite>().depth = this.bigDepth;
+			GameObject biger = UnityEngine.Object.Instantiate<GameObject>(this.bigerPrefab);
+			biger.SetActive(true);
+			biger.transform.parent = transform;
+			biger.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
+			biger.transform.localPosition = new Vector3(40f, 70f, 0f);
+			biger.name = "biger";
+			biger.GetComponent<UISprite>().depth = this.bigDepth;
 		}
 	}
 
@@ -207,14 +207,14 @@ public class PlayObj : MonoBehaviour
 		if (hua == 5 || hua == 6)
 		{
 			card.Find("Num").gameObject.SetActive(false);
-			Component component = card.Find("NT");
-			component.gameObject.SetActive(true);
+			Transform nt = card.Find("NT");
+			nt.gameObject.SetActive(true);
 			string spriteName = "g1";
 			if (hua == 6)
 			{
 				spriteName = "g2";
 			}
-			component.GetComponent<UISprite>().spriteName = spriteName;
+			nt.GetComponent<UISprite>().spriteName = spriteName;
 		}
 		else
 		{
@@ -236,29 +236,29 @@ public class PlayObj : MonoBehaviour
 	public void setXianZhu(MRoomObj room, long xianUid, int zhuang, int noXian)
 	{
 		List<int> list = new List<int>();
-		int num;
+		int xianCard;
 		// Builds a card code matching Poker.init: 1000000 and 2000000 for hua 5 and 6, else
 		// (hua*100+zhu)*1000 repeated. Example: hua 3, zhu 12 gives 312 then 312312.
 		if (room.curXian == 5)
 		{
-			num = 1000000;
+			xianCard = 1000000;
 		}
 		else if (room.curXian == 6)
 		{
-			num = 2000000;
+			xianCard = 2000000;
 		}
 		else
 		{
-			num = room.curXian * 100 + room.curZhu;
-			num = num * 1000 + num;
+			xianCard = room.curXian * 100 + room.curZhu;
+			xianCard = xianCard * 1000 + xianCard;
 		}
-		list.Add(num);
+		list.Add(xianCard);
 		this.xian.SetActive(true);
 		Transform card = this.xian.transform.Find("spx_xian1");
 		this.setXianMiniCard(card, room.curXian, room.curZhu);
 		if (room.doubleXian > 0)
 		{
-			list.Add(num);
+			list.Add(xianCard);
 			Transform transform = this.xian.transform.Find("spx_xian2");
 			transform.gameObject.SetActive(true);
 			this.setXianMiniCard(transform, room.curXian, room.curZhu);
@@ -275,10 +275,10 @@ public class PlayObj : MonoBehaviour
 			{
 				for (int i = 0; i < this.chuList.transform.childCount; i++)
 				{
-					Transform transform2 = this.chuList.transform.Find("poker" + i);
-					if (transform2 != null)
+					Transform poker = this.chuList.transform.Find("poker" + i);
+					if (poker != null)
 					{
-						UnityEngine.Object.Destroy(transform2.gameObject);
+						UnityEngine.Object.Destroy(poker.gameObject);
 					}
 				}
 			}
@@ -429,44 +429,44 @@ public class PlayObj : MonoBehaviour
 	{
 		// Cards are spaced at 0.8 of UIRoom.ge and centred on x = 0, except seats 1 and 3 which
 		// start at 0. Example: 3 cards with ge 50 gives 40 spacing and x -40, 0, 40.
-		float num = UIRoom.ge * 0.8f;
-		float num2 = -((float)(cards.Count - 1) * num) / 2f;
+		float spacing = UIRoom.ge * 0.8f;
+		float startX = -((cards.Count - 1) * spacing) / 2f;
 		if (this.site == 3 || this.site == 1)
 		{
-			num2 = 0f;
+			startX = 0f;
 		}
 		// Base depth: the local player 20, the friend seat 0, others 10, so rows overlap in that
 		// order.
-		int num3 = 10;
+		int baseDepth = 10;
 		if (Game.role.roleObj.uid == this.getUid())
 		{
-			num3 = 20;
+			baseDepth = 20;
 		}
 		else if (this.room.friendUid == this.getUid())
 		{
-			num3 = 0;
+			baseDepth = 0;
 		}
-		this.bigDepth = num3 + cards.Count;
+		this.bigDepth = baseDepth + cards.Count;
 		for (int i = 0; i < cards.Count; i++)
 		{
-			int num4 = cards[i];
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.pokerPrefab);
-			gameObject.name = "poker" + i;
-			int num5 = i + num3;
-			gameObject.transform.GetComponent<UISprite>().depth = num5;
-			gameObject.transform.parent = this.chuList.transform;
+			int card = cards[i];
+			GameObject poker = UnityEngine.Object.Instantiate<GameObject>(this.pokerPrefab);
+			poker.name = "poker" + i;
+			int depth = i + baseDepth;
+			poker.transform.GetComponent<UISprite>().depth = depth;
+			poker.transform.parent = this.chuList.transform;
 			if (this.site != 1)
 			{
-				gameObject.transform.localPosition = new Vector3(num2 + (float)i * num, 0f, 0f);
+				poker.transform.localPosition = new Vector3(startX + i * spacing, 0f, 0f);
 			}
 			else
 			{
 				// Seat 1 lays the row out to the left, ending one spacing left of 0.
-				gameObject.transform.localPosition = new Vector3(num2 - (float)(cards.Count - i) * num, 0f, 0f);
+				poker.transform.localPosition = new Vector3(startX - (cards.Count - i) * spacing, 0f, 0f);
 			}
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+			poker.transform.localScale = new Vector3(1f, 1f, 1f);
 			bool zhu = false;
-			if (GameUtils.bNTCard(this.room, num4) || GameUtils.getHuaByServerCard(num4) == this.room.room.curXian)
+			if (GameUtils.bNTCard(this.room, card) || GameUtils.getHuaByServerCard(card) == this.room.room.curXian)
 			{
 				zhu = true;
 			}
@@ -477,9 +477,9 @@ public class PlayObj : MonoBehaviour
 			{
 				bShowBig = true;
 			}
-			gameObject.GetComponent<Poker>().init(num4, i, num5, 3, zhu, bShowBig);
+			poker.GetComponent<Poker>().init(card, i, depth, 3, zhu, bShowBig);
 			// Played cards are for display only and take no clicks.
-			gameObject.GetComponent<BoxCollider>().enabled = false;
+			poker.GetComponent<BoxCollider>().enabled = false;
 		}
 	}
 
@@ -582,10 +582,10 @@ public class PlayObj : MonoBehaviour
 	{
 		if (this.chat.activeSelf)
 		{
-			long num = DateTime.Now.Ticks - this.tellBeforTime;
+			long elapsed = DateTime.Now.Ticks - this.tellBeforTime;
 			// A bubble stays for showTime whole seconds, then the next queued chat replaces it or
 			// the bubble hides.
-			if ((int)(num / 10000000L) > this.showTime)
+			if ((int)(elapsed / 10000000L) > this.showTime)
 			{
 				if (this.chatList.Count > 0)
 				{
@@ -651,13 +651,13 @@ public class PlayObj : MonoBehaviour
 			this.spx_biaoqing.gameObject.SetActive(false);
 			this.obj_hongbao.SetActive(true);
 			this.obj_hongbao.transform.localPosition = new Vector3(0f, 0f, 0f);
-			string text = string.Empty;
+			string words = string.Empty;
 			if (!string.IsNullOrEmpty(tell))
 			{
 				this.obj_hongbao.transform.localPosition = new Vector3(-80f, 0f, 0f);
-				text = tell;
+				words = tell;
 			}
-			this.obj_hongbao.GetComponentInChildren<UILabel>().text = text;
+			this.obj_hongbao.GetComponentInChildren<UILabel>().text = words;
 		}
 		else
 		{
@@ -666,13 +666,13 @@ public class PlayObj : MonoBehaviour
 			// empty or unparsable text falls back to 0.
 			if (tell.StartsWith("/"))
 			{
-				string text = tell.Substring(1);
-				int num = 0;
-				if (!string.IsNullOrEmpty(text))
+				string emoteText = tell.Substring(1);
+				int emote = 0;
+				if (!string.IsNullOrEmpty(emoteText))
 				{
 					try
 					{
-						num = int.Parse(text);
+						emote = int.Parse(emoteText);
 					}
 					catch (Exception)
 					{
@@ -680,7 +680,7 @@ public class PlayObj : MonoBehaviour
 				}
 				this.lab_message.gameObject.SetActive(false);
 				this.spx_biaoqing.gameObject.SetActive(true);
-				this.spx_biaoqing.spriteName = num.ToString();
+				this.spx_biaoqing.spriteName = emote.ToString();
 			}
 			else
 			{
