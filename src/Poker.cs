@@ -43,7 +43,7 @@ public class Poker : MonoBehaviour
 		this.type = type;
 		// Child sprites sit one depth above the card, the trump mark two above and spx_di three
 		// above.
-		int num2 = dept + 1;
+		int spriteDepth = dept + 1;
 		this.index = index;
 		this.isSelect = false;
 		this.tran_left.localPosition = new Vector3(UIRoom.pokerLeftX, 0f, 0f);
@@ -58,7 +58,7 @@ public class Poker : MonoBehaviour
 			{
 				this.spx_gui.spriteName = "g2";
 			}
-			this.spx_gui.depth = num2;
+			this.spx_gui.depth = spriteDepth;
 		}
 		else
 		{
@@ -67,15 +67,15 @@ public class Poker : MonoBehaviour
 			this.spx_hua.gameObject.SetActive(true);
 			// Suit is the hundreds part mod 5 and the number is the last two digits. Example:
 			// 312312 gives suit 3 and ho12; suits 2 and 4 use he sprites.
-			int num3 = num / 100 % 5;
-			this.spx_hua.spriteName = "z" + num3;
-			this.spx_hua.depth = num2;
+			int hua = num / 100 % 5;
+			this.spx_hua.spriteName = "z" + hua;
+			this.spx_hua.depth = spriteDepth;
 			this.spx_num.spriteName = "ho" + num % 100;
-			if (num3 == 4 || num3 == 2)
+			if (hua == 4 || hua == 2)
 			{
 				this.spx_num.spriteName = "he" + num % 100;
 			}
-			this.spx_num.depth = num2;
+			this.spx_num.depth = spriteDepth;
 		}
 		if (!zhu)
 		{
@@ -84,9 +84,9 @@ public class Poker : MonoBehaviour
 		else
 		{
 			this.spx_zhu.SetActive(true);
-			this.spx_zhu.GetComponent<UISprite>().depth = num2 + 1;
+			this.spx_zhu.GetComponent<UISprite>().depth = spriteDepth + 1;
 		}
-		this.spx_di.depth = num2 + 2;
+		this.spx_di.depth = spriteDepth + 2;
 		if (this.spx_di.gameObject.activeSelf)
 		{
 			this.spx_di.gameObject.SetActive(false);
@@ -100,13 +100,13 @@ public class Poker : MonoBehaviour
 		// Only the last card of a row that is not g1 or g2 gets a flipped copy of obj_top.
 		if (bShowBig && num < 1000000)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.obj_top);
-			gameObject.name = "copy";
-			Transform transform2 = gameObject.transform;
-			transform2.parent = base.transform;
-			transform2.localPosition = new Vector3(0f, 5f, 0f);
-			transform2.Rotate(Vector3.back * 180f, Space.Self);
-			transform2.localScale = new Vector3(1f, 1f, 1f);
+			GameObject copy = UnityEngine.Object.Instantiate<GameObject>(this.obj_top);
+			copy.name = "copy";
+			Transform copyTransform = copy.transform;
+			copyTransform.parent = base.transform;
+			copyTransform.localPosition = new Vector3(0f, 5f, 0f);
+			copyTransform.Rotate(Vector3.back * 180f, Space.Self);
+			copyTransform.localScale = new Vector3(1f, 1f, 1f);
 		}
 		this.setDisable(true);
 		this.setDrag(false);
@@ -144,10 +144,10 @@ public class Poker : MonoBehaviour
 
 	public void PressOnPoker()
 	{
-		UIRoomRayEvent component = base.transform.parent.parent.GetComponent<UIRoomRayEvent>();
-		if (component != null)
+		UIRoomRayEvent rayEvent = base.transform.parent.parent.GetComponent<UIRoomRayEvent>();
+		if (rayEvent != null)
 		{
-			component.PressFirst(this.index, this.type);
+			rayEvent.PressFirst(this.index, this.type);
 			this.setDrag(true);
 		}
 	}
