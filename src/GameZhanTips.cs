@@ -18,18 +18,18 @@ public class GameZhanTips : MonoBehaviour
 	public void addTips(string tips)
 	{
 		this.showTime = DateTime.Now.Ticks;
-		UILabel uILabel = this.lab_tips0;
+		UILabel label = this.lab_tips0;
 		if (this.lab_tips0.gameObject.activeSelf)
 		{
-			uILabel = this.lab_tips1;
+			label = this.lab_tips1;
 			if (this.lab_tips1.gameObject.activeSelf)
 			{
 				// When all three labels are active the third is overwritten rather than queued.
-				uILabel = this.lab_tips2;
+				label = this.lab_tips2;
 			}
 		}
-		uILabel.gameObject.SetActive(true);
-		uILabel.text = tips;
+		label.gameObject.SetActive(true);
+		label.text = tips;
 	}
 
 	private void Update()
@@ -38,10 +38,10 @@ public class GameZhanTips : MonoBehaviour
 		{
 			return;
 		}
-		long num = DateTime.Now.Ticks - this.showTime;
+		long elapsed = DateTime.Now.Ticks - this.showTime;
 		// Ticks are 100 ns, so 10,000,000 ticks is one second; the whole batch hides after the
 		// seventh full second.
-		if ((int)(num / 10000000L) > 6)
+		if ((int)(elapsed / 10000000L) > 6)
 		{
 			this.lab_tips0.gameObject.SetActive(false);
 			this.lab_tips1.gameObject.SetActive(false);

@@ -36,12 +36,12 @@ public class RoleResultObj : MonoBehaviour
 			return;
 		}
 		MPlayObj play = playobj.getPlay();
-		PlayObj playObjByUid = room.getPlayObjByUid(friend.uid);
-		if (playObjByUid == null)
+		PlayObj friendObj = room.getPlayObjByUid(friend.uid);
+		if (friendObj == null)
 		{
 			return;
 		}
-		MPlayObj play2 = playObjByUid.getPlay();
+		MPlayObj friendPlay = friendObj.getPlay();
 		this.uid = result.uid;
 		if (room.room.gameType == 2 && this.uid != Game.role.roleObj.uid)
 		{
@@ -66,7 +66,7 @@ public class RoleResultObj : MonoBehaviour
 			this.lab_vipJifenEdd.gameObject.SetActive(true);
 			this.lab_vipJifenEdd.text = "(VIP损失减半)";
 		}
-		else if (play2.vipLevel > 0 && result.addJiFen < 0)
+		else if (friendPlay.vipLevel > 0 && result.addJiFen < 0)
 		{
 			this.lab_vipJifenEdd.gameObject.SetActive(true);
 			this.lab_vipJifenEdd.text = "(对家VIP损失减半)";
