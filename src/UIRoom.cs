@@ -81,7 +81,7 @@ public class UIRoom : MonoBehaviour {
 
     void Awake() {
         setBGMusic();
-        int num = 21;
+        int slots = 21;
         // Aspect ratio is clamped to 0.5..2 so the card spacing below stays bounded on extreme
         // screens.
         float whBili = (float)Screen.width / (float)Screen.height;
@@ -93,11 +93,11 @@ public class UIRoom : MonoBehaviour {
         // example ratio 1.78 gives (1.78-1.3)*10 = 4.
         int jia = (int)((whBili - 1.3) * 10);
         if (jia < 0) { jia = 0; }
-        num = 20 - jia;
-        if (num < 15) { num = 15; }
+        slots = 20 - jia;
+        if (slots < 15) { slots = 15; }
         // Card spacing is 1260 split into 15..20 slots, so it ranges from 1260/20 = 63 to 1260/15
-        // = 84; with ratio 1.78 num is 16 and ge is 78.
-        ge = 1260 / num;
+        // = 84; with ratio 1.78 slots is 16 and ge is 78.
+        ge = 1260 / slots;
         // Saves the hand's resting Y so other code can move the hand and put it back.
         pokerY = (int)pokerList.transform.localPosition.y;
     }
@@ -179,7 +179,7 @@ public class UIRoom : MonoBehaviour {
         chuMap.Clear();
         // Cleared when it is our own turn to play, so the follow-suit greying below is not applied
         // on top of the play and hint buttons.
-        bool flag = true;
+        bool notMyTurn = true;
         for (int i = 0; i < body.chus.Count; i++) {
             MChuPaiObj chu = body.chus[i];
             // The first entry in the snapshot is taken as the player who led this trick; the
@@ -207,7 +207,7 @@ public class UIRoom : MonoBehaviour {
                             but_chupai.GetComponent<UIButton>().isEnabled = false;
                             bChuPaiTiShi = false;
                             but_tishi.SetActive(true);
-                            flag = false;
+                            notMyTurn = false;
                         }
                     }
                 }
@@ -223,7 +223,7 @@ public class UIRoom : MonoBehaviour {
         }
 
         // Non-short-circuit '&' gives the same result here because both operands are plain bools.
-        if (chuMap.Count > 0 & flag) {
+        if (chuMap.Count > 0 & notMyTurn) {
             setDisableCards();
         }
 
@@ -311,7 +311,6 @@ public class UIRoom : MonoBehaviour {
         //清除我的座位信息
         meSite = -1;
         //计算本机玩家的站位信息
-        new List<MPlayObj>();
         // meSite has to be known before setPlay runs, because every seat's display position is
         // worked out relative to it.
         foreach (MPlayObj play in room.roles) {
@@ -448,9 +447,9 @@ public class UIRoom : MonoBehaviour {
                     play.spx_buChaoDi.gameObject.SetActive(false);
                 }
             }
-            PlayObj newCMD = getPlayObjByUid(xianUid);
-            newCMD.clock.SetActive(true);
-            newCMD.clock.GetComponent<Clock>().init(body.time);
+            PlayObj xianPlay = getPlayObjByUid(xianUid);
+            xianPlay.clock.SetActive(true);
+            xianPlay.clock.GetComponent<Clock>().init(body.time);
         }
         room.curXianUid = xianUid;
         int zhuang = body.zhuang;
@@ -527,8 +526,8 @@ public class UIRoom : MonoBehaviour {
         // gets the full ready time again.
         List<MPlayObj> args = new List<MPlayObj>();
         for (int i = 0; i < 4; i++) {
-            PlayObj plsy = getRoleTransfromBySite(i).GetComponent<PlayObj>();
-            MPlayObj playI = plsy.getPlay();
+            PlayObj play = getRoleTransfromBySite(i).GetComponent<PlayObj>();
+            MPlayObj playI = play.getPlay();
             // Players already sitting at the target index are left out of args, so they drop from
             // room.roles.
             if (playI != null && playI.index != site) {
@@ -536,10 +535,10 @@ public class UIRoom : MonoBehaviour {
                     playI.index = site;
                 }
 
-                if (plsy.spx_ready.gameObject.activeSelf) {
+                if (play.spx_ready.gameObject.activeSelf) {
                     playI.ready = 1;
-                } else if (plsy.clock.activeSelf) {
-                    playI.ready = 10 + plsy.clock.GetComponent<Clock>().getLenTime();
+                } else if (play.clock.activeSelf) {
+                    playI.ready = 10 + play.clock.GetComponent<Clock>().getLenTime();
                     if (playI.uid == Game.role.roleObj.uid) {
                         playI.ready = 10 + roomReadyMaxTime;
                     }
@@ -1727,14 +1726,14 @@ public class UIRoom : MonoBehaviour {
     }
 
     public int getUnDisableCardsNum() {
-        int num = 0;
+        int count = 0;
         for (int i = 0; i < pokerList.transform.childCount; i++) {
             Poker cCard = pokerList.transform.GetChild(i).GetComponent<Poker>();
             if (cCard.bSetDisable) {
-                num++;
+                count++;
             }
         }
-        return num;
+        return count;
     }
 
     /// <summary>
@@ -1742,11 +1741,11 @@ public class UIRoom : MonoBehaviour {
     /// </summary>
     private void setDisableCards() {
         if (firstChuUid != 0 && chuMap.Count > 0 && chuMap.ContainsKey(firstChuUid)) {
-            int num = getNeedChuNum();
+            int needNum = getNeedChuNum();
             int card1 = chuMap[firstChuUid][0];
             // 25 is the 'no rule' value from getNeedChuNum: we are leading, the trick is full, or
             // we have already played.
-            if (num != 25) {
+            if (needNum != 25) {
                 // A trump lead counts as suit 5, so trumps are matched as one group.
                 int hua = 5;
                 if (!GameUtils.bZhuPai(card1)) {
@@ -1755,7 +1754,7 @@ public class UIRoom : MonoBehaviour {
                 List<int> huaList = GameUtils.getHuaListFromList(hua, list); // 获取手牌中相同花色的牌
                 // With more matching cards than needed, every card outside the suit is greyed so
                 // the choice stays within the suit.
-                if (huaList.Count > num) { // 如果手牌张数大于要求出的张数
+                if (huaList.Count > needNum) { // 如果手牌张数大于要求出的张数
                     for (int i = 0; i < pokerList.transform.childCount; i++) { // 把不是此花色中的牌置灰点
                         Poker poker = pokerList.transform.GetChild(i).GetComponent<Poker>();
                         if (!huaList.Contains(poker.getCard())) {
@@ -1764,14 +1763,14 @@ public class UIRoom : MonoBehaviour {
                             poker.setDisable(true);
                         }
                     }
-                } else if (huaList.Count > 0 || huaList.Count == num) {
+                } else if (huaList.Count > 0 || huaList.Count == needNum) {
                     //剩下的在选择其他花色
                     for (int i = 0; i < pokerList.transform.childCount; i++) { // 把不是此花色中的牌置灰点
                         Poker poker = pokerList.transform.GetChild(i).GetComponent<Poker>();
                         if (huaList.Contains(poker.getCard())) {
                             poker.setSelect(true);
                         } else {
-                            if (huaList.Count == num) {
+                            if (huaList.Count == needNum) {
                                 poker.setDisable(false);
                             } else {
                                 poker.setSelect(false);
@@ -1793,21 +1792,21 @@ public class UIRoom : MonoBehaviour {
                 return;
             }
         }
-        int num = getSelectCards().Count + getDiSelectCards().Count();
+        int selectNum = getSelectCards().Count + getDiSelectCards().Count();
         // While burying, the bury button needs exactly eight selected cards, and the collapse
         // button needs at least one.
         if (list.Count > 25) {
-            if (num == 8) {
+            if (selectNum == 8) {
                 but_maidi.GetComponent<UIButton>().isEnabled = true;
             } else {
                 but_maidi.GetComponent<UIButton>().isEnabled = false;
             }
-            if (num > 0) {
+            if (selectNum > 0) {
                 but_shouqi.GetComponent<UIButton>().isEnabled = true;
             } else {
                 but_shouqi.GetComponent<UIButton>().isEnabled = false;
             }
-            setMaiSelectNumState(num);
+            setMaiSelectNumState(selectNum);
         } else {
             if (room.gameState > 4) { // 在埋底牌的钱判断埋底牌个数
                 but_chupai.SetActive(true);
@@ -1817,7 +1816,7 @@ public class UIRoom : MonoBehaviour {
                     needNum = chuMap[curBigerUid].Count;
                 }
                 if (needNum == 0) {
-                    if (num <= 0) {
+                    if (selectNum <= 0) {
                         but_chupai.GetComponent<UIButton>().isEnabled = false;
                     } else {
                         but_chupai.GetComponent<UIButton>().isEnabled = true;
@@ -1826,13 +1825,13 @@ public class UIRoom : MonoBehaviour {
                     if (chuMap.Count > 0 && chuMap.Count < 4) {
                         // While following, the play button needs a count that equals the biggest
                         // play so far.
-                        if (num > 0 && !chuMap.ContainsKey(firstChuUid) || (chuMap.ContainsKey(firstChuUid) && num == needNum)) {
+                        if (selectNum > 0 && !chuMap.ContainsKey(firstChuUid) || (chuMap.ContainsKey(firstChuUid) && selectNum == needNum)) {
                             but_chupai.GetComponent<UIButton>().isEnabled = true;
                         } else {
                             but_chupai.GetComponent<UIButton>().isEnabled = false;
                         }
                     } else {
-                        if (num > 0 && ((chuMap.Count > 0 && num == needNum) || (chuMap.Count == 0))) {
+                        if (selectNum > 0 && ((chuMap.Count > 0 && selectNum == needNum) || (chuMap.Count == 0))) {
                             but_chupai.GetComponent<UIButton>().isEnabled = true;
                         } else {
                             but_chupai.GetComponent<UIButton>().isEnabled = false;
