@@ -19,15 +19,15 @@ public class BiaoQingObj : MonoBehaviour
         if(num == 8) {
             UIHongBaoSet.ShowHongBaoSet(type,uiBiaoQing.curSiLiaoUid);
         }else {
-            string mesage = "/" + num;
+            string message = "/" + num;
             if (type == 1) {
-                HandleMessage.SendChat(DontDestroy.game, uiBiaoQing.curSiLiaoUid, mesage,0);
+                HandleMessage.SendChat(DontDestroy.game, uiBiaoQing.curSiLiaoUid, message,0);
             } else if(type == 2) {
-                HandleMessage.SendChat(DontDestroy.game, 0, mesage,0);
+                HandleMessage.SendChat(DontDestroy.game, 0, message,0);
             } else if(type == 4) {
-                HandleMessage.SendFamilyChat(DontDestroy.game,mesage,0);
+                HandleMessage.SendFamilyChat(DontDestroy.game,message,0);
             } else if(type == 5) {
-                HandleMessage.SendRoomChat(UIRoom.game, mesage);
+                HandleMessage.SendRoomChat(UIRoom.game, message);
             }
         }
 

@@ -857,7 +857,7 @@ public partial class HandleMessage:MonoBehaviour
 
     private static void ReveQiangQuitMainScene()
     {
-        UIQiangQuit.ShowQingQuit();
+        UIQiangQuit.ShowQiangQuit();
     }
 
     private static void ReveGetTwoButsUIData(game.GMsg.CMsg msg)

@@ -82,23 +82,23 @@ public class UIGameJiPaiQi : MonoBehaviour {
 				int changeNum = 0;
 				for(int i=0;i<tran_NT.childCount;i++){
 						UILabel lab = tran_NT.GetChild(i).GetComponent<UILabel>();
-						changeNum += getNumByLeble(lab);
+						changeNum += getNumByLabel(lab);
 				}
 				for(int i=0;i<tran_hei.childCount;i++){
 						UILabel lab = tran_hei.GetChild(i).GetComponent<UILabel>();
-						changeNum += getNumByLeble(lab);
+						changeNum += getNumByLabel(lab);
 				}
 				for(int i=0;i<tran_hong.childCount;i++){
 						UILabel lab = tran_hong.GetChild(i).GetComponent<UILabel>();
-						changeNum += getNumByLeble(lab);
+						changeNum += getNumByLabel(lab);
 				}
 				for(int i=0;i<tran_mei.childCount;i++){
 						UILabel lab = tran_mei.GetChild(i).GetComponent<UILabel>();
-						changeNum += getNumByLeble(lab);
+						changeNum += getNumByLabel(lab);
 				}
 				for(int i=0;i<tran_fang.childCount;i++){
 						UILabel lab = tran_fang.GetChild(i).GetComponent<UILabel>();
-						changeNum += getNumByLeble(lab);
+						changeNum += getNumByLabel(lab);
 				}
 				return changeNum;
 		}
@@ -106,7 +106,7 @@ public class UIGameJiPaiQi : MonoBehaviour {
 		/// Maps "0" or an empty label (zero left) to 2 and "1" to 1, so only labels showing 0 or 1
 		/// contribute to the sum.
 		/// </summary>
-		private int getNumByLeble(UILabel lab){
+		private int getNumByLabel(UILabel lab){
 				string text = lab.text;
 				if(text == "0" || text == ""){
 						return 2;

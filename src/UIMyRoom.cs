@@ -77,9 +77,9 @@ public class UIMyRoom : MonoBehaviour
 		goldSet.gameObject.SetActive(false);
 	}
 
-	public void ChangeRoomQiYueGold(int qiyeGold)
+	public void ChangeRoomQiYueGold(int qiyueGold)
 	{
-		if (qiyeGold == 0)
+		if (qiyueGold == 0)
 		{
 			obj_qiyueMode.SetActive(false);
 			obj_qiyueChoise.SetActive(false);
@@ -89,9 +89,9 @@ public class UIMyRoom : MonoBehaviour
 			obj_qiyueMode.SetActive(true);
 			// A stake of zero is never written back to the room, so an earlier nonzero stake
 			// survives here.
-			room.room.qiyueGold = qiyeGold;
+			room.room.qiyueGold = qiyueGold;
 		}
-		lab_qiyueGold.text = qiyeGold.ToString();
+		lab_qiyueGold.text = qiyueGold.ToString();
 		obj_goldAdd.SetActive(false);
 	}
 

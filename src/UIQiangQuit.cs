@@ -14,7 +14,7 @@ public class UIQiangQuit : MonoBehaviour{
 		Application.LoadLevel("MainScene");
 	}
 	
-	public static void ShowQingQuit(){
+	public static void ShowQiangQuit(){
 		// The window appears only in GameScene, but the flag is set in any scene.
 		if (Application.loadedLevelName.Equals ("GameScene")) {
 			GameObject go = GameObject.Find ("UIQiangQuit");

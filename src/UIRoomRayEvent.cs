@@ -22,7 +22,7 @@ public class UIRoomRayEvent : MonoBehaviour {
 	// Update is called once per frame
 	void Update() {
 		// Nothing happens until PressFirst sets a start index; it is reset to -1 on release.
-		if(biginIndex==-1) {
+		if(beginIndex==-1) {
 			return;
 		}
 		if(Input.GetMouseButtonUp(0)) {
@@ -51,7 +51,7 @@ public class UIRoomRayEvent : MonoBehaviour {
 				}
 			}
 
-			biginIndex=-1;
+			beginIndex=-1;
 		}
 		else {
 			if(Input.GetMouseButtonDown(0)) {
@@ -71,13 +71,13 @@ public class UIRoomRayEvent : MonoBehaviour {
 						int startIndex,endIndex;
 						// The dragged range runs from the first card to the current one in either
 						// direction, inclusive.
-						if(curIndex>biginIndex) {
-							startIndex=biginIndex;
+						if(curIndex>beginIndex) {
+							startIndex=beginIndex;
 							endIndex=curIndex;
 						}
 						else {
 							startIndex=curIndex;
-							endIndex=biginIndex;
+							endIndex=beginIndex;
 						}
 						for(int i=0;i<curListTran.childCount;i++) {
 							Poker beginPoker=curListTran.GetChild(i).GetComponent<Poker>();
@@ -133,9 +133,9 @@ public class UIRoomRayEvent : MonoBehaviour {
 	}
 
 	//按下第一个
-	private int biginIndex=-1;
+	private int beginIndex=-1;
 	public void PressFirst(int index,int type) {
-		biginIndex=index;
+		beginIndex=index;
 		beforIndex=index;
 		curIndex=index;
 		if(type==1) {
