@@ -584,10 +584,10 @@ public class UISeeOther : MonoBehaviour
             Destroy(obj);
         }
 
-        GameObject obj2 = GameObject.Find("UIRoleJiLu");
-        if (obj2 != null)
+        GameObject jiLuObj = GameObject.Find("UIRoleJiLu");
+        if (jiLuObj != null)
         {
-            Destroy(obj2);
+            Destroy(jiLuObj);
         }
 
         obj = Instantiate(Resources.Load("Prefabs/UISeeOther")) as GameObject;

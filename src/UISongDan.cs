@@ -48,12 +48,12 @@ public class UISongDan : MonoBehaviour {
 
     private void setTell()
     {
-        int num = 20;
+        int price = 20;
         if(this.zan == 5)
         {
-            num = 100;
+            price = 100;
         }
-        lab_tell.text = "使用" + num + "欢乐币扔" + ssex + zan + "个臭蛋";
+        lab_tell.text = "使用" + price + "欢乐币扔" + ssex + zan + "个臭蛋";
     }
 
 

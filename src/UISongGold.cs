@@ -39,14 +39,14 @@ public class UISongGold : MonoBehaviour {
 	
 	public void ClickOnSong() {
 		if(!string.IsNullOrEmpty(mInput.value)) {
-			int num=0;
-			// Text that does not parse leaves num at 0 and gets the same tip as empty input.
-			int.TryParse(mInput.value,out num);
-			if(num==0) {
+			int gold=0;
+			// Text that does not parse leaves gold at 0 and gets the same tip as empty input.
+			int.TryParse(mInput.value,out gold);
+			if(gold==0) {
 				DontDestroy.ShowTips("请输入您要赠送的欢乐币数量");
 				return;
 			}
-			HandleMessage.SendSongGold(DontDestroy.game,uid,num);
+			HandleMessage.SendSongGold(DontDestroy.game,uid,gold);
 			// The box is cleared after sending so a second click does not resend the amount.
 			mInput.value="";
 			mInput.isSelected=false;
