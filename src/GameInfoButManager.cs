@@ -43,10 +43,10 @@ public class GameInfoButManager : MonoBehaviour, ABLoadHandler
         {
             return;
         }
-        var kt = moveObj.GetComponent<Animator>();
-        if (kt != null)
+        var animator = moveObj.GetComponent<Animator>();
+        if (animator != null)
         {
-            var state = kt.GetCurrentAnimatorStateInfo(0);
+            var state = animator.GetCurrentAnimatorStateInfo(0);
             if (state.IsName("fly"))
             {
                 moveObj.transform.position = Vector2.MoveTowards(moveObj.transform.position, tranTarget.position, (distance/2) * Time.deltaTime);
@@ -55,11 +55,11 @@ public class GameInfoButManager : MonoBehaviour, ABLoadHandler
             // change state, after 5 the effect and manager are destroyed.
             if (state.normalizedTime >= 2)
             {
-                kt.SetInteger("state", 1);
+                animator.SetInteger("state", 1);
             }
             if (state.normalizedTime >= 5)
             {
-                Destroy(kt.gameObject);
+                Destroy(animator.gameObject);
                 Destroy(gameObject);
             }
         }
@@ -75,10 +75,10 @@ public class GameInfoButManager : MonoBehaviour, ABLoadHandler
         if (ab != null)
         {
             if (name == "zt"){
-                GameObject obj = ab.LoadAsset<GameObject>(animaName);
-                Debug.Log(">>>>>>LoadFinish>>>>>>>>2>>>>" + obj);
-                if (obj != null) {
-                    moveObj = GameObject.Instantiate(obj);
+                GameObject prefab = ab.LoadAsset<GameObject>(animaName);
+                Debug.Log(">>>>>>LoadFinish>>>>>>>>2>>>>" + prefab);
+                if (prefab != null) {
+                    moveObj = GameObject.Instantiate(prefab);
                     moveObj.transform.parent = tranMove;
                     moveObj.transform.localPosition = new Vector3(0, 0, 0); 
                     // Scaled by 100 so the prefab shows at the UI root's scale.

@@ -196,15 +196,15 @@ public class GameTypeManager : MonoBehaviour
             MyRoomObjs.SetActive(true);
             uiRoom.obj_paiDui.SetActive(false);
 
-            UIMyRoom iui = MyRoomObjs.GetComponent<UIMyRoom>();
+            UIMyRoom myRoom = MyRoomObjs.GetComponent<UIMyRoom>();
             if (room != null) {
-                iui.ChangeRoomType(room.pType);
+                myRoom.ChangeRoomType(room.pType);
             }
 
             if (room == null || room.qiyueGold == 0){
                 MyRoomObjs.GetComponent<UIMyRoom>().resetQiYue();
             }else if (room.qiyueGold > 0){
-                iui.ChangeRoomQiYueGold(room.qiyueGold);
+                myRoom.ChangeRoomQiYueGold(room.qiyueGold);
             }
 
            // A null room or being the first role makes you host; other players get guest buttons

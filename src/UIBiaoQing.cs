@@ -20,20 +20,20 @@ public class UIBiaoQing : MonoBehaviour {
 	private void init(int type, long curSiLiaoUid)
 	{
 		this.curSiLiaoUid = curSiLiaoUid;
-		int vec = 3;
+		int topCount = 3;
 		bool hasPk = false;
 		// Types 1, 2 and 4 add one extra slot, which is given id 8 and a fixed position.
 		if(type == 1 || type == 2 || type == 4)
 		{
-			vec++;
+			topCount++;
 			hasPk = true;
 		}
-		for(int i=0;i<vec;i++)
+		for(int i=0;i<topCount;i++)
 		{
 			GameObject biaoqing = (GameObject)GameObject.Instantiate(biaoQingPrefab);
 			biaoqing.name = "biaoqing"+i;
 			biaoqing.transform.localScale = new Vector3(1,1,1);
-			if(hasPk && i == vec-1)
+			if(hasPk && i == topCount-1)
 			{
 				// Setting i to 8 also ends the loop, so the extra slot must stay the last
 				// iteration.

@@ -49,7 +49,7 @@ public class UIResult : MonoBehaviour
 
 	private List<MPlayResultObj> list;
 
-	private long reveTime;
+	private long receiveTime;
 
 	private int addDou;
 
@@ -79,8 +79,8 @@ public class UIResult : MonoBehaviour
 		uiRoom.room.qiyueGold = body.next.qiyueGold;
 		uiRoom.setQiYueGoldNum();
 		uiRoom.list.Clear();
-		// reveTime marks when the result arrived; setResult counts the ready countdown from it.
-		reveTime = (beforTime = DateTime.Now.Ticks);
+		// receiveTime marks when the result arrived; setResult counts the ready countdown from it.
+		receiveTime = (beforTime = DateTime.Now.Ticks);
 		NGUITools.DestroyChildren(uiRoom.pokerList.transform);
 		win = false;
 		list = new List<MPlayResultObj>();
@@ -359,7 +359,7 @@ public class UIResult : MonoBehaviour
 		labTime.gameObject.SetActive(true);
 		labTime.text = "";
 		long ticks = DateTime.Now.Ticks;
-		int elapsed = (int)((ticks - reveTime) / 10000000);
+		int elapsed = (int)((ticks - receiveTime) / 10000000);
 		// Ready wait is 25 s minus the seconds already elapsed, minus 1; after 10 s that is 14.
 		int waitTime = 25 - elapsed - 1;
 		PlayObj myPlayObj = uiRoom.myRole.GetComponent<PlayObj>();

@@ -25,9 +25,9 @@ public class UISeeDiList : MonoBehaviour {
 		int fen=0;
 		for(int i=0;i<cards.Count;i++) {
 			int card=cards[i];
-			int getFen=GameUtils.getFenByCard(card);
-			if(getFen>0) {
-				fen+=getFen;
+			int cardFen=GameUtils.getFenByCard(card);
+			if(cardFen>0) {
+				fen+=cardFen;
 			}
 			Transform trans=listTran.Find("poker"+i);
 			GameObject go=null;
@@ -51,13 +51,13 @@ public class UISeeDiList : MonoBehaviour {
 			if(GameUtils.bNTCard(uiRoom,card) || GameUtils.getHuaByServerCard(card)==uiRoom.room.curXian) {
 				bnt=true;
 			}
-			bool showZhu=false;
-			// Only the last card is drawn with showZhu set.
+			bool showBig=false;
+			// Only the last card is drawn with showBig set.
 			if(i==cards.Count-1) {
-				showZhu=true;
+				showBig=true;
 			}
 			Poker poker=go.GetComponent<Poker>();
-			poker.init(card,i+1,depth,4,bnt,showZhu);
+			poker.init(card,i+1,depth,4,bnt,showBig);
 			poker.setDiSee(true);
 		}
 	}

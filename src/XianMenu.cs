@@ -85,10 +85,10 @@ public class XianMenu : MonoBehaviour
 
 	private bool canXian(int hua)
 	{
-		int num = huaNums[hua];
+		int count = huaNums[hua];
 		if (state == 2)
 		{
-			return num >= 2;
+			return count >= 2;
 		}
 		if (state != 1)
 		{
@@ -97,29 +97,29 @@ public class XianMenu : MonoBehaviour
 		game.GRoom.MRoomObj mRoom = room.room;
 		if (mRoom.curXian != 0 && mRoom.curXianUid == Game.role.roleObj.uid)
 		{
-			return hua == mRoom.curXian && mRoom.doubleXian == 0 && num >= 2;
+			return hua == mRoom.curXian && mRoom.doubleXian == 0 && count >= 2;
 		}
-		return getXianPower(hua, num) > getCurXianPower(mRoom);
+		return getXianPower(hua, count) > getCurXianPower(mRoom);
 	}
 
 	/// <summary>
 	/// 0 nothing, 1 a single level card, 2 a pair of them, 3 the small jokers, 4 the big jokers.
 	/// </summary>
-	private int getXianPower(int hua, int num)
+	private int getXianPower(int hua, int count)
 	{
 		if (hua >= 5)
 		{
-			if (num >= 2)
+			if (count >= 2)
 			{
 				return hua - 2;
 			}
 			return 0;
 		}
-		if (num >= 2)
+		if (count >= 2)
 		{
 			return 2;
 		}
-		return num;
+		return count;
 	}
 
 	private int getCurXianPower(game.GRoom.MRoomObj mRoom)
