@@ -44,11 +44,11 @@ public class UIRoomEvent : MonoBehaviour {
 		}
 		else if(Game.role.labaNoSeeNum>0) {
 			noSee.SetActive(true);
-			int num=Game.role.labaNoSeeNum;
-			if(num>99) {
-				num=99;
+			int noSeeNum=Game.role.labaNoSeeNum;
+			if(noSeeNum>99) {
+				noSeeNum=99;
 			}
-			lab_num.text=num.ToString();
+			lab_num.text=noSeeNum.ToString();
 		}
 
 		// A right click plays the selected cards, only on Windows and macOS builds and only while
@@ -223,7 +223,7 @@ public class UIRoomEvent : MonoBehaviour {
 			}
 			room.bChuPaiTiShi=true;
 			if(tishi!=null && tishi.Count>0) {
-				int num=0;
+				int selectNum=0;
 				for(int i=0;i<room.list.Count;i++) {
 					int card=room.list[i];
 					if(tishi.Contains(card)) {
@@ -231,10 +231,10 @@ public class UIRoomEvent : MonoBehaviour {
 						if(trans!=null) {
 							trans.GetComponent<Poker>().setSelect(true);
 						}
-						num++;
+						selectNum++;
 						// When following, selection stops once it matches the lead's card count,
 						// so duplicate card values do not select extra cards.
-						if(firstList!=null && num==firstList.Count) {
+						if(firstList!=null && selectNum==firstList.Count) {
 							break;
 						}
 					}
