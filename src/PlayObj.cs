@@ -113,15 +113,15 @@ public class PlayObj : MonoBehaviour
 		}
 		for (int i = 1; i <= 4; i++)
 		{
-			Transform transform = this.noHasList.Find("spx_" + i);
+			Transform spx = this.noHasList.Find("spx_" + i);
 			if (list.Count >= i)
 			{
-				transform.gameObject.SetActive(true);
-				transform.GetComponent<UISprite>().spriteName = "xian_" + list[i - 1];
+				spx.gameObject.SetActive(true);
+				spx.GetComponent<UISprite>().spriteName = "xian_" + list[i - 1];
 			}
 			else
 			{
-				transform.gameObject.SetActive(false);
+				spx.gameObject.SetActive(false);
 			}
 		}
 	}
@@ -131,24 +131,24 @@ public class PlayObj : MonoBehaviour
 		if (this.chuList.transform.childCount > 0)
 		{
 			// The marker lives on the last played card, which doChuPai names poker(count-1).
-			Transform transform = this.chuList.transform.Find("poker" + (this.chuList.transform.childCount - 1) + "/biger");
-			if (transform != null)
+			Transform biger = this.chuList.transform.Find("poker" + (this.chuList.transform.childCount - 1) + "/biger");
+			if (biger != null)
 			{
-				UnityEngine.Object.Destroy(transform.gameObject);
+				UnityEngine.Object.Destroy(biger.gameObject);
 			}
 		}
 	}
 
 	public void setBigerTrue()
 	{
-		Transform transform = this.chuList.transform.Find("poker" + (this.chuList.transform.childCount - 1));
-		if (transform != null)
+		Transform lastPoker = this.chuList.transform.Find("poker" + (this.chuList.transform.childCount - 1));
+		if (lastPoker != null)
 		{
 			// Marker depth comes from bigDepth, set in doChuPai to the base depth plus card count
 			// so it sits above every card in the row.
 			GameObject biger = UnityEngine.Object.Instantiate<GameObject>(this.bigerPrefab);
 			biger.SetActive(true);
-			biger.transform.parent = transform;
+			biger.transform.parent = lastPoker;
 			biger.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
 			biger.transform.localPosition = new Vector3(40f, 70f, 0f);
 			biger.name = "biger";
@@ -219,17 +219,17 @@ public class PlayObj : MonoBehaviour
 		else
 		{
 			card.Find("NT").gameObject.SetActive(false);
-			Transform transform = card.Find("Num");
-			transform.gameObject.SetActive(true);
+			Transform numSprite = card.Find("Num");
+			numSprite.gameObject.SetActive(true);
 			if (hua == 2 || hua == 4)
 			{
-				transform.GetComponent<UISprite>().spriteName = "he" + zhu;
+				numSprite.GetComponent<UISprite>().spriteName = "he" + zhu;
 			}
 			else
 			{
-				transform.GetComponent<UISprite>().spriteName = "ho" + zhu;
+				numSprite.GetComponent<UISprite>().spriteName = "ho" + zhu;
 			}
-			transform.Find("spx_hua").GetComponent<UISprite>().spriteName = "z" + hua;
+			numSprite.Find("spx_hua").GetComponent<UISprite>().spriteName = "z" + hua;
 		}
 	}
 
@@ -259,9 +259,9 @@ public class PlayObj : MonoBehaviour
 		if (room.doubleXian > 0)
 		{
 			list.Add(xianCard);
-			Transform transform = this.xian.transform.Find("spx_xian2");
-			transform.gameObject.SetActive(true);
-			this.setXianMiniCard(transform, room.curXian, room.curZhu);
+			Transform card2 = this.xian.transform.Find("spx_xian2");
+			card2.gameObject.SetActive(true);
+			this.setXianMiniCard(card2, room.curXian, room.curZhu);
 		}
 		else
 		{
@@ -359,10 +359,10 @@ public class PlayObj : MonoBehaviour
 			// loop runs.
 			for (int i = 0; i < this.chuList.transform.childCount; i++)
 			{
-				Transform transform = this.chuList.transform.Find("poker" + i);
-				if (transform != null)
+				Transform poker = this.chuList.transform.Find("poker" + i);
+				if (poker != null)
 				{
-					UnityEngine.Object.Destroy(transform.gameObject);
+					UnityEngine.Object.Destroy(poker.gameObject);
 				}
 			}
 		}
@@ -387,10 +387,10 @@ public class PlayObj : MonoBehaviour
 		{
 			for (int i = 0; i < this.chuList.transform.childCount; i++)
 			{
-				Transform transform = this.chuList.transform.Find("poker" + i);
-				if (transform != null)
+				Transform poker = this.chuList.transform.Find("poker" + i);
+				if (poker != null)
 				{
-					UnityEngine.Object.Destroy(transform.gameObject);
+					UnityEngine.Object.Destroy(poker.gameObject);
 				}
 			}
 		}

@@ -92,10 +92,10 @@ public class Poker : MonoBehaviour
 			this.spx_di.gameObject.SetActive(false);
 		}
 		// Removes a copy left from earlier init calls before another may be added.
-		Transform transform = base.transform.Find("copy");
-		if (transform != null)
+		Transform oldCopy = base.transform.Find("copy");
+		if (oldCopy != null)
 		{
-			UnityEngine.Object.Destroy(transform.gameObject);
+			UnityEngine.Object.Destroy(oldCopy.gameObject);
 		}
 		// Only the last card of a row that is not g1 or g2 gets a flipped copy of obj_top.
 		if (bShowBig && num < 1000000)
