@@ -56,14 +56,14 @@ public class GameChatJiLuObj : MonoBehaviour
             obj_hongBao.SetActive(true);
             lab_tell.gameObject.SetActive(false);
             spx_bq.gameObject.SetActive(false);
-            string wordss = "";
+            string words = "";
             if (!string.IsNullOrEmpty(chat.tell))
             {
-                wordss = chat.tell;
+                words = chat.tell;
             }
             // Expects one UILabel under the red packet object; its text is the packet's words or
             // empty.
-            obj_hongBao.GetComponentInChildren<UILabel>().text = wordss;
+            obj_hongBao.GetComponentInChildren<UILabel>().text = words;
         }
         lab_name.text = chat.name;
     }

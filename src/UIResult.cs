@@ -418,10 +418,10 @@ public class UIResult : MonoBehaviour
 		for (int i = 0; i < diCards.Count; i++)
 		{
 			int card = diCards[i];
-			int fenByCard = GameUtils.getFenByCard(card);
-			if (fenByCard > 0)
+			int cardFen = GameUtils.getFenByCard(card);
+			if (cardFen > 0)
 			{
-				fenSum += fenByCard;
+				fenSum += cardFen;
 			}
 			// Card objects are reused by name, and new ones are only created when missing.
 			Transform pokerTran = diListTran.Find("poker" + i);
