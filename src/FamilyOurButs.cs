@@ -76,29 +76,29 @@ public class FamilyOurButs : MonoBehaviour
             {
                 but_lingqu.SetActive(false);
             }
-            string ttr = "";
-            // The variable named miao actually holds minutes and fen holds seconds. For example,
+            string timeText = "";
+            // Minutes and seconds, each in two digits. For example,
             // 125 gives "02:05".
-            long miao = lastTime / 60;
-            if (miao < 10)
+            long minutes = lastTime / 60;
+            if (minutes < 10)
             {
-                ttr = ttr + "0" + miao;
+                timeText = timeText + "0" + minutes;
             } else
             {
-                ttr = ttr + miao;
+                timeText = timeText + minutes;
             }
-            long fen = lastTime%60;
+            long seconds = lastTime%60;
 
-            ttr += ":";
-            if (fen < 10)
+            timeText += ":";
+            if (seconds < 10)
             {
-                ttr = ttr + "0" + fen;
+                timeText = timeText + "0" + seconds;
             }
             else
             {
-                ttr = ttr + fen;
+                timeText = timeText + seconds;
             }
-            lab_lenTime.text = ttr;
+            lab_lenTime.text = timeText;
 
         }
 
