@@ -25,7 +25,7 @@ public class FamilyMsgTips : MonoBehaviour
         long distanceTime = curTime - beforTime;
         // Ticks divided by 100 ms worth of ticks, so the badges refresh at most ten times a
         // second. For example, 1,500,000 ticks is 150 ms, which gives 1 and lets the update run.
-        long distance = (long)(distanceTime / (TimeSpan.TicksPerMillisecond * 100));
+        long distance = distanceTime / (TimeSpan.TicksPerMillisecond * 100);
         if (distance < 1)
         {
             return;

@@ -51,7 +51,7 @@ public class FamilyOurButs : MonoBehaviour
         long curTime = System.DateTime.Now.Ticks;
         long distanceTime = curTime - beforTime;
         // This throttles the refresh to once a second, so the countdown ticks by whole seconds.
-        long distance = (long)(distanceTime / (TimeSpan.TicksPerMillisecond * 1000));
+        long distance = distanceTime / (TimeSpan.TicksPerMillisecond * 1000);
         if (distance < 1 )
         {
             return;
