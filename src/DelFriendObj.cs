@@ -77,7 +77,7 @@ public class DelFriendObj : MonoBehaviour
         
 		// A new portrait is instantiated on every init, so calling init twice on one row stacks
 		// two heads under tran_head.
-		GameObject headObj = (GameObject)Instantiate(prefab_head);
+		GameObject headObj = Instantiate(prefab_head);
 		headObj.transform.parent = tran_head;
         headObj.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
         headObj.transform.localPosition = new Vector3(0f, 0f, 0f);

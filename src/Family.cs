@@ -74,7 +74,7 @@ public class Family : MonoBehaviour
 		}
 		for (int i = 0; i < family.familys.Count; i++) {
 			MFamilyObj obj = family.familys [i];
-			GameObject gameObj = (GameObject)Instantiate (FamilyObjPrefab);
+			GameObject gameObj = Instantiate (FamilyObjPrefab);
 			gameObj.name = "FamilyObj" + i;
 			gameObj.transform.parent = listTran;
 			// Rank is the 1-based position after sortFamilys ordered the list in init.

@@ -23,7 +23,7 @@ public class FriendObj : MonoBehaviour
 	/// </summary>
 	public void init(MFriendObj top, int type)
 	{
-        GameObject headObj = (GameObject)Instantiate(prefab_head);
+        GameObject headObj = Instantiate(prefab_head);
         headObj.transform.parent = transform;
         headObj.transform.localPosition = new Vector3(-200f, 10f, 0f);
         headObj.transform.localScale = new Vector3(0.8f, 0.8f, 1f);

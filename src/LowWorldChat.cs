@@ -12,7 +12,7 @@ public class LowWorldChat : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        messageObj = Instantiate(MessageObjPrefab) as GameObject;
+        messageObj = Instantiate(MessageObjPrefab);
         messageObj.transform.parent = this.gameObject.transform;
         messageObj.transform.localPosition = new Vector3(55, -43, 0);
         messageObj.transform.localScale = new Vector3(1f, 1f, 1f);

@@ -31,7 +31,7 @@ public class MainFriendObj : MonoBehaviour
             obj_chat.SetActive(true);
         }
 
-        GameObject headObj = (GameObject)Instantiate(head_prefab);
+        GameObject headObj = Instantiate(head_prefab);
         headObj.transform.parent = transform;
         headObj.transform.localScale = new Vector3(0.9f, 0.9f, 1f);
         headObj.transform.localPosition = new Vector3(-183f, 0f, 0f);

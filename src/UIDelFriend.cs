@@ -56,7 +56,7 @@ public class UIDelFriend : MonoBehaviour {
 		
 		int i = 1;
 		foreach (MFriendObj friend in list) {
-			GameObject FriendObj = (GameObject)GameObject.Instantiate(delObjPrefab);
+			GameObject FriendObj = GameObject.Instantiate(delObjPrefab);
 			FriendObj.transform.parent = tranList;
 			// i is a position counter starting at 1, passed after the list is sorted by level.
 			FriendObj.GetComponent<DelFriendObj>().init(friend, this, i);

@@ -78,7 +78,7 @@ public class UIFamilyCangKu : MonoBehaviour {
 
         GameObject familyPrebfb = Resources.Load("Prefabs/UIFamilyCangKu") as GameObject;
 
-        GameObject tmpObj = GameObject.Instantiate(familyPrebfb) as GameObject;
+        GameObject tmpObj = GameObject.Instantiate(familyPrebfb);
 
         tmpObj.name = "UIFamilyCangKu";
         tmpObj.GetComponent<UIFamilyCangKu>().init(data);

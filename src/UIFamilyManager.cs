@@ -137,7 +137,7 @@ public class UIFamilyManager : MonoBehaviour {
         }
 
         GameObject familyPrebfb = Resources.Load("Prefabs/UIFamilyManager") as GameObject;
-        GameObject tmpObj = GameObject.Instantiate(familyPrebfb) as GameObject;
+        GameObject tmpObj = GameObject.Instantiate(familyPrebfb);
         tmpObj.name = "UIFamilyManager";
         tmpObj.GetComponent<UIFamilyManager>().init();
         tmpObj.transform.localScale = new Vector3(1, 1, 1);

@@ -83,7 +83,7 @@ public class UIFamilyZhan : IWindowHandler
             // Rows are numbered from 1; the number is both the rank or sign-up order and part of
             // the row name.
             int xuhao = i + 1;
-            GameObject obj = GameObject.Instantiate(fobj_prefab) as GameObject;
+            GameObject obj = GameObject.Instantiate(fobj_prefab);
             string playname = "zhanobj" + xuhao;
             obj.transform.parent = tranList;
             obj.name = playname;

@@ -73,7 +73,7 @@ public class UIFriend : MonoBehaviour {
 		{
 			MFriendObj friend = list[i];
 			string name = "FriendObj"+i;
-			GameObject FriendObj = (GameObject)GameObject.Instantiate(FriendObjPrefab);
+			GameObject FriendObj = GameObject.Instantiate(FriendObjPrefab);
 			FriendObj.name = name;
 			FriendObj.transform.parent = listTransfrom;
 			FriendObj.transform.localScale = new Vector3(1, 1, 1);

@@ -52,7 +52,7 @@ public class UIHongBaoMore : MonoBehaviour{
 		NGUITools.DestroyChildren(tran_list);
 		for(int i=0;i<hb.gets.Count;i++){
 			game.MTopObj top = hb.gets[i];
-			GameObject go = (GameObject)GameObject.Instantiate(prefab_get);
+			GameObject go = GameObject.Instantiate(prefab_get);
 			go.transform.parent = tran_list;
 
 			bool bestMore=false;

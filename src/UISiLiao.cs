@@ -121,7 +121,7 @@ public class UISiLiao : MonoBehaviour
         }
         else
         {
-            obj = (GameObject)GameObject.Instantiate(messageObjPrefab);
+            obj = GameObject.Instantiate(messageObjPrefab);
         }
         obj.GetComponent<MessageObj>().init(this, body);
         obj.transform.parent = listTransform;

@@ -261,7 +261,7 @@ public class UIWorldChat : IWindowHandler
 				obj = trans.gameObject;
 			}
 		} else {
-			obj = Instantiate (messageObjPrefab) as GameObject;
+			obj = Instantiate (messageObjPrefab);
 		}
 
 		obj.name = "MessageObj" + index;				
@@ -288,7 +288,7 @@ public class UIWorldChat : IWindowHandler
 				obj = trans.gameObject;
 			}
 		} else {
-			obj = Instantiate (messageObjPrefab) as GameObject;
+			obj = Instantiate (messageObjPrefab);
 		}
 
 		obj.name = "MessageObj" + index;				
@@ -315,7 +315,7 @@ public class UIWorldChat : IWindowHandler
 				obj = trans.gameObject;
 			}
 		} else {
-			obj = Instantiate (messageObjPrefab) as GameObject;
+			obj = Instantiate (messageObjPrefab);
 		}
 
 		obj.name = "MessageObj" + index;				
