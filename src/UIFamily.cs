@@ -33,8 +33,8 @@ public class UIFamily : IWindowHandler
         }
         UIFamily uiF;
 
-        GameObject familyPrebfb = Resources.Load("Prefabs/UIFamily") as GameObject;
-        GameObject tmpObj = GameObject.Instantiate(familyPrebfb);
+        GameObject prefab = Resources.Load("Prefabs/UIFamily") as GameObject;
+        GameObject tmpObj = GameObject.Instantiate(prefab);
         tmpObj.name = "UIFamily";
         uiF = tmpObj.GetComponent<UIFamily>();
         // When family is null, the search panel is shown using body, which holds the recommended

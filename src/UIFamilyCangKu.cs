@@ -76,9 +76,9 @@ public class UIFamilyCangKu : MonoBehaviour {
 
         }
 
-        GameObject familyPrebfb = Resources.Load("Prefabs/UIFamilyCangKu") as GameObject;
+        GameObject prefab = Resources.Load("Prefabs/UIFamilyCangKu") as GameObject;
 
-        GameObject tmpObj = GameObject.Instantiate(familyPrebfb);
+        GameObject tmpObj = GameObject.Instantiate(prefab);
 
         tmpObj.name = "UIFamilyCangKu";
         tmpObj.GetComponent<UIFamilyCangKu>().init(data);

@@ -136,8 +136,8 @@ public class UIFamilyManager : MonoBehaviour {
             return;
         }
 
-        GameObject familyPrebfb = Resources.Load("Prefabs/UIFamilyManager") as GameObject;
-        GameObject tmpObj = GameObject.Instantiate(familyPrebfb);
+        GameObject prefab = Resources.Load("Prefabs/UIFamilyManager") as GameObject;
+        GameObject tmpObj = GameObject.Instantiate(prefab);
         tmpObj.name = "UIFamilyManager";
         tmpObj.GetComponent<UIFamilyManager>().init();
         tmpObj.transform.localScale = new Vector3(1, 1, 1);
