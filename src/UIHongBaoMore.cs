@@ -36,17 +36,17 @@ public class UIHongBaoMore : MonoBehaviour{
 		for(int i=0;i<hb.hb.gets.Count;i++){
 			// Each entry packs uid*10000 + amount, e.g. 1234560057 is uid 123456 with 57; amounts
 			// at or above 10000 would spill into the uid.
-			long hbuid_  = hb.hb.gets[i] / 10000;
-			int setMore_ = (int)(hb.hb.gets[i] % 10000);
+			long uid = hb.hb.gets[i] / 10000;
+			int gold = (int)(hb.hb.gets[i] % 10000);
 			//most
-			if (best_moreUid == 0 || setMore_ > best_moreSet) {
-				best_moreUid = hbuid_;
-				best_moreSet = setMore_;
+			if (best_moreUid == 0 || gold > best_moreSet) {
+				best_moreUid = uid;
+				best_moreSet = gold;
 			}
 			//less
-			if (best_lessUid == 0 || setMore_ <= best_lessSet) {
-				best_lessUid = hbuid_;
-				best_lessSet = setMore_;
+			if (best_lessUid == 0 || gold <= best_lessSet) {
+				best_lessUid = uid;
+				best_lessSet = gold;
 			}
 		}
 		NGUITools.DestroyChildren(tran_list);
@@ -79,9 +79,9 @@ public class UIHongBaoMore : MonoBehaviour{
 	}
 	public static void ShowHongBao(game.GUser.Msg_10_36_ hb){
 		//先关闭拆开
-		GameObject go2 = GameObject.Find ("UIHongBao");
-		if (go2 != null) {
-			Destroy(go2);
+		GameObject hongBaoObj = GameObject.Find ("UIHongBao");
+		if (hongBaoObj != null) {
+			Destroy(hongBaoObj);
 		}
 		
 		GameObject go = GameObject.Find ("UIHongBaoMore");

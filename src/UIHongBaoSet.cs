@@ -27,7 +27,7 @@ public class UIHongBaoSet : MonoBehaviour{
 	}
 
 	public void ClickOnOK(){
-		int vulue = 0;
+		int gold = 0;
 		int num = 0;
 		if(!string.IsNullOrEmpty(vInput.value)){
 			try{
@@ -37,12 +37,12 @@ public class UIHongBaoSet : MonoBehaviour{
 					DontDestroy.ShowTips("金额请您输入大于0的数字");
 					return;
 				}
-				vulue = int.Parse(vInput.value);
-				if(vulue <=0){
+				gold = int.Parse(vInput.value);
+				if(gold <=0){
 					DontDestroy.ShowTips("金额请您输入大于0的数字");
 					return;
 				}
-				if(vulue > (int.MaxValue - 99) / 100){
+				if(gold > (int.MaxValue - 99) / 100){
 					DontDestroy.ShowTips("金额太大！");
 					return;
 				}
@@ -85,10 +85,10 @@ public class UIHongBaoSet : MonoBehaviour{
 
 		// Amount and count share one int as amount*100 + count, e.g. 50 coins into 8 shares gives
 		// 5008; the checks above keep the count under 100 and the amount within int.
-		int value = vulue*100 + num;
+		int value = gold*100 + num;
 		sendMsg(value,tInput.value);
 		// Values are remembered only after a successful send.
-		UIHongBaoSet.hongBaoGold = vulue;
+		UIHongBaoSet.hongBaoGold = gold;
 		UIHongBaoSet.hongBaoNum = num;
 		ClickOnClose();
 	}
