@@ -21,38 +21,38 @@ public class FriendObj : MonoBehaviour
 	/// Fills one friend row. type 1 rows cannot open the portrait's info popup, and type 2 rows
 	/// route clicks to the invite panel.
 	/// </summary>
-	public void init(MFriendObj top, int type)
+	public void init(MFriendObj friend, int type)
 	{
         GameObject headObj = Instantiate(prefab_head);
         headObj.transform.parent = transform;
         headObj.transform.localPosition = new Vector3(-200f, 10f, 0f);
         headObj.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
-        headObj.transform.GetComponent<HeadObj>().init(top.uid, top.sex, top.head, top.vipLevel, "mainheadbg", top.wxHeadUrl, top.headbg);
+        headObj.transform.GetComponent<HeadObj>().init(friend.uid, friend.sex, friend.head, friend.vipLevel, "mainheadbg", friend.wxHeadUrl, friend.headbg);
 
         this.type = type;
 		
-		lab_name.text = top.name;
+		lab_name.text = friend.name;
 
         // gxstate tags the name: 1 appends "[友]", 2 appends "[族]", and any other value leaves it
         // bare.
-        if (top.gxstate == 1)
+        if (friend.gxstate == 1)
         {
-            lab_name.text = top.name+"[友]";
+            lab_name.text = friend.name+"[友]";
         }
-        else if (top.gxstate == 2)
+        else if (friend.gxstate == 2)
         {
-            lab_name.text = top.name + "[族]";
+            lab_name.text = friend.name + "[族]";
         }
 
         // The sprite name is built from the raw state, so every state value needs a matching
         // "icon_gamestate" sprite.
-        spx_state.spriteName = "icon_gamestate" + top.state;
-		uid = top.uid;
+        spx_state.spriteName = "icon_gamestate" + friend.state;
+		uid = friend.uid;
 
         if (type == 1)
             headObj.GetComponentInChildren<BoxCollider>().enabled = false; //被动不能点击去看信息
 
-        lab_level.text = "Lv."+top.level;
+        lab_level.text = "Lv."+friend.level;
 	}
 	
 	/// <summary>
