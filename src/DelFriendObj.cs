@@ -29,7 +29,7 @@ public class DelFriendObj : MonoBehaviour
 		lab_name.text = obj.name;
         lab_level.text = "lv."+obj.level;
 
-        string simg = "今天";
+        string dateText = "今天";
         
         lab_index.text = index.ToString();
 
@@ -37,11 +37,11 @@ public class DelFriendObj : MonoBehaviour
         // shows "3天前".
         if (obj.state == 1)
         {	
-            simg = "昨天";
+            dateText = "昨天";
         }
         else if (obj.state > 1)
         {
-            simg = obj.state + "天前";
+            dateText = obj.state + "天前";
         }
 
         string beizhu = null;
@@ -83,7 +83,7 @@ public class DelFriendObj : MonoBehaviour
         headObj.transform.localPosition = new Vector3(0f, 0f, 0f);
         headObj.transform.GetComponent<HeadObj>().init(obj.uid, obj.sex, obj.head, obj.vipLevel, "mainheadbg", obj.wxHeadUrl, obj.headbg);
 
-        lab_date.text = simg;
+        lab_date.text = dateText;
 
         // Hides delete and remark buttons on the player's own row, so they cannot delete or
         // annotate themselves.

@@ -33,35 +33,35 @@ public class UIDelFriend : MonoBehaviour {
 			ojb_tips.SetActive(false);
 		}
 		List<MFriendObj> list = Game.role.allFriends;
-		int un = 30;// 最大数量
+		int maxNum = 30;// 最大数量
 		// The cap rises only while VIP time remains: 30 + vipLev*20, so VIP 2 gives 70.
 		if(Game.role.roleObj.vipLenTime > 0)
 		{
-			un += Game.role.roleObj.vipLev*20;
+			maxNum += Game.role.roleObj.vipLev*20;
 		}
 
 		// Returns early when the list is empty or null, showing 0 against the cap.
 		if (list == null || list.Count == 0) {
-			lab_num.text = "0/" + un;
+			lab_num.text = "0/" + maxNum;
 			lab_none.SetActive(true);
 			return;
 		}else{
 			lab_none.SetActive(false);
 		}
 		
-		lab_num.text = list.Count+"/"+un;
+		lab_num.text = list.Count+"/"+maxNum;
 		
 
 		list = UIFriend.orderList(list);
 		
 		int i = 1;
 		foreach (MFriendObj friend in list) {
-			GameObject FriendObj = GameObject.Instantiate(delObjPrefab);
-			FriendObj.transform.parent = tranList;
+			GameObject delObj = GameObject.Instantiate(delObjPrefab);
+			delObj.transform.parent = tranList;
 			// i is a position counter starting at 1, passed after the list is sorted by level.
-			FriendObj.GetComponent<DelFriendObj>().init(friend, this, i);
-			FriendObj.transform.localScale = new Vector3(1, 1, 1);
-			FriendObj.transform.localPosition = new Vector3(0, 0, 0);
+			delObj.GetComponent<DelFriendObj>().init(friend, this, i);
+			delObj.transform.localScale = new Vector3(1, 1, 1);
+			delObj.transform.localPosition = new Vector3(0, 0, 0);
 			
 			i++;
 		}

@@ -73,11 +73,11 @@ public class UIFriend : MonoBehaviour {
 		{
 			MFriendObj friend = list[i];
 			string name = "FriendObj"+i;
-			GameObject FriendObj = GameObject.Instantiate(FriendObjPrefab);
-			FriendObj.name = name;
-			FriendObj.transform.parent = listTransfrom;
-			FriendObj.transform.localScale = new Vector3(1, 1, 1);
-			FriendObj.GetComponent<MainFriendObj>().init(friend,type);
+			GameObject friendObj = GameObject.Instantiate(FriendObjPrefab);
+			friendObj.name = name;
+			friendObj.transform.parent = listTransfrom;
+			friendObj.transform.localScale = new Vector3(1, 1, 1);
+			friendObj.GetComponent<MainFriendObj>().init(friend,type);
 			
 			listTransfrom.GetComponent<UIGrid>().repositionNow = true;
 			
