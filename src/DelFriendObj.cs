@@ -13,7 +13,7 @@ public class DelFriendObj : MonoBehaviour
 	
 	private long uid;
 	
-	private string name;
+	private string friendName;
 	
 	private UIDelFriend uiFriend;
 	
@@ -24,7 +24,7 @@ public class DelFriendObj : MonoBehaviour
 	public void init(MFriendObj obj, UIDelFriend uiFriend, int index)
 	{
 		this.uiFriend = uiFriend;
-		this.name = obj.name;
+		this.friendName = obj.name;
 		this.uid = obj.uid;	
 		lab_name.text = obj.name;
         lab_level.text = "lv."+obj.level;
@@ -102,11 +102,11 @@ public class DelFriendObj : MonoBehaviour
 	public void ClickOnDel()
 	{
 		
-        uiFriend.showTips("您是否要真的删除好友【" + name + "】，删除后双方将会在好友列表中删除对方！", uid);
+        uiFriend.showTips("您是否要真的删除好友【" + friendName + "】，删除后双方将会在好友列表中删除对方！", uid);
     }
 
     public void ClickOnBeiZhu()
     {
-        uiFriend.showBeiZhuTips(name, uid);
+        uiFriend.showBeiZhuTips(friendName, uid);
     }
 }

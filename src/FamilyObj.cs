@@ -30,13 +30,13 @@ public class FamilyObj : MonoBehaviour
 
     public UILabel lab_xj;
 
-    string name;
+    string memberName;
 
     public void init(int index,MFamilyObj obj,MFamilyObj myObj,Family family)
     {
         this.obj = obj;
         this.family = family;
-        this.name = obj.name;
+        this.memberName = obj.name;
         lab_name.text = obj.name;
         lab_gx.text = obj.jifen.ToString();
         lab_zw.text = FamilyUtils.getZhiWeiByLevel(obj.zhiwei);
@@ -113,14 +113,14 @@ public class FamilyObj : MonoBehaviour
         // replaced later.
         TipsTwoButs.ShowTips(gameObject,
             2,
-            "您是否真的要花1000币移交族长位置给【" + name + "】？", 0, null, null);
+            "您是否真的要花1000币移交族长位置给【" + memberName + "】？", 0, null, null);
     }
 
     public void ClickOnTiChu()
     {
         TipsTwoButs.ShowTips(gameObject,
             1,
-            "您是否真的要踢除家族成员【" + name + "】？", 0, null, null);
+            "您是否真的要踢除家族成员【" + memberName + "】？", 0, null, null);
     }
 
     public void ClickOnYiJiaoOk()
