@@ -25,7 +25,7 @@ public class MessageObj : MonoBehaviour
 	public UILabel but_but1;
 	public UILabel but_but2;
 	private Msg_20_7_ body;
-	private UISiLiao uiSiaoLiao;
+	private UISiLiao uiSiLiao;
 
 	void Awake()
 	{
@@ -40,7 +40,7 @@ public class MessageObj : MonoBehaviour
 
 	public void init(UISiLiao siliao, Msg_20_7_ body)
 	{
-		uiSiaoLiao = siliao;
+		uiSiLiao = siliao;
 		this.body = body;
 		lab_other.text = body.name;
 		lab_other.color = MainMenu.colorList[0];
@@ -119,13 +119,13 @@ public class MessageObj : MonoBehaviour
 		// are used.
 		if (!string.IsNullOrEmpty(body.buts))
 		{
-			string[] tens = body.buts.Split('&');
+			string[] labels = body.buts.Split('&');
 			but_but1.gameObject.SetActive(true);
-			but_but1.text = tens[0];
-			if (tens.Length > 1)
+			but_but1.text = labels[0];
+			if (labels.Length > 1)
 			{
 				but_but2.gameObject.SetActive(true);
-				but_but2.text = tens[1];
+				but_but2.text = labels[1];
 			}
 		}
 	}
@@ -145,7 +145,7 @@ public class MessageObj : MonoBehaviour
 		// Buttons are routed by their label text, so the texts set in init must match these.
 		if (but_but1.text.Equals("回复"))
 		{
-			uiSiaoLiao.GetComponent<UISiLiao>().setCurSiLiaoObj(body.uid, body.name);
+			uiSiLiao.GetComponent<UISiLiao>().setCurSiLiaoObj(body.uid, body.name);
 		}else if (but_but1.text.Equals("充值"))
 		{
 			MainStore.ClickOnPayUrl();
@@ -175,8 +175,8 @@ public class MessageObj : MonoBehaviour
 		// Inside a game, switching is refused once the room state is 1 or above.
 		if (Application.loadedLevelName.Equals("GameScene"))
 		{
-			UIRoom tempRoom = GameObject.Find("GameScene/Camera/UI").GetComponent<UIRoom>();
-			if (tempRoom.room != null && tempRoom.room.state >= 1)
+			UIRoom uiRoom = GameObject.Find("GameScene/Camera/UI").GetComponent<UIRoom>();
+			if (uiRoom.room != null && uiRoom.room.state >= 1)
 			{
 				DontDestroy.ShowTips("您还在游戏中,不能切换房间");
 				return;
