@@ -50,16 +50,16 @@ public class UIWorldChat : IWindowHandler
 			Destroy (familyObj);
 		}
 
-		GameObject prefab = Instantiate (Resources.Load ("Prefabs/UIWorldChat")) as GameObject;
-		prefab.name = "UIWorldChat";	
-		UIWorldChat mt = prefab.GetComponent<UIWorldChat> ();
-		mt.initPannel (type);
-		mt.setAllTisNum ();
-		mt.setSiLiaoTisNum ();
-		mt.setFamilyTisNum ();
+		GameObject window = Instantiate (Resources.Load ("Prefabs/UIWorldChat")) as GameObject;
+		window.name = "UIWorldChat";	
+		UIWorldChat worldChat = window.GetComponent<UIWorldChat> ();
+		worldChat.initPannel (type);
+		worldChat.setAllTisNum ();
+		worldChat.setSiLiaoTisNum ();
+		worldChat.setFamilyTisNum ();
 
-		prefab.transform.localPosition = new Vector3 (0, 0, 0);
-		prefab.transform.localScale = new Vector3 (1, 1, 1);
+		window.transform.localPosition = new Vector3 (0, 0, 0);
+		window.transform.localScale = new Vector3 (1, 1, 1);
 	}
 
 	public static void ShowSiLiao (long saveuid, string savename)
@@ -67,11 +67,11 @@ public class UIWorldChat : IWindowHandler
 		UISiLiao.saveuid = saveuid;
 		UISiLiao.savename = savename;
 		ShowWorldChat (4);
-		UIWorldChat mt = GameObject.Find ("UIWorldChat").GetComponent<UIWorldChat> ();
+		UIWorldChat worldChat = GameObject.Find ("UIWorldChat").GetComponent<UIWorldChat> ();
 		Game.role.siLiaoNoSeeNum = 0;
-		mt.setAllTisNum ();
-		mt.setSiLiaoTisNum ();
-		mt.setFamilyTisNum ();
+		worldChat.setAllTisNum ();
+		worldChat.setSiLiaoTisNum ();
+		worldChat.setFamilyTisNum ();
 	}
 	#endregion
 
@@ -98,7 +98,7 @@ public class UIWorldChat : IWindowHandler
 			Game.role.siLiaoNoSeeNum = 0;
 			setSiLiaoTisNum ();
 		} else {
-			UIWorldChat mt = GetComponent<UIWorldChat> ();
+			UIWorldChat worldChat = GetComponent<UIWorldChat> ();
 			if (type == 3) {
 				obj_pannel3.SetActive (true);
 				obj_pannel1.SetActive (false);
@@ -106,7 +106,7 @@ public class UIWorldChat : IWindowHandler
 				obj_pannel4.SetActive (false);
 				obj_title3.GetComponent<BoxCollider> ().enabled = false;
 				obj_title3.GetComponent<UIButton> ().SetState (UIButtonColor.State.Disabled, true);
-				mt.initFamilyPannel ();
+				worldChat.initFamilyPannel ();
 			} else if (type == 2) {
 				obj_pannel2.SetActive (true);
 				obj_pannel1.SetActive (false);
@@ -114,7 +114,7 @@ public class UIWorldChat : IWindowHandler
 				obj_pannel3.SetActive (false);
 				obj_title2.GetComponent<BoxCollider> ().enabled = false;
 				obj_title2.GetComponent<UIButton> ().SetState (UIButtonColor.State.Disabled, true);
-				mt.initLabaPannel ();
+				worldChat.initLabaPannel ();
 			} else {
 				obj_pannel1.SetActive (true);
 				obj_pannel2.SetActive (false);
@@ -123,7 +123,7 @@ public class UIWorldChat : IWindowHandler
 				obj_title1.GetComponent<BoxCollider> ().enabled = false;
 				obj_title1.GetComponent<UIButton> ().SetState (UIButtonColor.State.Disabled, true);
 
-				mt.initAllPannel ();
+				worldChat.initAllPannel ();
 			}
 		}
 	}
@@ -343,13 +343,13 @@ public class UIWorldChat : IWindowHandler
 	public List<game.MFriendObj> getOnlineFriends ()
 	{
 		List<game.MFriendObj> list = new List<game.MFriendObj> ();
-		List<game.GFriend.Msg_20_7_> list7 = Game.role.worldLiaoList;
+		List<game.GFriend.Msg_20_7_> chats = Game.role.worldLiaoList;
 		if (obj_pannel3.activeSelf) {
-			list7 = Game.role.familyLiaoList;
+			chats = Game.role.familyLiaoList;
 		}
 		List<long> uidlist = new List<long> ();	
-		for (int j = 0; j< list7.Count; j++) {
-			game.GFriend.Msg_20_7_ body = list7 [list7.Count - 1 - j];
+		for (int j = 0; j< chats.Count; j++) {
+			game.GFriend.Msg_20_7_ body = chats [chats.Count - 1 - j];
 			if (body.uid > 1000000 && !uidlist.Contains (body.uid) &&
 				body.uid != Game.role.roleObj.uid) {
 				game.MFriendObj friend = new game.MFriendObj ();
