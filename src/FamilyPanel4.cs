@@ -28,8 +28,8 @@ public class FamilyPanel4 : MonoBehaviour
             lab_hasNo.SetActive(false);
             for (int i = 0; i < Game.role.family.adds.Count; i++)
             {
-                MFamilyAddObj chat = Game.role.family.adds[i];
-                addChat(chat);
+                MFamilyAddObj ask = Game.role.family.adds[i];
+                addAsk(ask);
             }
         }
         else
@@ -47,8 +47,8 @@ public class FamilyPanel4 : MonoBehaviour
         {
             for (int i = Game.role.family.adds.Count - Game.role.familyAskNoSeeNum; i < Game.role.family.adds.Count; i++)
             {
-                MFamilyAddObj chat = Game.role.family.adds[i];
-                addChat(chat);
+                MFamilyAddObj ask = Game.role.family.adds[i];
+                addAsk(ask);
             }
         }
 
@@ -78,11 +78,11 @@ public class FamilyPanel4 : MonoBehaviour
         init();
     }
 
-    public void addChat(MFamilyAddObj chat)
+    public void addAsk(MFamilyAddObj ask)
     {
         GameObject messageObj = GameObject.Instantiate(FamilyAddObjPrefab);
         messageObj.name = "MessageObj";
-        messageObj.GetComponent<FamilyAddObj>().init(chat, this);
+        messageObj.GetComponent<FamilyAddObj>().init(ask, this);
         messageObj.transform.parent = listTran;
         messageObj.transform.localPosition = new Vector3(0, 0, 0);
         messageObj.transform.localScale = new Vector3(1, 1, 1);

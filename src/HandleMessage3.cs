@@ -379,7 +379,7 @@ public partial class HandleMessage:MonoBehaviour
                 // entry.
                 if (family.panel3.activeSelf)
                 {
-                    family.panel3.GetComponent<FamilyPanel4>().addChat(body.add);
+                    family.panel3.GetComponent<FamilyPanel4>().addAsk(body.add);
                     return;
                 }
             }
