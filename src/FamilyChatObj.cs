@@ -43,11 +43,11 @@ public class FamilyChatObj : MonoBehaviour
 			if(obj.tell.StartsWith("/"))
 			{
 				string id = obj.tell.Substring(1);
-				int set = 0;
+				int icon = 0;
 				if(!string.IsNullOrEmpty(id))
 				{
 					try{
-						set = int.Parse(id);
+						icon = int.Parse(id);
 					}catch(System.Exception)
 					{
 
@@ -57,7 +57,7 @@ public class FamilyChatObj : MonoBehaviour
 				
 				lab_tell.gameObject.SetActive(false);
 				spx_bq.gameObject.SetActive(true);
-				spx_bq.spriteName = set+"";
+				spx_bq.spriteName = icon+"";
 				
 			}else{
 				spx_bq.gameObject.SetActive(false);

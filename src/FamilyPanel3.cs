@@ -30,11 +30,11 @@ public class FamilyPanel3 : MonoBehaviour
             // The log is walked from last to first, so the newest entries come first in the grid.
             MFamilyDongTaiObj mdt = Game.role.family.dongtais[Game.role.family.dongtais.Count - 1 - i];
 
-            GameObject tmpOBJ = GameObject.Instantiate(FamilyDongTaiObjPrefab);
-            tmpOBJ.transform.parent = listTran.transform;
-            tmpOBJ.transform.localScale = new Vector3(1, 1, 1);
-            tmpOBJ.transform.localPosition = new Vector3(0, 0, 0);
-            tmpOBJ.GetComponent<FamilyDongTaiObj>().init(mdt);
+            GameObject dongTaiObj = GameObject.Instantiate(FamilyDongTaiObjPrefab);
+            dongTaiObj.transform.parent = listTran.transform;
+            dongTaiObj.transform.localScale = new Vector3(1, 1, 1);
+            dongTaiObj.transform.localPosition = new Vector3(0, 0, 0);
+            dongTaiObj.GetComponent<FamilyDongTaiObj>().init(mdt);
 
         }
 

@@ -36,8 +36,8 @@ public class FamilyUtils {
                 bool isAdd = false;
                 for (int i = 0; i < list.Count; i++)
                 {
-                    MFamilyObj score = list[i];
-                    if (obj.jifen > score.jifen && score.zhiwei > 3)
+                    MFamilyObj other = list[i];
+                    if (obj.jifen > other.jifen && other.zhiwei > 3)
                     {
                         list.Insert(i, obj);
                         isAdd = true;

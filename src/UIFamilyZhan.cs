@@ -87,8 +87,8 @@ public class UIFamilyZhan : IWindowHandler
             string playname = "zhanobj" + xuhao;
             obj.transform.parent = tranList;
             obj.name = playname;
-            FamilyZhanObj lobj = obj.GetComponent<FamilyZhanObj>();
-            lobj.init(this, xuhao, showlist[i]);
+            FamilyZhanObj zhanObj = obj.GetComponent<FamilyZhanObj>();
+            zhanObj.init(this, xuhao, showlist[i]);
             obj.transform.localScale = new Vector3(1, 1, 1);
             obj.transform.localPosition = new Vector3(0, 0, 0);
         }
@@ -137,8 +137,8 @@ public class UIFamilyZhan : IWindowHandler
            obj = Instantiate(Resources.Load("Prefabs/UIFamilyZhan")) as GameObject;
        }
        obj.name = "UIFamilyZhan";
-       UIFamilyZhan sui = obj.GetComponent<UIFamilyZhan>();
-       sui.init();
+       UIFamilyZhan uiZhan = obj.GetComponent<UIFamilyZhan>();
+       uiZhan.init();
        obj.transform.localScale = new Vector3(1, 1, 1);
        obj.transform.localPosition = new Vector3(0, 0, 0);
    }
