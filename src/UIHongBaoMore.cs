@@ -30,8 +30,8 @@ public class UIHongBaoMore : MonoBehaviour{
 		}
 		long best_moreUid = 0;
 		long best_lessUid = 0;
-		int best_moreSet=0 ;
-		int best_lessSet = 0;
+		int best_moreGold=0 ;
+		int best_lessGold = 0;
 		//取出手气最好的人
 		for(int i=0;i<hb.hb.gets.Count;i++){
 			// Each entry packs uid*10000 + amount, e.g. 1234560057 is uid 123456 with 57; amounts
@@ -39,14 +39,14 @@ public class UIHongBaoMore : MonoBehaviour{
 			long uid = hb.hb.gets[i] / 10000;
 			int gold = (int)(hb.hb.gets[i] % 10000);
 			//most
-			if (best_moreUid == 0 || gold > best_moreSet) {
+			if (best_moreUid == 0 || gold > best_moreGold) {
 				best_moreUid = uid;
-				best_moreSet = gold;
+				best_moreGold = gold;
 			}
 			//less
-			if (best_lessUid == 0 || gold <= best_lessSet) {
+			if (best_lessUid == 0 || gold <= best_lessGold) {
 				best_lessUid = uid;
-				best_lessSet = gold;
+				best_lessGold = gold;
 			}
 		}
 		NGUITools.DestroyChildren(tran_list);
