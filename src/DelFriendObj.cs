@@ -13,7 +13,7 @@ public class DelFriendObj : MonoBehaviour
 	
 	private long uid;
 	
-	private string name;
+	private string friendName;
 	
 	private UIDelFriend uiFriend;
 	
@@ -24,12 +24,12 @@ public class DelFriendObj : MonoBehaviour
 	public void init(MFriendObj obj, UIDelFriend uiFriend, int index)
 	{
 		this.uiFriend = uiFriend;
-		this.name = obj.name;
+		this.friendName = obj.name;
 		this.uid = obj.uid;	
 		lab_name.text = obj.name;
         lab_level.text = "lv."+obj.level;
 
-        string simg = "今天";
+        string dateText = "今天";
         
         lab_index.text = index.ToString();
 
@@ -37,11 +37,11 @@ public class DelFriendObj : MonoBehaviour
         // shows "3天前".
         if (obj.state == 1)
         {	
-            simg = "昨天";
+            dateText = "昨天";
         }
         else if (obj.state > 1)
         {
-            simg = obj.state + "天前";
+            dateText = obj.state + "天前";
         }
 
         string beizhu = null;
@@ -77,13 +77,13 @@ public class DelFriendObj : MonoBehaviour
         
 		// A new portrait is instantiated on every init, so calling init twice on one row stacks
 		// two heads under tran_head.
-		GameObject headObj = (GameObject)Instantiate(prefab_head);
+		GameObject headObj = Instantiate(prefab_head);
 		headObj.transform.parent = tran_head;
         headObj.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
         headObj.transform.localPosition = new Vector3(0f, 0f, 0f);
         headObj.transform.GetComponent<HeadObj>().init(obj.uid, obj.sex, obj.head, obj.vipLevel, "mainheadbg", obj.wxHeadUrl, obj.headbg);
 
-        lab_date.text = simg;
+        lab_date.text = dateText;
 
         // Hides delete and remark buttons on the player's own row, so they cannot delete or
         // annotate themselves.
@@ -102,11 +102,11 @@ public class DelFriendObj : MonoBehaviour
 	public void ClickOnDel()
 	{
 		
-        uiFriend.showTips("您是否要真的删除好友【" + name + "】，删除后双方将会在好友列表中删除对方！", uid);
+        uiFriend.showTips("您是否要真的删除好友【" + friendName + "】，删除后双方将会在好友列表中删除对方！", uid);
     }
 
     public void ClickOnBeiZhu()
     {
-        uiFriend.showBeiZhuTips(name, uid);
+        uiFriend.showBeiZhuTips(friendName, uid);
     }
 }

@@ -83,12 +83,12 @@ public class UIFamilyZhan : IWindowHandler
             // Rows are numbered from 1; the number is both the rank or sign-up order and part of
             // the row name.
             int xuhao = i + 1;
-            GameObject obj = GameObject.Instantiate(fobj_prefab) as GameObject;
+            GameObject obj = GameObject.Instantiate(fobj_prefab);
             string playname = "zhanobj" + xuhao;
             obj.transform.parent = tranList;
             obj.name = playname;
-            FamilyZhanObj lobj = obj.GetComponent<FamilyZhanObj>();
-            lobj.init(this, xuhao, showlist[i]);
+            FamilyZhanObj zhanObj = obj.GetComponent<FamilyZhanObj>();
+            zhanObj.init(this, xuhao, showlist[i]);
             obj.transform.localScale = new Vector3(1, 1, 1);
             obj.transform.localPosition = new Vector3(0, 0, 0);
         }
@@ -137,8 +137,8 @@ public class UIFamilyZhan : IWindowHandler
            obj = Instantiate(Resources.Load("Prefabs/UIFamilyZhan")) as GameObject;
        }
        obj.name = "UIFamilyZhan";
-       UIFamilyZhan sui = obj.GetComponent<UIFamilyZhan>();
-       sui.init();
+       UIFamilyZhan uiZhan = obj.GetComponent<UIFamilyZhan>();
+       uiZhan.init();
        obj.transform.localScale = new Vector3(1, 1, 1);
        obj.transform.localPosition = new Vector3(0, 0, 0);
    }
